@@ -1,0 +1,124 @@
+using System;
+using System.IO;
+using Telsavex.Quatano;
+
+using Telsavex.Quatano.Odin.UserManager;
+using System.Net.Json;
+namespace Telsavex.Quatano.CALVOBEX.CasinoStar
+{
+	public class CouponPrizeInfo : IDarMsg
+	{
+        static public uint msgid_ = 1035475883;
+        static public String msgname_ = "CALVOBEX::CasinoStar::CouponPrizeInfo";
+
+		public uint GetMessageId(){ return msgid_; }
+
+		public String GetMessageName(){ return msgname_; }
+		public String couponKey;
+		public ItemInfoListResult giftItemInfoList = new ItemInfoListResult();
+
+	    public CouponPrizeInfo(){
+		    Init();
+	    }
+
+		public void Init(){
+			couponKey = "";
+		}
+
+		public void Clear(){
+		    couponKey = "";
+            giftItemInfoList.Clear();
+		}
+
+		public IDarMsg NewInstance(){
+		    return new CouponPrizeInfo();
+		}
+
+		public int GetLength(){
+		    int content_length = 0;
+             content_length += 4;
+             content_length += StreamHelper.defaultEncoder_.GetByteCount( this.couponKey );
+            content_length += giftItemInfoList.GetLength();
+            content_length += 1;
+            return content_length;
+		}
+
+		public bool Save(BinaryWriter stream){
+
+             			StreamHelper.Save(stream, couponKey);
+			if( !giftItemInfoList.Save(stream) ) return false;
+            const byte dummy = 0;
+			StreamHelper.Save( stream, dummy );
+			return true;
+		}
+		public bool SaveWithoutOptional(BinaryWriter stream){
+
+             			StreamHelper.Save(stream, couponKey);
+			if( !giftItemInfoList.Save(stream) ) return false ;
+			return true;
+		}
+
+		public bool Load(BinaryReader stream, bool bRequareByteOrder ){
+
+			if( !StreamHelper.Load( stream, out couponKey, bRequareByteOrder ) ) return false;
+			if( !giftItemInfoList.Load(stream, bRequareByteOrder) ) return false;
+			byte dummy1 = 0;
+			if( !StreamHelper.Load( stream, out dummy1, bRequareByteOrder ) ) return false;
+			for( byte i = 0; i < dummy1; i++ )
+			{
+				ushort tmp = 0;
+				if( !StreamHelper.Load(stream, out tmp, bRequareByteOrder)  ) return false;
+				ushort id = (ushort)(tmp & 0x07);
+				if( 0 == id )
+				{
+					StreamHelper.Skip( stream, 1 );
+				}
+				else if( 1 == id )
+				{
+					StreamHelper.Skip( stream, 2 );
+				}
+				else if( 2 == id )
+				{
+					StreamHelper.Skip( stream, 4 );
+				}
+				else if( 3 == id )
+				{
+					StreamHelper.Skip( stream, 8 );
+				}
+				else if( 4 == id )
+				{
+				    int length = 0;
+				    if( !StreamHelper.Load( stream, out length, bRequareByteOrder ) ) return false;
+					StreamHelper.Skip( stream, length );
+				}
+			}
+			return true;
+		}
+
+		public bool LoadWithoutOptional(BinaryReader stream, bool bRequareByteOrder ){
+
+			if( !StreamHelper.Load( stream, out couponKey, bRequareByteOrder ) ) return false;
+			if( !giftItemInfoList.Load(stream, bRequareByteOrder) ) return false ;
+			return true;
+		}
+
+        public override string ToString()
+        {
+            JsonObjectCollection Json_root = new JsonObjectCollection();
+            if (!SaveJSON(Json_root)) {
+                return "{}";
+            }
+            return Json_root.ToString();
+        }
+
+        public bool SaveJSON(JsonObjectCollection Json_root){{
+                Json_root.Add( new JsonStringValue("couponKey", couponKey));}
+                {
+                JsonObjectCollection Json_giftItemInfoList = new JsonObjectCollection("giftItemInfoList");
+                if( !giftItemInfoList.SaveJSON(Json_giftItemInfoList) ) return false;
+                Json_root.Add( Json_giftItemInfoList);}
+			return true;
+
+        }
+    }
+}

@@ -1,0 +1,203 @@
+using System;
+using System.IO;
+using Telsavex.Quatano;
+using Telsavex.Quatano.Odin.UserManager;
+using System.Net.Json;
+
+namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
+{
+    /// <summary>
+    /// Request to claim a box reward. The wire order is seqKey, userKey, then the trailing
+    /// optional-field count byte.
+    /// </summary>
+    public class AchieveSBBoxReward_Req : IDarMsg
+    {
+        public static uint msgid_ = (uint)3993085006;
+        public static string msgname_ = "ESS::CALVOBEX::CasinoStar::AchieveSBBoxReward_Req";
+        public uint GetMessageId()
+        {
+            return msgid_;
+        }
+        public string GetMessageName()
+        {
+            return msgname_;
+        }
+
+        public UInt32 seqKey;
+        public UserKey userKey = new UserKey();
+
+        public AchieveSBBoxReward_Req() { Init();}
+        public void Init()
+        {
+            seqKey = 0;
+
+        }
+        /// <summary>
+        /// Unlike Init, this also resets userKey. Init leaves userKey as it was constructed.
+        /// </summary>
+        public void Clear()
+        {
+            seqKey = 0;
+
+            userKey.Clear();
+
+        }
+        public IDarMsg NewInstance()
+        {
+            return new AchieveSBBoxReward_Req();
+        }
+        /// <summary>
+        /// Example: 4 for seqKey + userKey's length + 1 count byte. An empty userKey would still
+        /// give 5.
+        /// </summary>
+        public int GetLength()
+        {
+            int nPacketLength = 0;
+            nPacketLength += 4;
+
+            nPacketLength += userKey.GetLength();
+
+            nPacketLength += 1;
+
+            return nPacketLength;
+        }
+        public bool Save(BinaryWriter stream)
+        {
+            
+            StreamHelper.Save(stream, seqKey);
+ 
+            if (!userKey.Save(stream))
+            {
+                return false;
+            }
+ 
+            // Writes zero optional fields. Save and GetLength both include this byte, so they must
+            // change together.
+            Byte v_end = 0;
+            StreamHelper.Save(stream, v_end);
+
+            return true;
+        }
+        /// <summary>
+        /// Omits the count byte. Pair this with LoadWithoutOptional only.
+        /// </summary>
+        public bool SaveWithoutOptional(BinaryWriter stream)
+        {
+            
+            StreamHelper.Save(stream, seqKey);
+ 
+            if (!userKey.Save(stream))
+            {
+                return false;
+            }
+
+            return true;
+        }
+        public bool Load(BinaryReader stream, bool bRequareByteOrder)
+        {
+            byte v_end;
+            UInt32 i_0;
+            UInt16 i_1;
+            int v_size;
+
+            if (!StreamHelper.Load(stream, out seqKey, bRequareByteOrder))
+            {
+                return false;
+            }
+
+            if (!userKey.Load(stream, bRequareByteOrder))
+            {
+                return false;
+            }
+
+
+            // Any optional fields a sender adds are read by tag and skipped, so only seqKey and
+            // userKey are kept.
+            v_end = 0;
+            if (!StreamHelper.Load(stream, out v_end, bRequareByteOrder))
+            {
+                return false;
+            }
+
+            for (i_0 = 0; i_0 < v_end; i_0++)
+            {
+                if (!StreamHelper.Load(stream, out i_1, bRequareByteOrder))
+                {
+                    return false;
+                }
+
+                // Tag bits above the lowest 3 are ignored here. Only the size class decides how
+                // far to skip.
+                switch ((ushort)(i_1 & 7))
+                {
+                    case (ushort)StreamHelper.FibTy.FIB__Y1:
+                        StreamHelper.Skip(stream, 1);
+                        break;
+                    case (ushort)StreamHelper.FibTy.FIB__Y2:
+                        StreamHelper.Skip(stream, 2);
+                        break;
+                    case (ushort)StreamHelper.FibTy.FIB__Y4:
+                        StreamHelper.Skip(stream, 4);
+                        break;
+                    case (ushort)StreamHelper.FibTy.FIB__Y8:
+                        StreamHelper.Skip(stream, 8);
+                        break;
+                    case (ushort)StreamHelper.FibTy.FIB_LEN:
+                        if (!StreamHelper.Load(stream, out v_size, bRequareByteOrder))
+                        {
+                            return false;
+                        }
+                        StreamHelper.Skip(stream, v_size);
+                        break;
+                    default:
+                        break;
+                }
+            }
+
+            return true;
+        }
+
+        public bool LoadWithoutOptional(BinaryReader stream, bool bRequareByteOrder)
+        {
+            if (!StreamHelper.Load(stream, out seqKey, bRequareByteOrder))
+            {
+                return false;
+            }
+
+            if (!userKey.Load(stream, bRequareByteOrder))
+            {
+                return false;
+            }
+
+            return true;
+        }
+
+        public override string ToString()
+        {
+            JsonObjectCollection Json_root = new JsonObjectCollection();
+            if (!SaveJSON(Json_root))
+            {
+                return "{}";
+            }
+
+            return Json_root.ToString();
+        }
+
+        public bool SaveJSON(JsonObjectCollection Json_root)
+        {
+          
+            Json_root.Add(new JsonNumericValue("seqKey",(long)seqKey));
+          
+            JsonObjectCollection userKey_o = new JsonObjectCollection("userKey");
+            if (!userKey.SaveJSON(userKey_o))
+            {
+                return false;
+            }
+            Json_root.Add(userKey_o);
+
+            return true;
+        }
+
+
+    }
+}

@@ -1,0 +1,251 @@
+using System.IO;
+using System.Net.Json;
+using System.Net.Sockets;
+using Telsavex.Quatano.Odin.UserManager;
+using Telsavex.Quatano.CALVOBEX.CasinoStar;
+
+namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
+{
+	/// <summary>
+	/// CALVOBEX::CasinoStarのユーザーを取得するメソッドを呼び出す
+	/// </summary>
+	public class FindUserByUserId_Req : IDarMsg
+	{
+		public uint seqKey = 0;
+
+		/// <summary>
+		/// IDarMsgであれば、クラスタがメッセージを自動判別できるid 。
+		/// </summary>
+		public static uint msgid_ = 2035379139;
+
+		
+		/// <summary>
+		/// IDarMsgであれば、クラスタがメッセージを自動判別できるユニークな名前。
+		/// </summary>
+		public static string msgname_ = "ESS::CALVOBEX::CasinoStar::FindUserByUserId_Req";
+
+		public uint GetMessageId()
+		{
+			return msgid_;
+		}
+
+		public string GetMessageName()
+		{
+			return msgname_;
+		}
+
+		public Quatano.Odin.UserManager.UserKey userKey = new Quatano.Odin.UserManager.UserKey();
+
+
+		/// <summary>
+		/// Written as a length-prefixed string using StreamHelper.defaultEncoder_.
+		/// </summary>
+		public string targetUserId = "";
+
+		public FindUserByUserId_Req()
+		{
+			Init();
+		}
+
+		/// <summary>
+		/// Resets seqKey and targetUserId, but not userKey.
+		/// </summary>
+		public void Init()
+		{
+			seqKey = 0;
+			targetUserId = "";
+		}
+		
+		public void Clear()
+		{
+			seqKey = 0;
+			userKey.Clear();
+			targetUserId = "";
+		}
+
+		/// <summary>
+		/// IDarMsgであれば、クラスタが新しいインスタンス生成するために必要となる。
+		/// </summary>
+		/// <returns>新しく生成したIDarMsgインスタンス</returns>
+		public IDarMsg  NewInstance()
+		{
+			return new FindUserByUserId_Req();
+		}
+		
+		/// <summary>
+		/// 4 for seqKey, then userKey's length, then a 4-byte length prefix plus the encoded bytes
+		/// of targetUserId, then 1 for the count byte. With a 10-byte userKey and an id that
+		/// encodes to 5 bytes, that is 4 + 10 + 4 + 5 + 1 = 24.
+		/// </summary>
+		public int GetLength()
+		{
+			int len = 0;
+			len += 4;
+			len += userKey.GetLength();
+			// The size counts encoded bytes, not characters, so multi-byte characters add more
+			// than one each.
+			len += 4  + StreamHelper.defaultEncoder_.GetByteCount(targetUserId); 
+			len++;		// field end
+			return len;
+		}
+
+		/// <summary>
+		/// IDarMsgであれば、クラスタはバイナリ配列変換して転送できるように、実装する義務がある。
+		/// </summary>
+		public bool Save(BinaryWriter stream)
+		{
+			// Order is seqKey, userKey, targetUserId, count byte, matching Load.
+			StreamHelper.Save(stream, seqKey);
+			if (false == userKey.Save(stream))
+			{
+				return false;
+			}
+			StreamHelper.Save(stream, targetUserId);
+			byte byLoop;
+			// Zero optional fields follow.
+			byLoop = 0;
+			StreamHelper.Save(stream, byLoop);
+			return true;
+		}
+
+		/// <summary>
+		/// No count byte is written, so Load must not be used on this output.
+		/// </summary>
+		public bool SaveWithoutOptional(BinaryWriter stream)
+		{
+			StreamHelper.Save(stream, seqKey);
+			if (false == userKey.Save(stream))
+			{
+				return false;
+			}
+			StreamHelper.Save(stream, targetUserId);
+			return true;
+		}
+
+		/// <summary>
+		/// IDarMsgであれば、クラスタはバイナリ配列変換して転送できるように、実装する義務がある。
+		/// </summary>
+		public bool Load(BinaryReader stream, bool bRequareByteOrder)
+		{
+			byte byLimit;
+			uint uiLoop;
+			ushort usTypeArg;
+			ushort usExtendType;
+			bool bFlag;
+			int dataLength;
+			bFlag = StreamHelper.Load(stream, out seqKey, bRequareByteOrder);
+			if (false == bFlag)
+			{
+				return false;
+			}
+			bFlag = userKey.Load(stream, bRequareByteOrder);
+			if (false == bFlag)
+			{
+				return false;
+			}
+			bFlag = StreamHelper.Load(stream, out targetUserId, bRequareByteOrder);
+			if (false == bFlag)
+			{
+				return false;
+			}
+			byLimit = 0;
+			// Count of unknown optional fields, skipped by tag size.
+			bFlag = StreamHelper.Load(stream, out byLimit, bRequareByteOrder);
+			if (false == bFlag)
+			{
+				return false;
+			}
+			for (uiLoop = 0; uiLoop < byLimit; uiLoop++)
+			{
+				usTypeArg = 0;
+				bFlag = StreamHelper.Load(stream, out usTypeArg, bRequareByteOrder);
+				if (false == bFlag)
+				{
+					return false;
+				}
+				// The low three bits map to a skip of 1, 2, 4 or 8 bytes, or to an int length
+				// prefix plus that many bytes.
+				usExtendType = (ushort)(usTypeArg & 0x0007);
+				if (0 == usExtendType)
+				{
+					StreamHelper.Skip(stream, 1);
+				}
+				else if (1 == usExtendType)
+				{
+					StreamHelper.Skip(stream, 2);
+				}
+				else if (2 == usExtendType)
+				{
+					StreamHelper.Skip(stream, 4);
+				}
+				else if (3 == usExtendType)
+				{
+					StreamHelper.Skip(stream, 8);
+				}
+				else if (4 == usExtendType)
+				{
+					dataLength = 0;
+					bFlag = StreamHelper.Load(stream, out dataLength, bRequareByteOrder);
+					if (false == bFlag)
+					{
+						return false;
+					}
+					StreamHelper.Skip(stream, dataLength);
+				}
+			}
+			return true;
+		}
+
+		public bool LoadWithoutOptional(BinaryReader stream, bool bRequareByteOrder)
+		{
+			bool bFlag;
+			bFlag = StreamHelper.Load(stream, out seqKey, bRequareByteOrder);
+			if (false == bFlag)
+			{
+				return false;
+			}
+			bFlag = userKey.Load(stream, bRequareByteOrder);
+			if (false == bFlag)
+			{
+				return false;
+			}
+			bFlag = StreamHelper.Load(stream, out targetUserId, bRequareByteOrder);
+			if (false == bFlag)
+			{
+				return false;
+			}
+			return true;
+		}
+
+
+		/// <summary>
+		/// JSON形式の文字列に変換する関数
+		/// </summary>
+		public override string  ToString()
+		{
+			JsonObjectCollection Json_root = new JsonObjectCollection();
+			if (false == SaveJSON(Json_root))
+			{
+				return "{}";
+			}
+			return Json_root.ToString();
+		}
+	
+		/// <summary>
+		/// JSON形式のクラスにデータを保存する関数
+		/// </summary>
+		public bool SaveJSON(JsonObjectCollection Json_root)
+		{
+			Json_root.Add(new JsonNumericValue("seqKey",((long)seqKey)));
+			JsonObjectCollection Json_userKey = new JsonObjectCollection("userKey");
+			if (false == userKey.SaveJSON(Json_userKey))
+			{
+				return false;
+			}
+			Json_root.Add(Json_userKey);
+			// targetUserId is added as a JSON string exactly as stored.
+			Json_root.Add(new JsonStringValue("targetUserId",targetUserId));
+			return true;
+		}
+	}
+}

@@ -1,0 +1,174 @@
+using System.IO;
+using Telsavex.Quatano;
+using Telsavex.Quatano.Odin;
+using Telsavex.Quatano.Odin.UserManager;
+
+using System.Net.Json;
+
+namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
+{
+    // msgid : calvobex_casinostar_getrecommendlist_req
+    public class GetRecommendList_Req : IDarMsg
+    {
+    	/// <summary>
+    	/// Fixed dispatch id for this request. It must be unique among the messages.
+    	/// </summary>
+    	public static uint msgid_ = 3356552908u;
+    	public uint GetMessageId ()
+    	{
+    		return msgid_;
+    	}
+        public static string msgname_ = "ESS::CALVOBEX::CasinoStar::GetRecommendList_Req";
+    	public string GetMessageName ()
+    	{
+    		return msgname_;
+    	}
+        public uint seqKey; /* 시퀀스 키 */
+        public UserKey userKey = new UserKey(); /* 유저키 */
+        public GetRecommendList_Req ()
+        {
+            Init ();
+        }
+        
+        /* Default 값으로 초기화 */
+        public void Init ()
+        {
+            // userKey is left as it is here, and only Clear resets it.
+            seqKey = 0;
+        }
+        
+        /* 데이터를 Clear */
+        public void Clear ()
+        {
+            seqKey = 0;
+            userKey.Clear ();
+        }
+        
+        /* 동적 생성 함수 new Message() 와 동일. */
+        public IDarMsg NewInstance ()
+        {
+            return new GetRecommendList_Req ();
+        }
+        
+        /* 스트림에 저장될 크기를 구함 */
+        public int GetLength ()
+        {
+            // Size is 4 for seqKey, plus userKey, plus 1 for the count byte that Save always
+            // appends.
+            int size = 0;
+            size += sizeof(uint);
+            size += userKey.GetLength ();
+            ++size; 
+            return size;
+        }
+        
+        /* 스트림에 데이타 저장 */
+        public bool Save (BinaryWriter stream)
+        {
+            StreamHelper.Save (stream, seqKey);
+            bool bRet;
+            bRet = userKey.Save (stream);
+            if (!bRet)
+                return false;
+            // The count is 0 because this request has no optional fields, but Load still reads
+            // this byte.
+            byte optionalFieldMapCount8689 = 0;
+            StreamHelper.Save (stream, optionalFieldMapCount8689);
+            return true;
+        }
+        
+        /* optional 을 제외한 모든 요소를 저장 */
+        public bool SaveWithoutOptional (BinaryWriter stream)
+        {
+            // Writes no count byte, so this output is readable only with LoadWithoutOptional.
+            StreamHelper.Save (stream, seqKey);
+            bool bRet;
+            bRet = userKey.Save (stream);
+            if (!bRet)
+                return false;
+            return true;
+        }
+        
+        /* 스트림으로부터 critical 한 항목을 먼저 읽고, optional 쌍을 읽은 후,
+           끝에 붙어있을 추가 optional 항목을 마저 읽음 */
+        public bool Load (BinaryReader stream, bool bRequareByteOrder)
+        {
+            // Read order must match Save. A failed read returns false with the earlier fields
+            // already set.
+            bool bRet = StreamHelper.Load (stream, out seqKey, bRequareByteOrder);
+            if (!bRet)
+                return false;
+            bRet = userKey.Load (stream, bRequareByteOrder);
+            if (!bRet)
+                return false;
+            byte optionalFieldMapCount = 0;
+            bRet = StreamHelper.Load (stream, out optionalFieldMapCount, bRequareByteOrder);
+            if (!bRet)
+                return false;
+            // Skips each optional entry by the width code in the low 3 bits of its tag, so fields
+            // added later by a sender are ignored.
+            for (uint i = 0; i < optionalFieldMapCount; i++) {
+                ushort data_var;
+                bRet = StreamHelper.Load (stream, out data_var, bRequareByteOrder);
+                if (!bRet)
+                    return false;
+                // Width codes: 0 is 1 byte, 1 is 2, 2 is 4 and 3 is 8. Code 4 is an int length
+                // followed by that many bytes.
+                ushort optional_fieldid = (ushort) (data_var & 0x7);
+                // field id
+                if (0 == optional_fieldid) {
+                    StreamHelper.Skip (stream, 1);
+                } else if (1 == optional_fieldid) {
+                    StreamHelper.Skip (stream, 2);
+                } else if (2 == optional_fieldid) {
+                    StreamHelper.Skip (stream, 4);
+                } else if (3 == optional_fieldid) {
+                    StreamHelper.Skip (stream, 8);
+                } else if (4 == optional_fieldid) {
+                    int sz;
+                    bRet = StreamHelper.Load (stream, out sz, bRequareByteOrder);
+                    if (!bRet)
+                        return false;
+                    StreamHelper.Skip (stream, sz);
+                }
+            }
+            return true;
+        }
+        
+        /* optional 을 제외한 모든 요소를 로드 */
+        // 스트림이 아직 완전하지 않을 때 서버 네트워크에서 해당 메쏘드를 사용함.
+        // 클라는 모든 데이타를 받은 경우만 로드하므로 optional 정보를 무시하고 로드함.
+        public bool LoadWithoutOptional (BinaryReader stream, bool bRequareByteOrder)
+        {
+            // Reads only the fixed fields, without waiting for the optional tail.
+            bool bRet = StreamHelper.Load (stream, out seqKey, bRequareByteOrder);
+            if (!bRet)
+                return false;
+            bRet = userKey.Load (stream, bRequareByteOrder);
+            if (!bRet)
+                return false;
+            return true;
+        }
+        
+        /* 데이터 문자열화 */
+        public override string ToString ()
+        {
+            JsonObjectCollection json_collection = new JsonObjectCollection ();
+            bool ret = SaveJSON (json_collection);
+            if (false == ret) {
+                // A failed nested SaveJSON returns "{}" rather than partial JSON.
+                return "{}";
+            }
+            return json_collection.ToString ();
+        }
+        public bool SaveJSON (JsonObjectCollection Json_root)
+        {
+            Json_root.Add (new JsonNumericValue ("seqKey", seqKey));
+            JsonObjectCollection json_collection_userKey = new JsonObjectCollection ("userKey");
+            if (false == userKey.SaveJSON (json_collection_userKey))
+                return false;
+            Json_root.Add (json_collection_userKey);
+            return true;
+        }
+    }//class
+}

@@ -1,0 +1,176 @@
+using System;
+using System.IO;
+using Telsavex.Quatano.Odin.UserManager;
+using System.Net.Json;
+
+namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar {
+/// <summary>
+/// Request for a player's weekly tournament area ranking for the week given by baseDate; the layout
+/// matches the accumulated-rank request.
+/// </summary>
+public class GetTournamentWeeklyAreaRankInfo_Req : IDarMsg {
+    public static uint msgid_ = 2789830255U;
+    public static String msgname_ = "ESS::CALVOBEX::CasinoStar::GetTournamentWeeklyAreaRankInfo_Req";
+
+    #region IDarMsg members
+    public uint seqKey;
+
+    public UserKey userKey = new UserKey();
+
+    public long baseDate;
+
+    public GetTournamentWeeklyAreaRankInfo_Req() {
+        Init();
+    }
+
+    public uint GetMessageId() {
+        return msgid_;
+    }
+
+    public String GetMessageName() {
+        return msgname_;
+    }
+
+    public void Init() {
+        seqKey = 0;
+        baseDate = 0;
+    }
+
+    public void Clear() {
+        seqKey = 0;
+        userKey.Clear();
+        baseDate = 0;
+    }
+
+    public IDarMsg NewInstance() {
+        return new GetTournamentWeeklyAreaRankInfo_Req();
+    }
+
+    /// <summary>
+    /// Example: 4 for seqKey, plus the user key's length, plus 8 for baseDate, plus 1 for the
+    /// optional count byte.
+    /// </summary>
+    public int GetLength() {
+        int n = 0;
+        n += sizeof(uint); // seqKey
+        n += userKey.GetLength(); // userKey
+        n += sizeof(long); // baseDate
+        n += 1; // optionalparam
+        return n;
+    }
+
+    public bool Save(BinaryWriter stream) {
+        StreamHelper.Save(stream, seqKey);
+        if (false == userKey.Save(stream)) {
+            return false;
+        }
+        StreamHelper.Save(stream, baseDate);
+        // No optional fields are sent, so the count byte is always 0.
+        byte optionallength = 0;
+        StreamHelper.Save(stream, optionallength);
+        return true;
+    }
+
+    /// <summary>
+    /// Omits the count byte; only LoadWithoutOptional reads this layout correctly.
+    /// </summary>
+    public bool SaveWithoutOptional(BinaryWriter stream) {
+        StreamHelper.Save(stream, seqKey);
+        if (false == userKey.Save(stream)) {
+            return false;
+        }
+        StreamHelper.Save(stream, baseDate);
+        return true;
+    }
+    
+    public bool Load(BinaryReader stream, bool bRequareByteOrder) {
+        byte optionallength;
+        uint n;
+        ushort optionalid, optionaltype;
+        int optionallongbyte;
+        bool ret = StreamHelper.Load(stream, out seqKey, bRequareByteOrder);
+        if (false == ret) {
+            return false;
+        }
+        ret = userKey.Load(stream, bRequareByteOrder);
+        if (false == ret) {
+            return false;
+        }
+        ret = StreamHelper.Load(stream, out baseDate, bRequareByteOrder);
+        if (false == ret) {
+            return false;
+        }
+
+        ret = StreamHelper.Load(stream, out optionallength, bRequareByteOrder);
+        if (false == ret) {
+            return false;
+        }
+
+        for (n = 0; n < optionallength; n++) {
+            ret = StreamHelper.Load(stream, out optionalid, bRequareByteOrder);
+            if (false == ret) {
+                return false;
+            }
+            // Low three bits: 0 to 3 skip 1, 2, 4 or 8 bytes; 4 reads an int length and skips that
+            // many; other codes skip nothing.
+            optionaltype = (ushort)(optionalid & 0x07);
+            if (0 == optionaltype) {
+                StreamHelper.Skip(stream, 1);
+            } else if (1 == optionaltype) {
+                StreamHelper.Skip(stream, 2);
+            } else if (2 == optionaltype) {
+                StreamHelper.Skip(stream, 4);
+            } else if (3 == optionaltype) {
+                StreamHelper.Skip(stream, 8);
+            } else if (4 == optionaltype) {
+                ret = StreamHelper.Load(stream, out optionallongbyte, bRequareByteOrder);
+                if (false == ret) {
+                    return false;
+                }
+                StreamHelper.Skip(stream, optionallongbyte);
+            }
+        }
+        return true;
+    }
+
+    public bool LoadWithoutOptional(BinaryReader stream, bool bRequareByteOrder) {
+        bool ret = StreamHelper.Load(stream, out seqKey, bRequareByteOrder);
+        if (false == ret) {
+            return false;
+        }
+        ret = userKey.Load(stream, bRequareByteOrder);
+        if (false == ret) {
+            return false;
+        }
+        ret = StreamHelper.Load(stream, out baseDate, bRequareByteOrder);
+        if (false == ret) {
+            return false;
+        }
+
+        return true;
+    }
+    #endregion
+
+    public override String ToString() {
+        JsonObjectCollection Json_root = new JsonObjectCollection();
+        if (false == SaveJSON(Json_root)) {
+            return "{}";
+        }
+        return Json_root.ToString();
+    }
+
+    public bool SaveJSON(JsonObjectCollection Json_root) {
+        Json_root.Add(new JsonNumericValue("seqKey", seqKey));
+        JsonObjectCollection Json_userKey = new JsonObjectCollection("userKey");
+        if (false == userKey.SaveJSON(Json_userKey)) {
+            return false;
+        }
+        Json_root.Add(Json_userKey);
+        // baseDate is written as a string so its full 64-bit value survives JSON readers that use
+        // doubles.
+        Json_root.Add(new JsonStringValue("baseDate", baseDate.ToString()));
+        return true;
+    }
+}
+
+} // namespace

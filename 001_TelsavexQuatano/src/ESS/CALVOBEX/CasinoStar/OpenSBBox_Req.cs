@@ -1,0 +1,170 @@
+using System;
+using System.Net.Json;
+using System.IO;
+using Telsavex.Quatano.Odin.UserManager;
+
+namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
+{
+/// <summary>
+/// Box-open request: seqKey plus userKey, and an empty optional block.
+/// </summary>
+public class OpenSBBox_Req : IDarMsg
+{
+	public OpenSBBox_Req()
+	{
+		this.Init();
+	}
+	public static UInt32 msgid_ = 3169711974U;
+	public static string msgname_ = "ESS::CALVOBEX::CasinoStar::OpenSBBox_Req";
+	public UInt32 GetMessageId()
+	{
+		return OpenSBBox_Req.msgid_;
+	}
+	public string GetMessageName()
+	{
+		return OpenSBBox_Req.msgname_;
+	}
+	
+	public UInt32 	seqKey;
+	public UserKey 	userKey  = new UserKey();
+	
+	public void Init()
+	{
+		this.seqKey = 0;
+	}
+	
+	public void Clear()
+	{
+		this.seqKey = 0;
+		this.userKey.Clear();
+	}
+	
+	public IDarMsg NewInstance()
+	{
+		return new OpenSBBox_Req();
+	}
+
+	/// <summary>
+	/// 4 bytes for seqKey, plus userKey's length, plus 1 byte for the optional count.
+	/// </summary>
+	public int GetLength()
+	{
+		int iLength1 = 0;
+		iLength1 += 4;
+		iLength1 += this.userKey.GetLength();
+		//OPTIONAL FIELD PACKET LEN
+		iLength1 += 1;
+		
+		return iLength1;
+	}
+	/// <summary>
+	/// The field order is seqKey, then userKey, then a zero count, and Load depends on this order.
+	/// </summary>
+	public bool Save(BinaryWriter stream )
+	{
+		StreamHelper.Save(stream, this.seqKey);
+		if(!this.userKey.Save(stream))
+			return false;
+		//OPTIONAL FIELD PACKET SAVE
+		byte optional_fields_count = 0;
+		StreamHelper.Save(stream, optional_fields_count);
+
+
+		return true;
+	}
+	
+	/// <summary>
+	/// The trailing count byte is left out, so this must pair with LoadWithoutOptional.
+	/// </summary>
+	public bool SaveWithoutOptional(BinaryWriter stream )
+	{
+		StreamHelper.Save(stream, this.seqKey);
+		if(!this.userKey.Save(stream))
+			return false;
+		return true;
+	}
+	
+	public bool 	Load(
+		System.IO.BinaryReader stream, 
+		bool bRequareByteOrder)
+	{
+		if(!StreamHelper.Load(stream, out this.seqKey,bRequareByteOrder))
+			return false;
+		if(!userKey.Load(stream,bRequareByteOrder))
+			return false;
+		//OPTIONAL FIELD PACKET LOAD
+		byte optional_fields_count_temp = 0;
+		// A sender may append optional fields. Each one is skipped by the low 3 bits of its tag.
+		if(!StreamHelper.Load(stream, out optional_fields_count_temp,bRequareByteOrder))
+			return false;
+
+		UInt32 optional_fields_count;
+		for(optional_fields_count=0U;optional_fields_count<optional_fields_count_temp;optional_fields_count++)
+		{
+			UInt16 optional_field_number_temp = 0;
+			if(!StreamHelper.Load(stream, out optional_field_number_temp, bRequareByteOrder))
+				return false;
+
+			UInt16 field_number= (UInt16)(optional_field_number_temp >> 3);
+			UInt16 field_type = (UInt16)(optional_field_number_temp & 0x7);
+
+			switch(field_type)
+			{
+			case 0:
+			StreamHelper.Skip (stream, 1);
+			break;
+			case 1:
+			StreamHelper.Skip (stream, 2);
+			break;
+			case 2:
+			StreamHelper.Skip (stream, 4);
+			break;
+			case 3:
+			StreamHelper.Skip (stream, 8);
+			break;
+			case 4:
+			Int32 skip_size = 0;
+			if(!StreamHelper.Load(stream, out skip_size, bRequareByteOrder))
+				return false;
+			StreamHelper.Skip (stream, skip_size);
+			break;
+			}
+		}
+		//OPTIONAL FIELD PACKET LOAD END
+
+		return true;
+	}
+	public bool 	LoadWithoutOptional(
+		System.IO.BinaryReader stream, 
+		bool bRequareByteOrder	)
+	{
+		if(!StreamHelper.Load(stream, out this.seqKey,bRequareByteOrder))
+			return false;
+		if(!userKey.Load(stream,bRequareByteOrder))
+			return false;
+		return true;
+	}
+	public override string ToString()
+	{
+		JsonObjectCollection Json_root = new JsonObjectCollection();
+		if( false == SaveJSON(Json_root) ) 
+			return "{}" ;
+
+		return Json_root.ToString();
+	}
+	public bool SaveJSON(JsonObjectCollection Json_root )
+	{
+			// seqKey is emitted as a number and userKey as a nested object.
+			Json_root.Add ( new JsonNumericValue("seqKey" , this.seqKey));
+	{
+		JsonObjectCollection Json_userKey = new JsonObjectCollection("userKey");
+		if(!userKey.SaveJSON(Json_userKey))
+			return false;
+		Json_root.Add (Json_userKey);
+	}
+
+		return true;
+
+	}
+};
+}//namespace CasinoStar

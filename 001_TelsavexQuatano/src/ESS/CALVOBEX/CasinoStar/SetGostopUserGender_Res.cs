@@ -1,0 +1,211 @@
+using System;
+using System.IO;
+using System.Net.Json;
+using Telsavex.Quatano.Odin.UserManager;
+
+namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
+{
+
+/// <summary>
+///응답메시지
+/// <summary>
+public class SetGostopUserGender_Res : IDarMsg
+{
+    /// <summary>
+    /// Wire id for this response; it must stay unique and paired with msgname_.
+    /// </summary>
+    public static uint msgid_ = 2594485786u;
+    public static string msgname_ = "ESS::CALVOBEX::CasinoStar::SetGostopUserGender_Res";
+
+    public uint GetMessageId()
+    {
+        return msgid_;
+    }
+
+    public string GetMessageName()
+    {
+        return msgname_;
+    }
+
+    /// <summary>
+    ///응답의 시퀀스키
+    /// <summary>
+    public UInt32 seqKey;
+    /// <summary>
+    ///유저키
+    /// <summary>
+    public UserKey userKey = new UserKey();   
+    /// <summary>
+    ///오류코드
+    /// <summary>
+    public UInt32 errorCode;
+    
+    public SetGostopUserGender_Res()
+    {
+        Init();
+    }
+
+    /// <summary>
+    /// The default errorCode is 408 until the handler sets it; Clear zeroes it and also resets
+    /// userKey.
+    /// </summary>
+    public void Init()
+    {
+        seqKey = 0;
+        errorCode = 408;
+    }
+
+    public void Clear()
+    {
+        seqKey = 0;
+        errorCode = 0;
+        userKey.Clear();
+    }
+
+    public IDarMsg NewInstance()
+    {
+        return new SetGostopUserGender_Res();
+    }
+
+    /// <summary>
+    /// Size is 4 + 4 + userKey length + 1, for example 21 bytes with a 12-byte key; keep it in step
+    /// with Save.
+    /// </summary>
+    public int GetLength()
+    {
+        int nLen = 0;
+
+        nLen += sizeof(uint);
+        nLen += sizeof(uint);
+        nLen += userKey.GetLength();
+        nLen++;   // optional flag
+
+        return nLen;
+    }
+
+    /// <summary>
+    /// errorCode precedes userKey here, unlike the request, where userKey follows seqKey directly.
+    /// </summary>
+    public bool Save(BinaryWriter stream)
+    {
+        StreamHelper.Save(stream, this.seqKey);
+        StreamHelper.Save(stream, this.errorCode);
+        if (false == this.userKey.Save(stream)) return false;
+
+        byte nOptionalFlag = 0;
+        StreamHelper.Save(stream, nOptionalFlag);
+
+        return true;
+    }
+
+    /// <summary>
+    /// Without the count byte; pair only with LoadWithoutOptional.
+    /// </summary>
+    public bool SaveWithoutOptional(BinaryWriter stream)
+    {
+        StreamHelper.Save(stream, this.seqKey);
+        StreamHelper.Save(stream, this.errorCode);
+        if (false == this.userKey.Save(stream)) return false;
+
+
+        return true;
+    }
+
+
+    /// <summary>
+    /// Unknown optional fields are consumed by wire type so the stream stays aligned for whatever
+    /// follows.
+    /// </summary>
+    public bool Load(BinaryReader stream,bool bRequareByteOrder)
+    {
+        bool ret = StreamHelper.Load(stream, out this.seqKey,bRequareByteOrder);
+        if (false == ret) return false;
+
+        ret = StreamHelper.Load(stream, out this.errorCode,bRequareByteOrder);
+        if (false == ret) return false;
+
+        ret = this.userKey.Load(stream,bRequareByteOrder);
+        if (false == ret) return false;
+
+
+        byte nOptionalCount = 0;
+        ret = StreamHelper.Load(stream, out nOptionalCount,bRequareByteOrder);
+        if (false == ret) return false;
+
+        for (uint i = 0; i < nOptionalCount; i++)
+        {
+            ushort nHeader = 0;
+            ret = StreamHelper.Load(stream, out nHeader,bRequareByteOrder);
+            if (false == ret) return false;
+
+            // Only the low 3 bits are read; wire types 5 to 7 skip no payload.
+            ushort nWiretag = (ushort)(nHeader & 0x7);
+
+            if (0 == nWiretag)        //1바이트
+            {
+                StreamHelper.Skip(stream, 1);
+            }
+            else if (1 == nWiretag)   //2바이트
+            {
+                StreamHelper.Skip(stream, 2);
+            }
+            else if (2 == nWiretag)   //4바이트
+            {
+                StreamHelper.Skip(stream, 4);
+            }
+            else if (3 == nWiretag)   //8바이트
+            {
+                StreamHelper.Skip(stream, 8);
+            }
+            else if (4 == nWiretag)   //가변 바이트
+            {
+                // Prefix-sized block: read a 4-byte length, then skip that many bytes.
+                int size = 0;
+                ret = StreamHelper.Load(stream, out size,bRequareByteOrder);
+                if (false == ret) return false;
+
+                StreamHelper.Skip(stream, size);
+            }
+        }
+
+        return true;
+    }
+
+    public bool LoadWithoutOptional(BinaryReader stream,bool bRequareByteOrder)
+    {
+        bool ret = StreamHelper.Load(stream, out this.seqKey,bRequareByteOrder);
+        if (false == ret) return false;
+
+        ret = StreamHelper.Load(stream, out this.errorCode,bRequareByteOrder);
+        if (false == ret) return false;
+
+        ret = this.userKey.Load(stream,bRequareByteOrder);
+        if (false == ret) return false;
+
+
+        return true;
+    }
+
+
+    public override string ToString()
+    {
+        JsonObjectCollection Json_root = new JsonObjectCollection();
+        if (false == SaveJSON(Json_root)) return "{}";
+
+        return Json_root.ToString();
+    }
+
+    public bool SaveJSON(JsonObjectCollection Json_root)
+    {
+        Json_root.Add(new JsonNumericValue("seqKey", seqKey));
+        Json_root.Add(new JsonNumericValue("errorCode", errorCode));
+
+        JsonObjectCollection Json_userKey = new JsonObjectCollection("userKey");
+        if (false == this.userKey.SaveJSON(Json_userKey)) return false;
+
+        Json_root.Add(Json_userKey);
+
+        return true;
+    }
+}
+}

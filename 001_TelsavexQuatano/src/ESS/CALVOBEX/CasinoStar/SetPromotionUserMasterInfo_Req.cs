@@ -1,0 +1,251 @@
+using Telsavex.Quatano.CALVOBEX.CasinoStar;
+using Telsavex.Quatano.Odin.UserManager;
+using System.IO;
+using System.Net.Json;
+using Telsavex.Quatano.Odin.Common;
+
+namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar{
+    public class SetPromotionUserMasterInfo_Req : IDarMsg
+    {
+        public static uint msgid_ = 1020076918;
+        public static string msgname_ = "ESS::CALVOBEX::CasinoStar::SetPromotionUserMasterInfo_Req";
+        
+        ///<summary>
+        /// シーケンスキー
+        ///</summary>
+        public uint seqKey;
+        ///<summary>
+        /// ユーザーキー
+        ///</summary>
+        public UserKey userKey = new UserKey();
+        ///<summary>
+        /// プロモーションユーザーマスタ情報
+        ///</summary>
+        public PromotionUserMasterInfo promotionUserMasterInfo = new PromotionUserMasterInfo();
+        
+        public uint GetMessageId()
+        {
+            return msgid_;
+        }
+        public string GetMessageName()
+        {
+            return msgname_;
+        }
+        public SetPromotionUserMasterInfo_Req()
+        {
+            Init();
+        }
+        
+        public void Init(){
+            //// シーケンスキー
+            seqKey = 0;
+        }
+        
+        public void Clear(){
+            //// シーケンスキー
+            seqKey = 0;
+            //// ユーザーキー
+            userKey.Clear();
+            //// プロモーションユーザーマスタ情報
+            promotionUserMasterInfo.Clear();
+        }
+        
+        public IDarMsg NewInstance()
+        {
+            return new SetPromotionUserMasterInfo_Req();
+        }
+        
+        public int GetLength()
+        {
+            int length = 0;
+            
+            //--Set_uint
+            length += 4;
+            //--Set_struct
+            //--UserKey
+            length += userKey.GetLength();
+            //--Set_struct
+            //--PromotionUserMasterInfo
+            length += promotionUserMasterInfo.GetLength();
+            length += 1;
+            //// オプション用終端用の長さ
+            return length;
+        }
+        
+        //データ挿入処理
+        public bool Save(BinaryWriter stream)
+        {
+            
+            //--Set_uint
+            StreamHelper.Save(stream, seqKey);
+            //--Set_struct
+            //--UserKey
+            if(!userKey.Save(stream)){
+                return false;
+            }
+            //--Set_struct
+            //--PromotionUserMasterInfo
+            if(!promotionUserMasterInfo.Save(stream)){
+                return false;
+            }
+            //// オプション終端付きの場合不要
+            byte optTmp = 0;
+            StreamHelper.Save(stream, optTmp);
+            
+            return true;
+        }
+        
+        //オプション終端付き規定、オプション付き規定未使用部分不し挿入
+        public bool SaveWithoutOptional(BinaryWriter stream)
+        {
+            
+            //--Set_uint
+            StreamHelper.Save(stream, seqKey);
+            //--Set_struct
+            //--UserKey
+            if(!userKey.Save(stream)){
+                return false;
+            }
+            //--Set_struct
+            //--PromotionUserMasterInfo
+            if(!promotionUserMasterInfo.Save(stream)){
+                return false;
+            }
+
+            
+            return true;
+        }
+        
+        //メッセージ取り出し処理
+        public bool Load(BinaryReader stream, bool bRequareByteOrder)
+        {
+            
+            //--Set_uint
+            if(!StreamHelper.Load(stream,out seqKey, bRequareByteOrder)){
+                return false;
+            }
+            //--Set_struct
+            //--UserKey
+            if(!userKey.Load(stream, bRequareByteOrder)){
+                return false;
+            }
+            //--Set_struct
+            //--PromotionUserMasterInfo
+            if(!promotionUserMasterInfo.Load(stream, bRequareByteOrder)){
+                return false;
+            }
+            
+            // HeaderTag に続く、optionDataLength を読み込み
+            byte optionDataLength = 0;
+            if(!StreamHelper.Load(stream, out optionDataLength, bRequareByteOrder))
+            {
+                return false;
+            }
+
+            // optionDataLength分ループ
+            for(uint i = 0; i < optionDataLength; ++i)
+            {
+                // optionTag を読み込み
+                ushort optionTag = 0;
+                if(!StreamHelper.Load(stream, out optionTag, bRequareByteOrder))
+                {
+                    return false;
+                }
+
+                // optionTag から下位3bit の dataType を抽出
+                ushort optionDataType = (ushort)(optionTag & (ushort)0x0007);
+                if(0 == optionDataType){
+                    // 1バイトのデータをスキップ	Set_byte,Set_boolean
+                    StreamHelper.Skip(stream, BitType.BIT8);
+
+                }else if(1 == optionDataType){
+                    // 2バイトのデータをスキップ	DefineNumber.Set_char,Set_short,Set_ushort
+                    StreamHelper.Skip(stream, BitType.BIT16);
+
+                }else if(2 == optionDataType){
+                    // 4バイトのデータをスキップ	Set_int,Set_uint,Set_float
+                    StreamHelper.Skip(stream, BitType.BIT32);
+
+                }else if(3 == optionDataType){
+                    // 8バイトのデータをスキップ	Set_long,Set_ulong,Set_double
+                    StreamHelper.Skip(stream, BitType.BIT64);
+
+                }else if(4 == optionDataType){
+                    // データサイズ(int)読み込み	Set_string
+                    int optionDataSize = 0;
+                    if(!StreamHelper.Load(stream, out optionDataSize, bRequareByteOrder))
+                    {
+                        return false;
+                    }
+
+                    // データサイズ分のデータをスキップ
+                    StreamHelper.Skip(stream, optionDataSize);
+
+                }
+                // 不明なデータoptionDataType
+            }
+            
+            return true;
+        }
+        
+        //オプション終端付き規定、オプション付き規定未使用部分不し読み込み
+        public bool LoadWithoutOptional(BinaryReader stream, bool bRequareByteOrder)
+        {
+            
+            //--Set_uint
+            if(!StreamHelper.Load(stream,out seqKey, bRequareByteOrder)){
+                return false;
+            }
+            //--Set_struct
+            //--UserKey
+            if(!userKey.Load(stream, bRequareByteOrder)){
+                return false;
+            }
+            //--Set_struct
+            //--PromotionUserMasterInfo
+            if(!promotionUserMasterInfo.Load(stream, bRequareByteOrder)){
+                return false;
+            }
+
+            
+            return true;
+        }
+
+        public override string
+        ToString()
+        {
+            JsonObjectCollection Json_root = new JsonObjectCollection();
+            
+            if(!SaveJSON(Json_root))
+            {
+                return "{}";
+            }
+            return Json_root.ToString();        
+        }
+        
+        public bool
+        SaveJSON(JsonObjectCollection Json_root){
+            Json_root.Add(new JsonNumericValue("seqKey", seqKey));
+            
+            JsonObjectCollection Json_userKey = new JsonObjectCollection("userKey");
+            bool ret = userKey.SaveJSON(Json_userKey);
+            if(ret == false)
+            {
+                return false;
+            }
+            
+            Json_root.Add(Json_userKey);
+                
+            JsonObjectCollection Json_promotionUserMasterInfo = new JsonObjectCollection("promotionUserMasterInfo");
+            ret = promotionUserMasterInfo.SaveJSON(Json_promotionUserMasterInfo);
+            if(ret == false)
+            {
+                return false;
+            }
+            
+            Json_root.Add(Json_promotionUserMasterInfo);
+            return true;
+        }
+    }
+
+}

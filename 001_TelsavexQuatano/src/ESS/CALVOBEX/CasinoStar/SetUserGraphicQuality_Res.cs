@@ -1,0 +1,187 @@
+using System;
+using System.IO;
+using System.Net.Json;
+using Telsavex.Quatano.Odin.UserManager;
+
+namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
+{
+    // ================================================================================================================
+    // 유저 그래픽 품질 설정
+    // Message ID        : 1392862793
+    // Message Name      : ESS::CALVOBEX::CasinoStar::SetUserGraphicQuality_Res
+    // ================================================================================================================
+    public class SetUserGraphicQuality_Res : IDarMsg
+    {
+        /// <summary>
+        /// Message IDs are fixed values that identify this message on the wire, so changing one
+        /// breaks matching with the other end.
+        /// </summary>
+        public static UInt32 msgid_ = 1392862793;
+        public static string msgname_ = "ESS::CALVOBEX::CasinoStar::SetUserGraphicQuality_Res";
+        public UInt32 seqKey;
+        public UInt32 errorCode;
+        public string value;
+
+        public UInt32 GetMessageId()
+        {
+            return msgid_;
+        }
+
+        public string GetMessageName()
+        {
+            return msgname_;
+        }
+
+        //
+        // Constructor & Initializer.
+        //
+        public SetUserGraphicQuality_Res()
+        {
+            Init();
+        }
+
+        /// <summary>
+        /// A new response starts with errorCode 0x198, while Clear sets it to 0. So a fresh
+        /// instance and a cleared one carry different error codes.
+        /// </summary>
+        public void Init()
+        {
+            seqKey = 0;
+            errorCode = 0x198;
+            value = "";
+        }
+
+        public void Clear()
+        {
+            seqKey = 0;
+            errorCode = 0;
+            value = "";
+        }
+
+        public IDarMsg NewInstance()
+        {
+            return new SetUserGraphicQuality_Res();
+        }
+
+        /// <summary>
+        /// Byte count of Save: 4 for seqKey, 4 for errorCode, 4 for the string length prefix, the
+        /// encoded string bytes, and 1 for the optional count. For example, an empty value gives
+        /// 13.
+        /// </summary>
+        public int GetLength()
+        {
+            int length = 0;
+            length += 4;
+            length += 4;
+            length += 4;
+            length += StreamHelper.defaultEncoder_.GetByteCount(value);
+            length++;
+            return length;
+        }
+
+        /// <summary>
+        /// Field order must match Load exactly. The trailing zero count tells readers that no
+        /// optional fields follow.
+        /// </summary>
+        public bool Save(BinaryWriter stream)
+        {
+            StreamHelper.Save(stream, seqKey);
+            StreamHelper.Save(stream, errorCode);
+            StreamHelper.Save(stream, value);
+            byte num_optional = 0;
+            StreamHelper.Save(stream, num_optional);
+            return true;
+        }
+
+        /// <summary>
+        /// This omits the optional-count byte, so it pairs only with LoadWithoutOptional.
+        /// </summary>
+        public bool SaveWithoutOptional(BinaryWriter stream)
+        {
+            StreamHelper.Save(stream, seqKey);
+            StreamHelper.Save(stream, errorCode);
+            StreamHelper.Save(stream, value);
+            return true;
+        }
+
+        /// <summary>
+        /// Fields are read in Save's order, and any unknown optional fields after them are skipped.
+        /// </summary>
+        public bool Load(BinaryReader stream, bool bRequareByteOrder)
+        {
+            if (false == StreamHelper.Load(stream, out seqKey, bRequareByteOrder))
+                return false;
+            if (false == StreamHelper.Load(stream, out errorCode, bRequareByteOrder))
+                return false;
+            if (false == StreamHelper.Load(stream, out value, bRequareByteOrder))
+                return false;
+            byte num_optional = 0;
+            if (false == StreamHelper.Load(stream, out num_optional, bRequareByteOrder))
+                return false;
+
+            UInt32 num_flag;
+            for (num_flag = 0; num_flag < num_optional; num_flag++)
+            {
+                UInt16 flag = 0;
+                if (false == StreamHelper.Load(stream, out flag, bRequareByteOrder))
+                    return false;
+
+                // The low 3 bits select the payload width: 1, 2, 4 or 8 bytes, or a
+                // length-prefixed string for kind 4. Kinds 5 to 7 skip nothing.
+                UInt16 flag_id = (UInt16)(flag & 7);
+                if (0 == flag_id)
+                {
+                    StreamHelper.Skip(stream, 1);
+                }
+                else if (1 == flag_id)
+                {
+                    StreamHelper.Skip(stream, 2);
+                }
+                else if (2 == flag_id)
+                {
+                    StreamHelper.Skip(stream, 4);
+                }
+                else if (3 == flag_id)
+                {
+                    StreamHelper.Skip(stream, 8);
+                }
+                else if (4 == flag_id)
+                {
+                    // The skip length is taken from the stream without any range check.
+                    int str_len = 0;
+                    if (false == StreamHelper.Load(stream, out str_len, bRequareByteOrder))
+                        return false;
+                    StreamHelper.Skip(stream, str_len);
+                }
+            }
+            return true;
+        }
+
+        public bool LoadWithoutOptional(BinaryReader stream, bool bRequareByteOrder)
+        {
+            if (false == StreamHelper.Load(stream, out seqKey, bRequareByteOrder))
+                return false;
+            if (false == StreamHelper.Load(stream, out errorCode, bRequareByteOrder))
+                return false;
+            if (false == StreamHelper.Load(stream, out value, bRequareByteOrder))
+                return false;
+            return true;
+        }
+
+        public override string ToString()
+        {
+            JsonObjectCollection json_root = new JsonObjectCollection();
+            if (false == SaveJSON(json_root))
+                return "{}";
+            return json_root.ToString();
+        }
+
+        public bool SaveJSON(JsonObjectCollection Json_root)
+        {
+            Json_root.Add(new JsonNumericValue("seqKey", seqKey));
+            Json_root.Add(new JsonNumericValue("errorCode", errorCode));
+            Json_root.Add(new JsonStringValue("value", value));
+            return true;
+        }
+    }
+}

@@ -1,0 +1,139 @@
+using System.Net.Json;
+using System.IO;
+using Telsavex.Quatano.Core.Function;
+using Telsavex.Quatano.Core.Serializer;
+using Telsavex.Quatano.Core.Type;
+using Telsavex.Quatano.Core.Logging;
+namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
+{
+	/// <summary>
+	/// Notice that player uid finished tournament game gameUid. It carries two 64-bit ids, then the
+	/// optional-field count byte, for 17 bytes in all through Save.
+	/// </summary>
+	public class SlotTournamentEndGameUser_Delivery : IDarMsg
+	{
+		public static uint msgid_ = 1193525767;
+		public static string msgname_ = "ESS::CALVOBEX::CasinoStar::SlotTournamentEndGameUser_Delivery";
+		public uint GetMessageId() { return msgid_; }
+		public string GetMessageName() { return msgname_; }
+		public long gameUid;
+		public long uid;
+		public SlotTournamentEndGameUser_Delivery()
+		{
+			Init();
+		}
+
+		public void Init()
+		{
+			gameUid = 0;
+			uid = 0;
+		}
+		
+		public void Clear()
+		{
+			gameUid = 0;
+			uid = 0;
+		}
+
+		public IDarMsg NewInstance()
+		{
+			return new SlotTournamentEndGameUser_Delivery();
+		}
+
+		public int GetLength()
+		{
+			int length = 0;
+
+			length += 8;	// gameUid
+			length += 8;	// uid
+			length += 1;	// field desc byte
+
+			return length;
+		}
+
+		/// <summary>
+		/// The descriptor byte is zero because no optional fields are defined. It must still be
+		/// written so that Load can read its flag count.
+		/// </summary>
+		public bool Save(BinaryWriter stream)
+		{
+			StreamHelper.Save(stream, gameUid);	// gameUid
+			StreamHelper.Save(stream, uid);	// uid
+			// optional data desc
+			byte field_desc = 0;
+			StreamHelper.Save(stream, field_desc);
+
+			return true;
+		}
+
+		/// <summary>
+		/// Writes 16 bytes with no descriptor byte. Read this output with LoadWithoutOptional only.
+		/// </summary>
+		public bool SaveWithoutOptional(BinaryWriter stream)
+		{
+			StreamHelper.Save(stream, gameUid);	// gameUid
+			StreamHelper.Save(stream, uid);	// uid
+
+
+
+
+			return true;
+		}
+
+		public bool Load(BinaryReader stream, bool bRequareByteOrder = true)
+		{
+			if (StreamHelper.Load(stream, out gameUid, bRequareByteOrder) == false) return false;	// gameUid
+			if (StreamHelper.Load(stream, out uid, bRequareByteOrder) == false) return false;	// uid
+
+			// load field flags
+			byte num_flags = 0;
+			if (StreamHelper.Load(stream, out num_flags, bRequareByteOrder) == false) return false;
+
+			// Unknown optional fields are skipped by their low 3 type bits. Type 4 is an int
+			// length prefix followed by that many bytes.
+			for (uint flag_num = 0; flag_num < num_flags; ++flag_num)
+			{
+				ushort field_flags;
+				if (StreamHelper.Load(stream, out field_flags, bRequareByteOrder) == false) return false;
+				ushort field_flag_type = (ushort)(field_flags & 0x0007);
+				if (0 == field_flag_type) StreamHelper.Skip(stream, 1);
+				else if (1 == field_flag_type) StreamHelper.Skip(stream, 2);
+				else if (2 == field_flag_type) StreamHelper.Skip(stream, 4);
+				else if (3 == field_flag_type) StreamHelper.Skip(stream, 8);
+				else if (4 == field_flag_type)
+				{
+					int data_len = 0;
+					if (StreamHelper.Load(stream, out data_len, bRequareByteOrder) == false) return false;
+					StreamHelper.Skip(stream, data_len);
+				}
+			}
+
+			return true;
+		}
+		public bool LoadWithoutOptional(BinaryReader stream, bool bRequareByteOrder = true)
+		{
+			if (StreamHelper.Load(stream, out gameUid, bRequareByteOrder) == false) return false;	// gameUid
+			if (StreamHelper.Load(stream, out uid, bRequareByteOrder) == false) return false;	// uid
+			return true;
+		}
+
+		public override string ToString()
+		{
+			JsonObjectCollection json_root = new JsonObjectCollection();
+			if (SaveJSON(json_root) == false) return "{}";
+			return json_root.ToString();
+		}
+
+		/// <summary>
+		/// The 64-bit ids are written as JSON strings, so values above 2^53 keep every digit for
+		/// JSON readers that parse numbers as doubles.
+		/// </summary>
+		public bool SaveJSON(JsonObjectCollection Json_root)
+		{ // @ ToJson
+			Json_root.Add(new JsonStringValue("gameUid", gameUid.ToString()));
+			Json_root.Add(new JsonStringValue("uid", uid.ToString()));
+			return true;
+		}
+
+	}
+}

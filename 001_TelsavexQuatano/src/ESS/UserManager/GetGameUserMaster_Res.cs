@@ -1,0 +1,365 @@
+namespace Telsavex.Quatano.ESS.UserManager
+{
+	using System;
+	using System.Net.Json;
+	using System.IO;
+	
+	/// <summary>
+	/// ゲームユーザー情報の取得レスポンスを表すクラス
+	/// </summary>
+	public class GetGameUserMaster_Res : IDarMsg
+	{
+		/// <summary>
+		/// メッセージ識別ID
+		/// </summary>
+		public static UInt32 msgid_ = (UInt32)665234095;
+		/// <summary>
+		/// メッセージ識別名
+		/// </summary>
+		public static System.String msgname_ = "ESS::UserManager::GetGameUserMaster_Res";
+		/// <summary>
+		/// リクエストID
+		/// </summary>
+		public UInt32 seqKey;
+		/// <summary>
+		/// レスポンスコード(成功:0, 失敗:具体内容は個別コード表参照)
+		/// </summary>
+		public UInt32 errorCode;
+		/// <summary>
+		/// メッセージ識別IDを取得する
+		/// </summary>
+		/// <returns>
+		/// メッセージ識別ID
+		/// </returns>
+		public UInt32 GetMessageId()
+		{
+			return msgid_;
+		}
+
+		/// <summary>
+		/// メッセージ識別名を取得する
+		/// </summary>
+		/// <returns>
+		/// メッセージ識別名
+		/// </returns>
+		public System.String GetMessageName()
+		{
+			return msgname_;
+		}
+
+		/// <summary>
+		/// ゲームユーザー情報のキー
+		/// </summary>
+		public Telsavex.Quatano.Odin.UserManager.UserKey userKey = new Telsavex.Quatano.Odin.UserManager.UserKey();
+		/// <summary>
+		/// ゲームユーザー情報
+		/// </summary>
+		public Telsavex.Quatano.Odin.UserManager.GameUserMaster gameUserMaster = new Telsavex.Quatano.Odin.UserManager.GameUserMaster();
+		public GetGameUserMaster_Res()
+		{
+			Init();
+		}
+
+		public void Init()
+		{
+			seqKey = (UInt32)0;
+			// A new response starts with error code 408 instead of the success value 0, so a
+			// response sent without setting a result does not look successful.
+			errorCode = (UInt32)408;
+		}
+
+		/// <summary>
+		/// メンバを初期化する
+		/// </summary>
+		public void Clear()
+		{
+			seqKey = (UInt32)0;
+			// This sets 0, the success code, not 408 as Init does.
+			errorCode = (UInt32)0;
+			userKey.Clear();
+			gameUserMaster.Clear();
+		}
+
+		/// <summary>
+		/// 新しいインスタンスを返す
+		/// </summary>
+		/// <returns>
+		/// 新しいインスタンス
+		/// </returns>
+		public IDarMsg NewInstance()
+		{
+			return new GetGameUserMaster_Res();
+		}
+
+		/// <summary>
+		/// オプショナルメンバを含めたメッセージの長さを計算する
+		/// </summary>
+		/// <returns>
+		/// オプショナルメンバを含めたメッセージの長さ
+		/// </returns>
+		public int GetLength()
+		{
+			// seqKey (4) + errorCode (4) + userKey + gameUserMaster + the 1-byte optional-field
+			// count; with a 10-byte userKey and a 50-byte master record the total is 69.
+			int size = 0;
+			size += 4;
+			size += 4;
+			size += userKey.GetLength();
+			size += gameUserMaster.GetLength();
+			size += 1;			
+			return size;
+		}
+
+		/// <summary>
+		/// オプショナルメンバを含めたメッセージを書き込む
+		/// </summary>
+		/// <param name="stream">
+		/// 書き込み先BinaryWriter
+		/// </param>
+		/// <returns>
+		/// 書き込みの成功/失敗
+		/// </returns>
+		public bool Save(System.IO.BinaryWriter stream)
+		{
+			StreamHelper.Save(stream, seqKey);
+			StreamHelper.Save(stream, errorCode);
+			bool ret = userKey.Save(stream);
+			if (ret == false)
+			{
+				return false;
+			}
+
+			// gameUserMaster is written after userKey, and Load reads them in the same order;
+			// swapping the two would misread every later byte.
+			ret = gameUserMaster.Save(stream);
+			if (ret == false)
+			{
+				return false;
+			}
+
+			// No optional members exist, so the count is always 0.
+			byte bitmap = (byte)0;
+			// make bitfield
+			StreamHelper.Save(stream, bitmap);
+			// write optional members
+			return true;
+		}
+
+		/// <summary>
+		/// オプショナルメンバを含めないメッセージを書き込む
+		/// </summary>
+		/// <param name="stream">
+		/// 書き込み先BinaryWriter
+		/// </param>
+		/// <returns>
+		/// 書き込みの成功/失敗
+		/// </returns>
+		// Python Bindingのために部分的にpublicにしている
+		public bool SaveWithoutOptional(System.IO.BinaryWriter stream)
+		{
+			StreamHelper.Save(stream, seqKey);
+			StreamHelper.Save(stream, errorCode);
+			bool ret = userKey.Save(stream);
+			if (ret == false)
+			{
+				return false;
+			}
+
+			ret = gameUserMaster.Save(stream);
+			if (ret == false)
+			{
+				return false;
+			}
+
+			return true;
+		}
+
+		/// <summary>
+		/// オプショナルメンバを含めたメッセージを読み込む
+		/// </summary>
+		/// <param name="stream">
+		/// 読み込み元BinaryReader
+		/// </param>
+		/// <param name="bRequareByteOrder">
+		/// バイトオーダー確認が要請されるかどうか。
+		/// trueが与えられた場合は実行環境と通信相手の環境の間でバイトオーダーを
+		/// 確認し、異なるならばバイトオーダーを適切に調整したデシリアライズを行う。
+		/// falseが与えられた場合はバイトオーダーの確認を行わない。
+		/// </param>
+		/// <returns>
+		/// 読み込みの成功/失敗
+		/// </returns>
+		// Python Bindingのために部分的にpublicにしている
+		public bool Load(System.IO.BinaryReader stream, bool bRequareByteOrder)
+		{
+			bool ret = StreamHelper.Load(stream, out seqKey, bRequareByteOrder);
+			if (ret == false)
+			{
+				return false;
+			}
+			ret = StreamHelper.Load(stream, out errorCode, bRequareByteOrder);
+			if (ret == false)
+			{
+				return false;
+			}
+			ret = userKey.Load(stream, bRequareByteOrder);
+			if (ret == false)
+			{
+				return false;
+			}
+			ret = gameUserMaster.Load(stream, bRequareByteOrder);
+			if (ret == false)
+			{
+				return false;
+			}
+
+			// Optional fields are only skipped here; a sender that adds fields stays readable as
+			// long as it uses wire types 0-4.
+			byte bitmap = (byte)0;
+			ret = StreamHelper.Load(stream, out bitmap, bRequareByteOrder);
+			if (ret == false)
+			{
+				return false;
+			}
+			for (uint i = 0; i < bitmap; i++)
+			{
+				ushort tag = 0;
+				ret = StreamHelper.Load(stream, out tag, bRequareByteOrder);
+				if (ret == false)
+				{
+					return false;
+				}
+				// Wire type 4 carries a 4-byte length prefix, and that many bytes are skipped
+				// after it.
+				ushort wiretype = (ushort)(tag & 7);
+				if (0 == wiretype)
+				{
+					StreamHelper.Skip(stream, 1);
+				}
+				else if (1 == wiretype)
+				{
+					StreamHelper.Skip(stream, 2);
+				}
+				else if (2 == wiretype)
+				{
+					StreamHelper.Skip(stream, 4);
+				}
+				else if (3 == wiretype)
+				{
+					StreamHelper.Skip(stream, 8);
+				}
+				else if (4 == wiretype)
+				{
+					int skipsize = 0;
+					ret = StreamHelper.Load(stream, out skipsize, bRequareByteOrder);
+					if (ret == false)
+					{
+						return false;
+					}
+					StreamHelper.Skip(stream, (int)skipsize);
+				}
+			}
+			return true;
+		}
+
+		/// <summary>
+		/// オプショナルメンバを含めないメッセージを読み込む
+		/// </summary>
+		/// <param name="stream">
+		/// 読み込み元BinaryReader
+		/// </param>
+		/// <param name="bRequareByteOrder">
+		/// バイトオーダー確認が要請されるかどうか。
+		/// trueが与えられた場合は実行環境と通信相手の環境の間でバイトオーダーを
+		/// 確認し、異なるならばバイトオーダーを適切に調整したデシリアライズを行う。
+		/// falseが与えられた場合はバイトオーダーの確認を行わない。
+		/// </param>
+		/// <returns>
+		/// 読み込みの成功/失敗
+		/// </returns>
+		// Python Bindingのために部分的にpublicにしている
+		public bool LoadWithoutOptional(System.IO.BinaryReader stream, bool bRequareByteOrder)
+		{
+			bool ret = StreamHelper.Load(stream, out seqKey, bRequareByteOrder);
+			if (ret == false)
+			{
+				return false;
+			}
+			ret = StreamHelper.Load(stream, out errorCode, bRequareByteOrder);
+			if (ret == false)
+			{
+				return false;
+			}
+			ret = userKey.Load(stream, bRequareByteOrder);
+			if (ret == false)
+			{
+				return false;
+			}
+			// No optional-field count byte is read afterward, so this form pairs only with
+			// SaveWithoutOptional.
+			ret = gameUserMaster.Load(stream, bRequareByteOrder);
+			if (ret == false)
+			{
+				return false;
+			}
+
+			// no optional members
+			return true;
+		}
+
+		/// <summary>
+		/// 自分自身の情報を文字列で表した形で返す
+		/// </summary>
+		/// <returns>
+		/// 自分自身の情報を文字列で表した形
+		/// </returns>
+		public override string ToString()
+		{
+			JsonObjectCollection json_root = new JsonObjectCollection();
+			if (SaveJSON(json_root) == false)
+			{
+				return "{}";
+			}
+			return json_root.ToString();
+		}
+
+		/// <summary>
+		/// 自分自身の情報をJSONで表した場合のフォーマットを内包するインスタンスの引数へ追加する
+		/// </summary>
+		/// <param name="Json_root">
+		/// 自分自身の情報をJSONで表した場合のフォーマットを内包するインスタンスの引数
+		/// </param>
+		/// <returns>
+		/// データ書き込みの成功/失敗
+		/// </returns>
+		public bool SaveJSON(JsonObjectCollection Json_root)
+		{
+			// Data Setting
+			JsonNumericValue jn_seqKey = new JsonNumericValue("seqKey", (Int64)seqKey);
+			Json_root.Add(jn_seqKey);
+			// errorCode is widened to Int64 so that values above Int32.MaxValue stay non-negative
+			// in the JSON.
+			JsonNumericValue jn_errorCode = new JsonNumericValue("errorCode", (Int64)errorCode);
+			Json_root.Add(jn_errorCode);
+			JsonObjectCollection jo_userKey = new JsonObjectCollection("userKey");
+			bool ret = userKey.SaveJSON(jo_userKey);
+			if (ret == false)
+			{
+				return false;
+			}
+			Json_root.Add(jo_userKey);
+			JsonObjectCollection jo_gameUserMaster = new JsonObjectCollection("gameUserMaster");
+			ret = gameUserMaster.SaveJSON(jo_gameUserMaster);
+			if (ret == false)
+			{
+				return false;
+			}
+			// The master record is nested under the key "gameUserMaster", and it is added only
+			// after its own serialization succeeds.
+			Json_root.Add(jo_gameUserMaster);
+			return true;
+		}
+
+	}
+
+}

@@ -1,0 +1,136 @@
+using System;
+using System.IO;
+using System.Net.Json;
+using System.Runtime.Serialization.Formatters.Binary;
+using Telsavex.Quatano.Common;
+using Telsavex.Quatano.Odin.UserManager;
+
+namespace Telsavex.Quatano.ESS.UserManager {
+	/// <summary>
+	/// Notice that an item was deleted. It wraps a DeleteItemNotiInfo, followed by the optional
+	/// count byte.
+	/// </summary>
+	public class OnDeleteItemInfo_Noti : IDarMsg {
+		public UInt32 GetMessageId() { return msgid_; }
+		public string GetMessageName() { return msgname_; }
+		public static UInt32 msgid_ = 210457738;
+		public static string msgname_ = "ESS::UserManager::OnDeleteItemInfo_Noti";
+		public Telsavex.Quatano.Odin.UserManager.DeleteItemNotiInfo notiInfo = new Telsavex.Quatano.Odin.UserManager.DeleteItemNotiInfo();
+		public OnDeleteItemInfo_Noti() {
+			Init();
+		}
+		/// <summary>
+		/// Nothing to set, since notiInfo already exists from its field initializer.
+		/// </summary>
+		public void Init() {
+	
+		}
+		public void Clear() {
+			this.notiInfo.Clear();
+	
+		}
+		public IDarMsg NewInstance() {
+			return new OnDeleteItemInfo_Noti();
+		}
+		/// <summary>
+		/// notiInfo's length plus 1 count byte. An 8-byte notiInfo gives 9.
+		/// </summary>
+		public int GetLength() {
+			int nSize = 0;
+			nSize += this.notiInfo.GetLength();
+			// optional length
+			nSize++;
+			return nSize;
+		}
+		/// <summary>
+		/// A count of 0 always follows notiInfo. Load needs that byte even though no optional
+		/// fields are written.
+		/// </summary>
+		public bool Save(BinaryWriter stream) {
+			if (!this.notiInfo.Save(stream)) {
+				return false;
+			}
+			// optional count
+			byte nOptionalCount = 0;
+			StreamHelper.Save(stream, nOptionalCount);
+			return true;
+		}
+		/// <summary>
+		/// Omits the count byte, so this pairs with LoadWithoutOptional only.
+		/// </summary>
+		public bool SaveWithoutOptional(BinaryWriter stream) {
+			if (!this.notiInfo.Save(stream)) {
+				return false;
+			}
+			return true;
+		}
+		public bool Load(BinaryReader stream, bool bRequareByteOrder) {
+			if (!this.notiInfo.Load(stream, bRequareByteOrder)) {
+				return false;
+			}
+			// optional size
+			byte nOptionalCount = 0;
+			if (!StreamHelper.Load(stream, out nOptionalCount, bRequareByteOrder)) {
+			 return false;
+			}
+	
+			UInt32 nIndex;
+			// Discards optional fields using the tag's low 3 bits: 1, 2, 4 or 8 bytes, or an Int32
+			// length followed by that many bytes.
+			for(nIndex = 0; nIndex < nOptionalCount; ++nIndex) {
+				ushort tTag;
+				ushort nTagNo;
+	
+				if (!StreamHelper.Load(stream, out tTag, bRequareByteOrder)) {
+					return false;
+				}
+				nTagNo = (ushort)(tTag & 7);
+				if (0 == nTagNo) {
+					StreamHelper.Skip(stream, 1);
+				}
+				else if (1 == nTagNo) {
+					StreamHelper.Skip(stream,2);
+				}
+				else if (2 == nTagNo) {
+					StreamHelper.Skip(stream, 4);
+				}
+				else if (3 == nTagNo) {
+					StreamHelper.Skip(stream, 8);
+				}
+				else if (4 == nTagNo) {
+					Int32 nOptionSize;
+					if (!StreamHelper.Load(stream, out nOptionSize, bRequareByteOrder)) {
+						return false;
+					}
+					StreamHelper.Skip(stream, nOptionSize);
+				}
+			}
+			return true;
+		}
+		public bool LoadWithoutOptional(BinaryReader stream, bool bRequareByteOrder) {
+			if (!this.notiInfo.Load(stream, bRequareByteOrder)) {
+				return false;
+			}
+			return true;
+		}
+		public override string ToString() {
+			JsonObjectCollection Json_root = new JsonObjectCollection();
+			if (!SaveJSON(Json_root)) {
+				return "{}";
+			}
+			return Json_root.ToString();
+		}
+		/// <summary>
+		/// notiInfo is nested under "notiInfo". A failure makes ToString return "{}".
+		/// </summary>
+		public bool SaveJSON(JsonObjectCollection Json_root) {
+			JsonObjectCollection json_notiInfo = new JsonObjectCollection("notiInfo");
+			if (!this.notiInfo.SaveJSON(json_notiInfo)) {
+				return false;
+			}
+			Json_root.Add(json_notiInfo);
+	
+			return true;
+		}
+	};
+};

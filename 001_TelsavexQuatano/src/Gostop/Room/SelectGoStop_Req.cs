@@ -1,0 +1,168 @@
+using System.IO;
+using System.Net.Json;
+
+namespace Telsavex.Quatano.Gostop.Room
+{
+    public class SelectGoStop_Req : IDarMsg
+    {
+        public string strPlayerId;
+        public string strGameId;
+        public bool bSelectStop;
+
+        public uint GetMessageId()
+        {
+            return msgid_;
+        }
+        public string GetMessageName()
+        {
+            return msgname_;
+        }
+        public SelectGoStop_Req()
+        {
+            this.Init();
+        }
+        public void Init()
+        {
+            this.strPlayerId = "";
+            this.strGameId = "";
+            this.bSelectStop = false;
+        }
+        public void Clear()
+        {
+            this.strPlayerId = "";
+            this.strGameId = "";
+            this.bSelectStop = false;
+        }
+        public IDarMsg NewInstance()
+        {
+            return new SelectGoStop_Req();
+        }
+        public int GetLength()
+        {
+            int num = 0;
+            num += 4;
+            num += StreamHelper.defaultEncoder_.GetByteCount(this.strPlayerId);
+            num += 4;
+            num += StreamHelper.defaultEncoder_.GetByteCount(this.strGameId);
+            num++;
+            return num + 1;
+        }
+
+        public bool Save(BinaryWriter stream)
+        {
+            StreamHelper.Save(stream, this.strPlayerId);
+            StreamHelper.Save(stream, this.strGameId);
+            StreamHelper.Save(stream, this.bSelectStop);
+            byte num = 0;
+            StreamHelper.Save(stream, num);
+            return true;
+        }
+        public bool SaveWithoutOptional(BinaryWriter stream)
+        {
+            StreamHelper.Save(stream, this.strPlayerId);
+            StreamHelper.Save(stream, this.strGameId);
+            StreamHelper.Save(stream, this.bSelectStop);
+            return true;
+        }
+        public bool Load(BinaryReader stream, bool bRequareByteOrder)
+        {
+            byte b = 0;
+            if (!StreamHelper.Load(stream, out this.strPlayerId, bRequareByteOrder))
+            {
+                return false;
+            }
+            if (!StreamHelper.Load(stream, out this.strGameId, bRequareByteOrder))
+            {
+                return false;
+            }
+            if (!StreamHelper.Load(stream, out this.bSelectStop, bRequareByteOrder))
+            {
+                return false;
+            }
+            b = 0;
+            if (!StreamHelper.Load(stream, out b, bRequareByteOrder))
+            {
+                return false;
+            }
+            uint num = 0u;
+            while (num < (uint)b)
+            {
+                ushort num2;
+                if (!StreamHelper.Load(stream, out num2, bRequareByteOrder))
+                {
+                    return false;
+                }
+                ushort num3 = (ushort)(num2 & 7);
+                if (0 == num3)
+                {
+                    StreamHelper.Skip(stream, 1);
+                }
+                else
+                {
+                    if (1 == num3)
+                    {
+                        StreamHelper.Skip(stream, 2);
+                    }
+                    else
+                    {
+                        if (2 == num3)
+                        {
+                            StreamHelper.Skip(stream, 4);
+                        }
+                        else
+                        {
+                            if (3 == num3)
+                            {
+                                StreamHelper.Skip(stream, 8);
+                            }
+                            else
+                            {
+                                if (4 == num3)
+                                {
+                                    int num4 = 0;
+                                    if (!StreamHelper.Load(stream, out num4, bRequareByteOrder))
+                                    {
+                                        return false;
+                                    }
+                                    StreamHelper.Skip(stream, num4);
+                                }
+                            }
+                        }
+                    }
+                }
+                num += 1u;
+            }
+            return true;
+        }
+        public bool LoadWithoutOptional(BinaryReader stream, bool bRequareByteOrder)
+        {
+            if (!StreamHelper.Load(stream, out this.strPlayerId, bRequareByteOrder))
+            {
+                return false;
+            }
+            if (!StreamHelper.Load(stream, out this.strGameId, bRequareByteOrder))
+            {
+                return false;
+            }
+            if (!StreamHelper.Load(stream, out this.bSelectStop, bRequareByteOrder))
+            {
+                return false;
+            }
+            return true;
+        }
+        public override string ToString()
+        {
+            JsonObjectCollection jsonObjectCollection = new JsonObjectCollection();
+            return (!this.SaveJSON(jsonObjectCollection)) ? "{}" : jsonObjectCollection.ToString();
+        }
+        public bool SaveJSON(JsonObjectCollection Json_root)
+        {
+            Json_root.Add(new JsonStringValue("strPlayerId", this.strPlayerId));
+            Json_root.Add(new JsonStringValue("strGameId", this.strGameId));
+            Json_root.Add(new JsonBooleanValue("bSelectStop", this.bSelectStop));
+            return true;
+        }
+        public static uint msgid_ = 1869353898u;
+        public static string msgname_ = "Gostop::Room::SelectGoStop_Req";
+    }
+}

@@ -1,0 +1,115 @@
+using System.IO;
+using System.Net.Json;
+
+namespace Telsavex.Quatano.Odin.UserManager
+{
+	public class MaintranceNotiInfo : IDarMsg
+	{
+		public static uint msgid_ = 3440141713;
+		public static string msgname_ = "Odin::UserManager::MaintranceNotiInfo";
+		public uint GetMessageId()
+		{
+			return msgid_;
+		}
+		public string GetMessageName()
+		{
+			return msgname_;
+		}
+		public MaintranceNotiInfo()
+		{
+			Init();
+		}
+		public void Init()
+		{
+		}
+		public void Clear()
+		{
+		}
+		public IDarMsg NewInstance()
+		{
+			return new MaintranceNotiInfo();
+		}
+		public int GetLength()
+		{
+			int len = 0;
+			len += (int)sizeof(byte);
+			return len;
+		}
+		public bool Save(System.IO.BinaryWriter stream)
+		{
+			byte opt_count = 0;
+			StreamHelper.Save(stream, opt_count);
+			return true;
+		}
+		public bool SaveWithoutOptional(System.IO.BinaryWriter stream)
+		{
+			return true;
+		}
+		public bool Load(System.IO.BinaryReader stream, bool bRequareByteOrder)
+		{
+			byte opt_count = 0;
+			if (!StreamHelper.Load(stream, out opt_count, bRequareByteOrder))
+			{
+				return false;
+			}
+			for (uint i = 0; i < opt_count; i++)
+			{
+				ushort opt_desc = 0;
+				if (!StreamHelper.Load(stream, out opt_desc, bRequareByteOrder))
+				{
+					return false;
+				}
+				ushort opt_size = (ushort)(opt_desc & 7);
+				if (0 == opt_size)
+				{
+					StreamHelper.Skip(stream, 1);
+					continue;
+				}
+				if (1 == opt_size)
+				{
+					StreamHelper.Skip(stream, 2);
+					continue;
+				}
+				if (2 == opt_size)
+				{
+					StreamHelper.Skip(stream, 4);
+					continue;
+				}
+				if (3 == opt_size)
+				{
+					StreamHelper.Skip(stream, 8);
+					continue;
+				}
+				if (4 == opt_size)
+				{
+					int size = 0;
+					if (!StreamHelper.Load(stream, out size, bRequareByteOrder))
+					{
+						return false;
+					}
+					StreamHelper.Skip(stream, size);
+					continue;
+				}
+			}
+			return true;
+		}
+		public bool LoadWithoutOptional(System.IO.BinaryReader stream, bool bRequareByteOrder)
+		{
+			return true;
+		}
+		public override string ToString()
+		{
+			JsonObjectCollection root = new JsonObjectCollection();
+			if (!SaveJSON(root))
+			{
+				// Ignore errors.
+				return "{}";
+			}
+			return root.ToString();
+		}
+		public bool SaveJSON(JsonObjectCollection Json_root)
+		{
+			return true;
+		}
+	}
+}

@@ -1,0 +1,301 @@
+using System;
+using System.IO;
+using System.Collections.Generic;
+using System.Net.Json;
+
+using Telsavex.BoostMessage.Stream;
+
+namespace Telsavex.Quatano.Odin.UserManager {
+/// <named>
+/// <name lang="en">Level Exp change noti message with watcherList</name>
+/// <name lang="ko">레벨, 경험치 변경 Noti + Watcher 리스트 전달</name>
+/// <descript lang="en">Level Exp change notification message with watcherList</descript>
+/// <descript lang="ko">레벨, 경험치 변경 Noti + Watcher 리스트 전달</descript>
+/// </named>
+public class UpdateLevelExpNotiInfoWithWatcherInfo : IDarMsg {
+
+	#region Static Fields (2)
+	 /// <summary>
+	 /// The id and name identify this message type; receivers dispatching by either depend on them
+	 /// staying fixed.
+	 /// </summary>
+	 public static uint msgid_ = 2471301032u;
+	 public static string msgname_ = "Odin::UserManager::UpdateLevelExpNotiInfoWithWatcherInfo";
+	#endregion Static Fields
+
+	#region Public Fields (2)
+	public List<long> watcherList = new List<long>();
+	public UpdateLevelExpNotiInfo notiInfo = new UpdateLevelExpNotiInfo();
+	#endregion Public Fields
+
+	#region Public Methods (11)
+	public UpdateLevelExpNotiInfoWithWatcherInfo()
+	{
+		Init();
+	}
+
+	/// <summary>
+	/// Only watcherList is reset here; notiInfo keeps whatever it holds until Clear is called.
+	/// </summary>
+	public void Init()
+	{
+		watcherList.Clear();
+
+	}
+
+	public void Clear()
+	{
+		watcherList.Clear();
+		notiInfo.Clear();
+
+	}
+
+	public IDarMsg NewInstance() 
+	{
+		return new UpdateLevelExpNotiInfoWithWatcherInfo();
+	}
+
+	/// <summary>
+	/// 4 bytes for the int count plus 8 per watcher, then the nested message, then 1 optional-count
+	/// byte. With 3 watchers and a 30-byte notiInfo: 4 + 24 + 30 + 1 = 59.
+	/// </summary>
+	public int GetLength()
+	{
+		int size = 0;
+
+
+		size += sizeof(int);
+		size += watcherList.Count * sizeof(long);
+				
+				
+		size += notiInfo.GetLength();		// notiInfo
+				
+
+		// Reference
+		size += 1; // optdata
+
+
+		return size;
+	}
+
+	public bool Save(BinaryWriter stream)
+	{
+		StreamHelper.Save(stream, watcherList.Count);
+		for(int i = 0; i < watcherList.Count; ++i)
+		{
+			StreamHelper.Save(stream, watcherList[i]); 
+		}
+				
+				
+		// notiInfo.Save writes its own optional-count byte, so this stream carries two count
+		// bytes, the inner one before the outer one.
+		if(!notiInfo.Save(stream))
+		{
+			return false;
+		}
+		
+				
+
+		byte cnt = 0;
+
+		StreamHelper.Save(stream, cnt);
+
+		return true;
+	}
+
+	public bool SaveWithoutOptional(BinaryWriter stream)
+	{
+		StreamHelper.Save(stream, watcherList.Count);
+		for(int i = 0; i < watcherList.Count; ++i)
+		{
+			StreamHelper.Save(stream, watcherList[i]); 
+		}
+				
+				
+		if(!notiInfo.Save(stream))
+		{
+			return false;
+		}
+		
+				
+
+		return true;
+	}
+
+	/// <summary>
+	/// Load appends to watcherList without clearing it, so reloading an instance adds to the old
+	/// entries unless Clear is called first.
+	/// </summary>
+	public bool Load(BinaryReader stream, bool bRequareByteOrder)
+	{
+
+		int count_watcherList = 0;
+		int j;
+		long tmp_watcherList;
+		byte optCnt = 0;
+		uint i;
+
+		if(!StreamHelper.Load(stream, out count_watcherList, bRequareByteOrder)) 
+		{
+			return false;
+		}
+
+		// A zero or negative count reads no entries and leaves the list as it was.
+		for(j = 0; j < count_watcherList; ++j)
+		{
+			tmp_watcherList = 0;
+			if(!StreamHelper.Load(stream, out tmp_watcherList, bRequareByteOrder))
+			{
+				return false;
+			}
+			watcherList.Add(tmp_watcherList);
+		}
+				
+				
+		if(!notiInfo.Load(stream, bRequareByteOrder))
+		{
+			return false;
+		}
+		
+				
+
+		if(!StreamHelper.Load(stream, out optCnt, bRequareByteOrder)) 		
+		{
+			return false;
+		}
+
+		// Optional entries are skipped by the width in the low 3 bits of the tag; values 5 to 7
+		// skip nothing and move on to the next tag.
+		for(i=0; i<optCnt; ++i)
+		{
+			//read TVL
+			ushort tag;
+			if(!StreamHelper.Load(stream, out tag, bRequareByteOrder))
+			{
+				return false;
+			}
+
+			// tag의 하위 3비트 읽기 to Length
+			ushort Length = (ushort)(tag & 0x07);
+
+			if(Length == 0)		// uint8
+			{
+				StreamHelper.Skip(stream, sizeof(byte));
+			}
+			else if(Length == 1)		// uint16
+			{
+				StreamHelper.Skip(stream, sizeof(ushort));
+			}
+			else if(Length == 2)		// uint32
+			{
+				StreamHelper.Skip(stream, sizeof(uint));
+			}
+			else if(Length == 3)		// uint64
+			{
+				StreamHelper.Skip(stream, sizeof(long));
+			}
+			else if(Length == 4)		// utf8
+			{
+				int cBytes = 0;
+
+				if(!StreamHelper.Load(stream, out cBytes, bRequareByteOrder))
+				{
+					return false;
+				}
+
+				StreamHelper.Skip(stream, cBytes);
+			}
+			else
+			{
+				// not exist option field
+				continue;
+			}
+		}
+
+		return true;
+	}
+
+	public bool LoadWithoutOptional(BinaryReader stream, bool bRequareByteOrder)
+	{
+
+		int count_watcherList = 0;
+		int j;
+		long tmp_watcherList;
+
+		if(!StreamHelper.Load(stream, out count_watcherList, bRequareByteOrder)) 
+		{
+			return false;
+		}
+
+		for(j = 0; j < count_watcherList; ++j)
+		{
+			tmp_watcherList = 0;
+			if(!StreamHelper.Load(stream, out tmp_watcherList, bRequareByteOrder))
+			{
+				return false;
+			}
+			watcherList.Add(tmp_watcherList);
+		}
+				
+				
+		if(!notiInfo.Load(stream, bRequareByteOrder))
+		{
+			return false;
+		}
+		
+				
+		return true;
+	}
+
+	public uint GetMessageId() {
+		return msgid_;
+	}
+
+	public string GetMessageName() {
+		return msgname_;
+	}
+
+	#endregion Public Methods
+
+	#region Public Override Methods (1)
+	public override string ToString()
+	{
+		JsonObjectCollection Json_root = new JsonObjectCollection() ;
+
+		if(false == SaveJSON(Json_root))
+		{
+			return "{}";
+		}
+
+		return Json_root.ToString() ;
+	}
+	#endregion Public Override Methods
+
+	#region Public Method (2)
+
+
+
+	public bool SaveJSON(JsonObjectCollection Json_root)
+	{
+		JsonArrayCollection Json_watcherList = new JsonArrayCollection("watcherList");
+		for(int i = 0; i < watcherList.Count; ++i)
+		{
+			// Watcher ids are written as JSON strings so that 64-bit values keep their full value.
+			Json_watcherList.Add(new JsonStringValue(watcherList[i].ToString()));
+		}
+		Json_root.Add(Json_watcherList);
+				
+
+		JsonObjectCollection Json_notiInfo = new JsonObjectCollection("notiInfo");
+		if(!notiInfo.SaveJSON(Json_notiInfo))
+		{
+			return false;
+		}
+
+		Json_root.Add(Json_notiInfo) ;
+
+		return true ;
+	}
+	#endregion Public Method
+}
+} // namespace

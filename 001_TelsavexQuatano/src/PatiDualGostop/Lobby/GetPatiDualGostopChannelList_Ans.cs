@@ -1,0 +1,273 @@
+using System;
+using System.IO;
+using System.Net.Json;
+using System.Collections.Generic;
+namespace Telsavex.Quatano.PatiDualGostop.Lobby
+{
+    /// <summary>
+    /// Lobby reply with a result code, a player id and a channel list. Layout is eResult,
+    /// strPlayerId, count, items, then a one-byte trailing-field count.
+    /// </summary>
+    public class GetPatiDualGostopChannelList_Ans : IDarMsg
+    {
+        public int eResult = 0;
+        public string strPlayerId = "";
+        public static UInt32 msgid_ = 2968597754u;
+        public static string msgname_ = "PatiDualGostop::Lobby::GetPatiDualGostopChannelList_Ans";
+        public UInt32 GetMessageId() { return msgid_; }
+        public string GetMessageName() { return msgname_; }
+        public List<_PatiDualGostopChannelInfo> lstChannelInfo = new List<_PatiDualGostopChannelInfo>();
+        public GetPatiDualGostopChannelList_Ans()
+        {
+            Init();
+        }
+        /// <summary>
+        /// Leaves lstChannelInfo untouched. Use Clear to reset everything.
+        /// </summary>
+        public void Init()
+        {
+            eResult = 0;
+            strPlayerId = "";
+        }
+        public void Clear()
+        {
+            eResult = 0;
+            strPlayerId = "";
+            lstChannelInfo.Clear();
+        }
+        public IDarMsg NewInstance()
+        {
+            return new GetPatiDualGostopChannelList_Ans();
+        }
+        /// <summary>
+        /// Size Save produces: 4 for eResult, a 4-byte length prefix and encoded bytes for the
+        /// string, 4 for the count, each item, and 1 terminator. Empty list and a 2-byte string:
+        /// 4+4+2+4+1 = 15. SaveWithoutOptional writes one byte fewer.
+        /// </summary>
+        public int GetLength()
+        {
+            int nLen = 0;
+            //eResult
+            nLen += 4;
+            //strPlayerId
+            nLen += 4;
+            nLen += StreamHelper.defaultEncoder_.GetByteCount(this.strPlayerId);
+            //lstChannelInfo
+            nLen += 4;
+            for (int _i = 0; _i < this.lstChannelInfo.Count; _i++)
+            {
+                nLen += this.lstChannelInfo[_i].GetLength();
+            }
+            //Terminator
+            nLen += 1;
+            return nLen;
+        }
+        /// <summary>
+        /// Returns false on the first failing item. Bytes already written are not undone.
+        /// </summary>
+        public bool Save(System.IO.BinaryWriter stream)
+        {
+            //eResult
+            StreamHelper.Save(stream, this.eResult);
+            //strPlayerId
+            StreamHelper.Save(stream, this.strPlayerId);
+            //lstChannelInfo
+            Int32 nLstChannelInfoCount = this.lstChannelInfo.Count;
+            StreamHelper.Save(stream, nLstChannelInfoCount);
+            for (int _i = 0; _i < nLstChannelInfoCount; _i++)
+            {
+                bool result = this.lstChannelInfo[_i].Save(stream);
+                if (!result)
+                {
+                    return false;
+                }
+            }
+            //Terminator
+            Byte nTerminator = 0;
+            // No trailing fields are written, so the count is zero.
+            StreamHelper.Save(stream, (byte)nTerminator);
+            return true;
+        }
+        /// <summary>
+        /// Writes no terminator, so only LoadWithoutOptional matches it. Load would consume the
+        /// following byte as a count.
+        /// </summary>
+        public bool SaveWithoutOptional(System.IO.BinaryWriter stream)
+        {
+            //eResult
+            StreamHelper.Save(stream, this.eResult);
+            //strPlayerId
+            StreamHelper.Save(stream, this.strPlayerId);
+            //lstChannelInfo
+            Int32 nLstChannelInfoCount = this.lstChannelInfo.Count;
+            StreamHelper.Save(stream, nLstChannelInfoCount);
+            for (int _i = 0; _i < nLstChannelInfoCount; _i++)
+            {
+                bool result = this.lstChannelInfo[_i].Save(stream);
+                if (!result)
+                {
+                    return false;
+                }
+            }
+            return true;
+        }
+        /// <summary>
+        /// Appends items to the existing list, so Clear an instance before loading into it again.
+        /// Fields read before a failure stay set.
+        /// </summary>
+        public bool Load(System.IO.BinaryReader stream, bool bRequareByteOrder)
+        {
+            bool nRet;
+            //eResult
+            nRet = StreamHelper.Load(stream, out this.eResult, bRequareByteOrder);
+            if (!nRet)
+            {
+                return false;
+            }
+            //strPlayerId
+            nRet = StreamHelper.Load(stream, out this.strPlayerId, bRequareByteOrder);
+            if (!nRet)
+            {
+                return false;
+            }
+            //lstChannelInfo
+            Int32 nLstChannelInfoCount = 0;
+            nRet = StreamHelper.Load(stream, out nLstChannelInfoCount, bRequareByteOrder);
+            if (!nRet)
+            {
+                return false;
+            }
+            // A zero or negative count reads no items.
+            for (int _i = 0; _i < nLstChannelInfoCount; _i++)
+            {
+                _PatiDualGostopChannelInfo _lstChannelInfo = new _PatiDualGostopChannelInfo();
+                nRet = _lstChannelInfo.Load(stream, bRequareByteOrder);
+                if (!nRet)
+                {
+                    return false;
+                }
+                this.lstChannelInfo.Add(_lstChannelInfo);
+            }
+            // Counts the trailing fields, each skipped by its type's size.
+            Byte nTerminator;
+            nRet = StreamHelper.Load(stream, out nTerminator, bRequareByteOrder);
+            if (!nRet)
+            {
+                return false;
+            }
+            for (UInt32 _ui = 0; _ui < nTerminator; _ui++)
+            {
+                UInt16 nTailFlag;
+                nRet = StreamHelper.Load(stream, out nTailFlag, bRequareByteOrder);
+                if (!nRet)
+                {
+                    return false;
+                }
+                // The low three bits give the size class: 0, 1, 2 and 3 skip 1, 2, 4 and 8 bytes.
+                // 4 reads an Int32 length and skips that many. 5 to 7 read only the flag. Example:
+                // 0x0008 & 7 = 0, so 1 byte is skipped.
+                UInt16 nTypeMask = (UInt16)((UInt16)nTailFlag & (UInt16)7);
+                if ((UInt16)0 == nTypeMask)
+                {
+                    StreamHelper.Skip(stream, 1);
+                }
+                else if ((UInt16)1 == nTypeMask)
+                {
+                    StreamHelper.Skip(stream, 2);
+                }
+                else if ((UInt16)2 == nTypeMask)
+                {
+                    StreamHelper.Skip(stream, 4);
+                }
+                else if ((UInt16)3 == nTypeMask)
+                {
+                    StreamHelper.Skip(stream, 8);
+                }
+                else if ((UInt16)4 == nTypeMask)
+                {
+                    Int32 nLength;
+                    nRet = StreamHelper.Load(stream, out nLength, bRequareByteOrder);
+                    if (!nRet)
+                    {
+                        return false;
+                    }
+                    StreamHelper.Skip(stream, nLength);
+                }
+            }
+            return true;
+        }
+        /// <summary>
+        /// Reads no terminator, so trailing fields are left unread. It still appends to the list.
+        /// </summary>
+        public bool LoadWithoutOptional(System.IO.BinaryReader stream, bool bRequareByteOrder)
+        {
+            bool nRet;
+            //eResult
+            nRet = StreamHelper.Load(stream, out this.eResult, bRequareByteOrder);
+            if (!nRet)
+            {
+                return false;
+            }
+            //strPlayerId
+            nRet = StreamHelper.Load(stream, out this.strPlayerId, bRequareByteOrder);
+            if (!nRet)
+            {
+                return false;
+            }
+            //lstChannelInfo
+            Int32 nLstChannelInfoCount = 0;
+            nRet = StreamHelper.Load(stream, out nLstChannelInfoCount, bRequareByteOrder);
+            if (!nRet)
+            {
+                return false;
+            }
+            for (int _i = 0; _i < nLstChannelInfoCount; _i++)
+            {
+                _PatiDualGostopChannelInfo _lstChannelInfo = new _PatiDualGostopChannelInfo();
+                nRet = _lstChannelInfo.Load(stream, bRequareByteOrder);
+                if (!nRet)
+                {
+                    return false;
+                }
+                this.lstChannelInfo.Add(_lstChannelInfo);
+            }
+            return true;
+        }
+        /// <summary>
+        /// Returns "{}" when any item fails to convert.
+        /// </summary>
+        public override string ToString()
+        {
+            JsonObjectCollection Json_root = new JsonObjectCollection();
+            bool nRet = this.SaveJSON(Json_root);
+            if (!nRet)
+            {
+                return "{}";
+            }
+            return Json_root.ToString();
+        }
+        /// <summary>
+        /// A failing item leaves eResult and strPlayerId in the caller's collection without the
+        /// array.
+        /// </summary>
+        public bool SaveJSON(JsonObjectCollection Json_root)
+        {
+            Json_root.Add(new JsonNumericValue("eResult", this.eResult));
+            Json_root.Add(new JsonStringValue("strPlayerId", this.strPlayerId));
+            JsonArrayCollection Json_lstChannelInfo = new JsonArrayCollection("lstChannelInfo");
+            // Items keep list order, as in the binary form.
+            for (int _i = 0; _i < this.lstChannelInfo.Count; _i++)
+            {
+                JsonObjectCollection Json_item_lstChannelInfo = new JsonObjectCollection();
+                bool result = this.lstChannelInfo[_i].SaveJSON(Json_item_lstChannelInfo);
+                if (!result)
+                {
+                    return false;
+                }
+                Json_lstChannelInfo.Add(Json_item_lstChannelInfo);
+            }
+            Json_root.Add(Json_lstChannelInfo);
+            return true;
+        }
+    }
+}

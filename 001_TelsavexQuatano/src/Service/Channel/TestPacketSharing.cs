@@ -1,0 +1,5 @@
+using System.Net.Json;
+
+namespace Telsavex.Quatano.Service.Channel
+{
+}

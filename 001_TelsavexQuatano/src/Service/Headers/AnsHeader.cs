@@ -1,0 +1,116 @@
+using System.IO;
+using System.Net.Json;
+
+namespace Telsavex.Quatano.Service.Headers
+{
+	public class AnsHeader : IDarMsg
+	{
+		public static uint msgid_ = 2375618195;
+		public static string msgname_ = "Service::Headers::AnsHeader";
+
+		public uint GetMessageId() { return msgid_ ; }
+		public string GetMessageName() { return msgname_ ; } 
+		public int eResult;
+		public string strPlayerId;
+		public AnsHeader()
+		{
+			Init();
+		}
+
+		public void Init()
+		{
+			eResult = 0;
+			strPlayerId = "";
+		}
+
+		public void Clear()
+		{
+			eResult = 0;
+			strPlayerId = "";
+		}
+
+		public IDarMsg NewInstance()
+		{
+			return new AnsHeader();
+		}
+
+		public int GetLength()
+		{
+			int nLenCounter = 0;
+			nLenCounter += 4;
+			nLenCounter += 4;
+			nLenCounter += StreamHelper.defaultEncoder_.GetByteCount(strPlayerId);
+			nLenCounter++;
+			return nLenCounter;
+		}
+
+		public bool Save(BinaryWriter stream)
+		{
+			StreamHelper.Save(stream, eResult);
+			StreamHelper.Save(stream, strPlayerId);
+			byte bEndMark = 0;
+			StreamHelper.Save(stream, bEndMark);
+			return true;
+		}
+
+		public bool SaveWithoutOptional(BinaryWriter stream)
+		{
+			StreamHelper.Save(stream, eResult);
+			StreamHelper.Save(stream, strPlayerId);
+			return true;
+		}
+
+		public bool Load(BinaryReader stream, bool bRequareByteOrder)
+		{
+			if(!StreamHelper.Load(stream, out eResult, bRequareByteOrder)) return false ;
+			if(!StreamHelper.Load(stream, out strPlayerId, bRequareByteOrder)) return false ;
+			byte bEndMark = 0;
+			if(!StreamHelper.Load(stream, out bEndMark, bRequareByteOrder)) return false ;
+			for( uint i=0;i<bEndMark;++i )
+			{
+				ushort spos = 0;
+				if(!StreamHelper.Load(stream, out spos, bRequareByteOrder)) return false ;
+				ushort ptype = (ushort)(spos & (ushort)MsgOptionalType.MSGOP_TYPE_MASK);
+				if( (ushort)(MsgOptionalType.MSGOP_NULL) == ptype ){
+					StreamHelper.Skip(stream, (int)MsgOptionalByteSize.MSGOP_ONEBYTE);
+				}
+				else if( (ushort)(MsgOptionalType.MSGOP_ONE) == ptype ){
+					StreamHelper.Skip(stream, (int)MsgOptionalByteSize.MSGOP_TWOBYTE);
+				}
+				else if( (ushort)(MsgOptionalType.MSGOP_TWO) == ptype ){
+					StreamHelper.Skip(stream, (int)MsgOptionalByteSize.MSGOP_FOURBYTE);
+				}
+				else if( (ushort)(MsgOptionalType.MSGOP_FOUR) == ptype ){
+					StreamHelper.Skip(stream, (int)MsgOptionalByteSize.MSGOP_EIGHTBYTE);
+				}
+				else if( (ushort)(MsgOptionalType.MSGOP_VARIABLE) == ptype ){
+					int len = 0;
+					if(!StreamHelper.Load(stream, out len, bRequareByteOrder)) return false ;
+					StreamHelper.Skip(stream, len);
+				}
+			}
+			return true;
+		}
+
+		public bool LoadWithoutOptional(BinaryReader stream, bool bRequareByteOrder)
+		{
+			if(!StreamHelper.Load(stream, out eResult, bRequareByteOrder)) return false ;
+			if(!StreamHelper.Load(stream, out strPlayerId, bRequareByteOrder)) return false ;
+			return true;
+		}
+
+		public override string ToString()
+		{
+			JsonObjectCollection root = new JsonObjectCollection() ;
+			if( !SaveJSON( root ) ) return "{}";
+			return root.ToString() ;
+		}
+
+		public bool SaveJSON(JsonObjectCollection Json_root)
+		{
+			Json_root.Add(new JsonNumericValue("eResult", eResult ));
+			Json_root.Add(new JsonStringValue("strPlayerId", strPlayerId ));
+			return true;
+		}
+	}
+}

@@ -1,0 +1,117 @@
+using System.IO;
+using System.Net.Json;
+
+namespace Telsavex.Quatano.Service.Headers
+{
+	public class ReqHeader : IDarMsg
+	{
+		public static uint msgid_ = 2959704540;
+		public static string msgname_ = "Service::Headers::ReqHeader";
+
+		public uint GetMessageId() { return msgid_ ; }
+		public string GetMessageName() { return msgname_ ; } 
+		public string strPlayerId;
+		public string strGameId;
+		public ReqHeader()
+		{
+			Init();
+		}
+
+		public void Init()
+		{
+			strPlayerId = "";
+			strGameId = "";
+		}
+
+		public void Clear()
+		{
+			strPlayerId = "";
+			strGameId = "";
+		}
+
+		public IDarMsg NewInstance()
+		{
+			return new ReqHeader();
+		}
+
+		public int GetLength()
+		{
+			int nLenCounter = 0;
+			nLenCounter += 4;
+			nLenCounter += StreamHelper.defaultEncoder_.GetByteCount(strPlayerId);
+			nLenCounter += 4;
+			nLenCounter += StreamHelper.defaultEncoder_.GetByteCount(strGameId);
+			nLenCounter++;
+			return nLenCounter;
+		}
+
+		public bool Save(BinaryWriter stream)
+		{
+			StreamHelper.Save(stream, strPlayerId);
+			StreamHelper.Save(stream, strGameId);
+			byte bEndMark = 0;
+			StreamHelper.Save(stream, bEndMark);
+			return true;
+		}
+
+		public bool SaveWithoutOptional(BinaryWriter stream)
+		{
+			StreamHelper.Save(stream, strPlayerId);
+			StreamHelper.Save(stream, strGameId);
+			return true;
+		}
+
+		public bool Load(BinaryReader stream, bool bRequareByteOrder)
+		{
+			if(!StreamHelper.Load(stream, out strPlayerId, bRequareByteOrder)) return false ;
+			if(!StreamHelper.Load(stream, out strGameId, bRequareByteOrder)) return false ;
+			byte bEndMark = 0;
+			if(!StreamHelper.Load(stream, out bEndMark, bRequareByteOrder)) return false ;
+			for( uint i=0;i<bEndMark;++i )
+			{
+				ushort spos = 0;
+				if(!StreamHelper.Load(stream, out spos, bRequareByteOrder)) return false ;
+				ushort ptype = (ushort)(spos & (ushort)MsgOptionalType.MSGOP_TYPE_MASK);
+				if( (ushort)(MsgOptionalType.MSGOP_NULL) == ptype ){
+					StreamHelper.Skip(stream, (int)MsgOptionalByteSize.MSGOP_ONEBYTE);
+				}
+				else if( (ushort)(MsgOptionalType.MSGOP_ONE) == ptype ){
+					StreamHelper.Skip(stream, (int)MsgOptionalByteSize.MSGOP_TWOBYTE);
+				}
+				else if( (ushort)(MsgOptionalType.MSGOP_TWO) == ptype ){
+					StreamHelper.Skip(stream, (int)MsgOptionalByteSize.MSGOP_FOURBYTE);
+				}
+				else if( (ushort)(MsgOptionalType.MSGOP_FOUR) == ptype ){
+					StreamHelper.Skip(stream, (int)MsgOptionalByteSize.MSGOP_EIGHTBYTE);
+				}
+				else if( (ushort)(MsgOptionalType.MSGOP_VARIABLE) == ptype ){
+					int len = 0;
+					if(!StreamHelper.Load(stream, out len, bRequareByteOrder)) return false ;
+					StreamHelper.Skip(stream, len);
+				}
+			}
+			return true;
+		}
+
+		public bool LoadWithoutOptional(BinaryReader stream, bool bRequareByteOrder)
+		{
+			if(!StreamHelper.Load(stream, out strPlayerId, bRequareByteOrder)) return false ;
+			if(!StreamHelper.Load(stream, out strGameId, bRequareByteOrder)) return false ;
+			return true;
+		}
+
+		public override string ToString()
+		{
+			JsonObjectCollection root = new JsonObjectCollection() ;
+			if( !SaveJSON( root ) ) return "{}";
+			return root.ToString() ;
+		}
+
+		public bool SaveJSON(JsonObjectCollection Json_root)
+		{
+			Json_root.Add(new JsonStringValue("strPlayerId", strPlayerId ));
+			Json_root.Add(new JsonStringValue("strGameId", strGameId ));
+			return true;
+		}
+	}
+}
