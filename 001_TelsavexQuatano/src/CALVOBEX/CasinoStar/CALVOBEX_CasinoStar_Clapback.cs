@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Net.Json;
 using Telsavex.Quatano.Odin.UserManager;
-using Telsavex.Quatano.CALVOBEX.Ryuwu;
 namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 {
 	/// <summary>

@@ -2,7 +2,6 @@ using System;
 using System.Net.Json;
 using System.IO;
 using System.Collections.Generic;
-using DARProtocol;
 
 namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 {

@@ -87,7 +87,7 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 		    
 		    // The tag packs the field id above the 3-bit type, (1216 << 3) | VARIABLE_DATA, so
 		    // field 1216 sits in the upper 13 bits.
-		    ushort _OFieldEncodedType_ = (ushort)((1216 << 3) | (ushort)(OptionalDataType.VARIABLE_DATA));
+		    ushort _OFieldEncodedType_ = (ushort)((1216 << 3) | (ushort)(StreamHelper.eIDarMsgFieldType.eType_string));
 		    StreamHelper.Save(stream, _OFieldEncodedType_);
 		    
 		    
@@ -173,23 +173,23 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 			    }
 			    
 			    
-			    if((int)OptionalDataType.UINT8 == _Etype_)
+			    if((int)StreamHelper.eIDarMsgFieldType.eType_bool == _Etype_)
 			    {
 				    StreamHelper.Skip(stream, 1);
 			    }
-			    else if((int)OptionalDataType.UINT16 == _Etype_)
+			    else if((int)StreamHelper.eIDarMsgFieldType.eType_byte == _Etype_)
 			    {
 				    StreamHelper.Skip(stream, 2);
 			    }
-			    else if((int)OptionalDataType.UINT32 == _Etype_)
+			    else if((int)StreamHelper.eIDarMsgFieldType.eType_uint == _Etype_)
 			    {
 				    StreamHelper.Skip(stream, 4);
 			    }
-			    else if((int)OptionalDataType.UINT64 == _Etype_)
+			    else if((int)StreamHelper.eIDarMsgFieldType.eType_ulong == _Etype_)
 			    {
 				    StreamHelper.Skip(stream, 8);
 			    }
-			    else if((int)OptionalDataType.VARIABLE_DATA == _Etype_)
+			    else if((int)StreamHelper.eIDarMsgFieldType.eType_string == _Etype_)
 			    {
 				    int _VariableDataSize_ = 0;
 				    success = StreamHelper.Load(stream, out _VariableDataSize_, bRequareByteOrder);

@@ -1,10 +1,6 @@
 using System.IO;
 using System.Net.Json;
-using Json;
-using Telsavex.Dar.Odin;
 using Telsavex.Quatano.Odin;
-using Telsavex.Quatano.Odin.Logs;
-using Telsavex.Quatano.Odin.TimeUtil;
 using Telsavex.Quatano.CALVOBEX.CasinoStar;
 using Telsavex.Quatano.Odin.UserManager;
 namespace Telsavex.Quatano.CALVOBEX.CasinoStar{

@@ -65,7 +65,6 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar {
             size += sizeof ( byte );
             
             
-            size += sizeof ( byte );                               // optional_flag for 終端要素
             
             return size;
         }

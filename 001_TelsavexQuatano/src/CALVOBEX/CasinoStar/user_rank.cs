@@ -2,7 +2,6 @@ using System.Net.Json;
 using System.IO;
 using System.Collections.Generic;
 using System.Linq;
-using Telsavex.Quatano.DATABASE;
 using Telsavex.Quatano.Odin;
 using Telsavex.Quatano.Odin.UserManager;
 
@@ -140,23 +139,23 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 				// Only the low three bits of the tag select the type.
 				ushort ntag = (ushort)((tag) & 0x7);
 
-				if (ntag == (ushort) StreamHelper.TYPE.T_INT8)
+				if (ntag == (ushort) StreamHelper.eIDarMsgFieldType.eType_bool)
 				{
 					StreamHelper.Skip(stream, 1);
 				}
-				else if (ntag == (ushort) StreamHelper.TYPE.T_INT16)
+				else if (ntag == (ushort) StreamHelper.eIDarMsgFieldType.eType_byte)
 				{
 					StreamHelper.Skip(stream, 2);
 				}
-				else if (ntag == (ushort) StreamHelper.TYPE.T_INT32)
+				else if (ntag == (ushort) StreamHelper.eIDarMsgFieldType.eType_uint)
 				{
 					StreamHelper.Skip(stream, 4);
 				}
-				else if (ntag == (ushort) StreamHelper.TYPE.T_INT64)
+				else if (ntag == (ushort) StreamHelper.eIDarMsgFieldType.eType_ulong)
 				{
 					StreamHelper.Skip(stream, 8);
 				}
-				else if (ntag == (ushort) StreamHelper.TYPE.T_BYTEARRAY)
+				else if (ntag == (ushort) StreamHelper.eIDarMsgFieldType.eType_string)
 				{
 					int length = 0;
 					result = StreamHelper.Load(stream, out length, bRequareByteOrder);
@@ -358,23 +357,23 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 
 				ushort ntag = (ushort)((tag) & 0x7);
 
-				if (ntag == (ushort) StreamHelper.TYPE.T_INT8)
+				if (ntag == (ushort) StreamHelper.eIDarMsgFieldType.eType_bool)
 				{
 					StreamHelper.Skip(stream, 1);
 				}
-				else if (ntag == (ushort) StreamHelper.TYPE.T_INT16)
+				else if (ntag == (ushort) StreamHelper.eIDarMsgFieldType.eType_byte)
 				{
 					StreamHelper.Skip(stream, 2);
 				}
-				else if (ntag == (ushort) StreamHelper.TYPE.T_INT32)
+				else if (ntag == (ushort) StreamHelper.eIDarMsgFieldType.eType_uint)
 				{
 					StreamHelper.Skip(stream, 4);
 				}
-				else if (ntag == (ushort) StreamHelper.TYPE.T_INT64)
+				else if (ntag == (ushort) StreamHelper.eIDarMsgFieldType.eType_ulong)
 				{
 					StreamHelper.Skip(stream, 8);
 				}
-				else if (ntag == (ushort) StreamHelper.TYPE.T_BYTEARRAY)
+				else if (ntag == (ushort) StreamHelper.eIDarMsgFieldType.eType_string)
 				{
 					int length = 0;
 					result = StreamHelper.Load(stream, out length, bRequareByteOrder);

@@ -5,7 +5,7 @@ using System.Net.Json;
 
 namespace Telsavex.Quatano.ESS.Auth
 {
-	public class _Header: Telsavex.Quatano.ESS.Auth.IDarMsg
+	public class _Header: Telsavex.Quatano.IDarMsg
 	{
 		public _Header() 
 		{
@@ -129,7 +129,7 @@ namespace Telsavex.Quatano.ESS.Auth
 			return true;
 		}
 	}/*class ESS::Auth::_Header*/
-	public class _ResponseHeader: Telsavex.Quatano.ESS.Auth.IDarMsg
+	public class _ResponseHeader: Telsavex.Quatano.IDarMsg
 	{
 		public _ResponseHeader() 
 		{

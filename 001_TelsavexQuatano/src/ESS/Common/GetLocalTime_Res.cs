@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using Telsavex.Quatano.ESS.Common;
-using Telsavex.Foundation;
 using System.Net.Json;
 namespace Telsavex.Quatano.ESS.Common {
 /// <summary>
@@ -128,11 +127,11 @@ public class GetLocalTime_Res : IDarMsg {
 
 		//読み捨て
 
-		if(WireTypes.Varint == wiretype) StreamHelper.Skip(stream,1);
-		else if(WireTypes.Fixed16 == wiretype) StreamHelper.Skip(stream,2);
-		else if(WireTypes.Fixed32 == wiretype) StreamHelper.Skip(stream,4);
-		else if(WireTypes.Fixed64 == wiretype) StreamHelper.Skip(stream,8);
-		else if(WireTypes.String == wiretype){
+		if(StreamHelper.eIDarMsgFieldType.eType_bool == wiretype) StreamHelper.Skip(stream,1);
+		else if(StreamHelper.eIDarMsgFieldType.eType_byte == wiretype) StreamHelper.Skip(stream,2);
+		else if(StreamHelper.eIDarMsgFieldType.eType_uint == wiretype) StreamHelper.Skip(stream,4);
+		else if(StreamHelper.eIDarMsgFieldType.eType_ulong == wiretype) StreamHelper.Skip(stream,8);
+		else if(StreamHelper.eIDarMsgFieldType.eType_string == wiretype){
 			int skip_length_;
 			if(!StreamHelper.Load(stream, out skip_length_,bRequareByteOrder)) return false;
 			StreamHelper.Skip(stream,skip_length_);

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Net.Json;
-using ProtoMessage.Carry;
 using Telsavex.Quatano.ESS.GLS;
 
 

@@ -1,6 +1,5 @@
 using System.IO;
 using System.Net.Json;
-using ProtoMessage.Carry;
 using Telsavex.Quatano.ESS.GLS;
 
 

@@ -1,6 +1,5 @@
 using System.IO;
 using System.Net.Json;
-using Telsavex.Quatano.Common.Clr;
 
 namespace Telsavex.Quatano.ESS.UserManager 
 {

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Net.Json;
-using Util;
 
 
 namespace Telsavex.Quatano.ESS.UserManager

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Net.Json;
 using System.Runtime.Serialization.Formatters.Binary;
-using Telsavex.Quatano.Common;
 using Telsavex.Quatano.Odin.UserManager;
 
 namespace Telsavex.Quatano.ESS.UserManager {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Net.Json;
-using Telsavex.Quatano.Base.MOB;
 
 namespace Telsavex.Quatano.Odin.HostManager
 {

@@ -7,7 +7,7 @@ namespace Telsavex.Quatano.Odin.HostManager
 	/// One reputation record for one fame kind. It is a fixed 20-byte body plus a 1-byte
 	/// optional-field count, so every instance measures 21 bytes.
 	/// </summary>
-	public class TableFameInfo : EmpireTools.IDarMsg
+	public class TableFameInfo : Telsavex.Quatano.IDarMsg
 	{
 		public static uint msgid_ = 3091298162U;
 		public TableFameKey.type fameKey;
@@ -46,7 +46,7 @@ namespace Telsavex.Quatano.Odin.HostManager
 			updateDate = 0;
 		}
 		
-		public EmpireTools.IDarMsg NewInstance()
+		public Telsavex.Quatano.IDarMsg NewInstance()
 		{
 			return new TableFameInfo();
 		}

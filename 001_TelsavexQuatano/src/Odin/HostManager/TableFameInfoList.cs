@@ -8,7 +8,7 @@ namespace Telsavex.Quatano.Odin.HostManager
 	/// Holds a total fame value plus the reputation records it covers. The records are nested
 	/// inline, each carrying its own optional-count byte.
 	/// </summary>
-	public class TableFameInfoList : EmpireTools.IDarMsg
+	public class TableFameInfoList : Telsavex.Quatano.IDarMsg
 	{
 		public static uint msgid_ = 3480706126U;
 		public uint GetMessageId()
@@ -40,7 +40,7 @@ namespace Telsavex.Quatano.Odin.HostManager
 			tableFameInfoList.Clear();
 		}
 		
-		public EmpireTools.IDarMsg NewInstance()
+		public Telsavex.Quatano.IDarMsg NewInstance()
 		{
 			return new TableFameInfoList();
 		}

@@ -7,7 +7,7 @@ namespace Telsavex.Quatano.Odin.HostManager
 	/// Master settings for one reputation kind: payout standard and amount, cap, daily decay rate,
 	/// daily payout limit, description and type. The description is the only variable-length field.
 	/// </summary>
-	public class TableFameMasterInfo : EmpireTools.IDarMsg
+	public class TableFameMasterInfo : Telsavex.Quatano.IDarMsg
 	{
 		public static uint msgid_ = 3166357291U;
 		public TableFameKey.type fameKey;
@@ -58,7 +58,7 @@ namespace Telsavex.Quatano.Odin.HostManager
 			type = 0;
 		}
 		
-		public EmpireTools.IDarMsg NewInstance()
+		public Telsavex.Quatano.IDarMsg NewInstance()
 		{
 			return new TableFameMasterInfo();
 		}

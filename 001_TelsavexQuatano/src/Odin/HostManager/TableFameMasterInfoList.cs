@@ -8,7 +8,7 @@ namespace Telsavex.Quatano.Odin.HostManager
 	/// A bare list of master settings with no header fields of its own. On the wire it is a 4-byte
 	/// count, the records and a 1-byte optional count.
 	/// </summary>
-	public class TableFameMasterInfoList : EmpireTools.IDarMsg
+	public class TableFameMasterInfoList : Telsavex.Quatano.IDarMsg
 	{
 		public static uint msgid_ = 2431896162U;
 		public uint GetMessageId()
@@ -41,7 +41,7 @@ namespace Telsavex.Quatano.Odin.HostManager
 			infoList.Clear();
 		}
 		
-		public EmpireTools.IDarMsg NewInstance()
+		public Telsavex.Quatano.IDarMsg NewInstance()
 		{
 			return new TableFameMasterInfoList();
 		}

@@ -1,6 +1,5 @@
 using System.IO;
 using System.Net.Json;
-using Telsavex.Quatano.Base.MOB;
 
 namespace Telsavex.Quatano.Odin.SlotTournament
 {

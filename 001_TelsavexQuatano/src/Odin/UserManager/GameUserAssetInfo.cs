@@ -1,8 +1,6 @@
 using System;
 using System.IO;
 
-using GncAccurate;
-using DarTools;
 using Json = System.Net.Json;
 
 

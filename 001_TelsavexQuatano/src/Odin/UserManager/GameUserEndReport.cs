@@ -1,11 +1,8 @@
 using System;
 using System.IO;
 
-using GncAccurate;
-using DarTools;
 using Json = System.Net.Json;
 
-using Telsavex.Quatano.Odin.PaychartMessage;
 using Telsavex.Quatano.Odin.UserManager;
 
 

@@ -1,12 +1,9 @@
 using System;
 using System.IO;
 
-using GncAccurate;
-using DarTools;
 using Json = System.Net.Json;
 
 using Telsavex.Quatano.Odin.UserManager;
-using Telsavex.Quatano.Base.PContainer;
 
 
 

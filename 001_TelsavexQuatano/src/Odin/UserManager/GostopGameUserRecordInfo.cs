@@ -179,23 +179,23 @@ namespace Telsavex.Quatano.Odin.UserManager
 				// bits are not used here. A type matching none of the branches skips no payload
 				// bytes.
 				optionaltype = (ushort)(optionalhead & 0x7);
-				if( (ushort)IDarLoader.FieldType.INT8 == optionaltype )
+				if( (ushort)StreamHelper.eIDarMsgFieldType.eType_bool == optionaltype )
 				{
 					StreamHelper.Skip(stream, 1);
 				}
-				else if( (ushort)IDarLoader.FieldType.INT16 == optionaltype )
+				else if( (ushort)StreamHelper.eIDarMsgFieldType.eType_byte == optionaltype )
 				{
 					StreamHelper.Skip(stream, 2);
 				}
-				else if( (ushort)IDarLoader.FieldType.INT32 == optionaltype )
+				else if( (ushort)StreamHelper.eIDarMsgFieldType.eType_uint == optionaltype )
 				{
 					StreamHelper.Skip(stream, 4);
 				}
-				else if( (ushort)IDarLoader.FieldType.INT64 == optionaltype )
+				else if( (ushort)StreamHelper.eIDarMsgFieldType.eType_ulong == optionaltype )
 				{
 					StreamHelper.Skip(stream, 8);
 				}
-				else if( (ushort)IDarLoader.FieldType.VARLEN == optionaltype )
+				else if( (ushort)StreamHelper.eIDarMsgFieldType.eType_string == optionaltype )
 				{
 					int varlen = 0;
 					// A variable-length field has a 4-byte int length before its payload; only the

@@ -3,7 +3,6 @@ using System.IO;
 using System.Collections.Generic;
 using System.Net.Json;
 
-using Telsavex.BoostMessage.Stream;
 
 namespace Telsavex.Quatano.Odin.UserManager {
 /// <named>

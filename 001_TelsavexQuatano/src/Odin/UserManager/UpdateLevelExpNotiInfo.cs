@@ -1,7 +1,6 @@
 using System.IO;
 using System.Net.Json;
 
-using Telsavex.BoostMessage.Stream;
 
 namespace Telsavex.Quatano.Odin.UserManager {
 /// <named>

@@ -2,7 +2,6 @@ namespace Telsavex.Quatano.Odin.UserManager
 {
     using System.Net.Json;
     using System.IO;
-    using Telsavex.Quatano.Framework;
 
     /// <summary>
     /// Pot amounts after money is added. On the wire: the three longs in declared order, then a

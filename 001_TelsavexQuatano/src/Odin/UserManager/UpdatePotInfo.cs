@@ -2,7 +2,6 @@ namespace Telsavex.Quatano.Odin.UserManager
 {
     using System.Net.Json;
     using System.IO;
-    using Telsavex.Quatano.Framework;
 
     /// <summary>
     /// One pot payment. On the wire: addMoney, payCode, gameId, channelCode, matchId, payDesc,

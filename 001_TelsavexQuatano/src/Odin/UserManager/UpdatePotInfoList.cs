@@ -3,7 +3,6 @@ namespace Telsavex.Quatano.Odin.UserManager
     using System.Collections.Generic;
     using System.Net.Json;
     using System.IO;
-    using Telsavex.Quatano.Framework;
 
     /// <summary>
     /// A list of UpdatePotInfo. On the wire: an int count, then each entry in its full Save form

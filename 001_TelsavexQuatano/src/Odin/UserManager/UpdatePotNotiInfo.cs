@@ -2,7 +2,6 @@ namespace Telsavex.Quatano.Odin.UserManager
 {
     using System.Net.Json;
     using System.IO;
-    using Telsavex.Quatano.Framework;
 
     /// <summary>
     /// Pot change for one uid. On the wire: five longs, then the nested infoList, then one optional

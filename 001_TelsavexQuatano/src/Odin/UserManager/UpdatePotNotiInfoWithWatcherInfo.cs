@@ -4,7 +4,6 @@ namespace Telsavex.Quatano.Odin.UserManager
     using System.Collections.Generic;
     using System.Net.Json;
     using System.IO;
-    using Telsavex.Quatano.Framework;
 
     /// <summary>
     /// A pot notification together with the watcher ids. On the wire: an int count, that many

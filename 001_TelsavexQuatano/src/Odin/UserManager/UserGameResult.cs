@@ -3,7 +3,6 @@ using System.Linq;
 using System.IO;
 using System.Net.Sockets;
 using System.Net.Json;
-using Ixvavex;
 
 namespace Telsavex.Quatano.Odin.UserManager
 {

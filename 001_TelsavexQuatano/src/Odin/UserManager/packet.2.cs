@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using Telsavex.Quatano.Odin.Base;
 using System.Collections.Generic;
 using System.Net.Json;
 using Telsavex.Quatano;

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Common;
 using System.Net.Json;
 
 namespace Telsavex.Quatano.PatiBase.Room

@@ -1,4 +1,3 @@
-using Common;
 using System.Net.Json;
 
 namespace Telsavex.Quatano.PatiBase.Room

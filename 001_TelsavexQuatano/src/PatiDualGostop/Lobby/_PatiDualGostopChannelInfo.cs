@@ -1,4 +1,3 @@
-using packet;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -10,7 +9,7 @@ using Telsavex.Quatano.PatiDualGostop.Lobby;
 namespace Telsavex.Quatano.PatiDualGostop.Lobby
 {
 
-	public class _PatiDualGostopChannelInfo : packet.IDarMsg 
+	public class _PatiDualGostopChannelInfo : Telsavex.Quatano.IDarMsg 
 
 	{
 		public static uint msgid_ = 432886439;

@@ -1,4 +1,3 @@
-using packet;
 using System;
 using System.IO;
 using System.Net.Json;
@@ -6,7 +5,7 @@ using System.Net.Json;
 
 namespace Telsavex.Quatano.PatiDualGostop.Lobby
 {
-	public class _PatiServerInfo : packet.IDarMsg 
+	public class _PatiServerInfo : Telsavex.Quatano.IDarMsg 
 
 	{
 		public static uint msgid_ = 3167305274;

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net.Json;
-using Telsavex.Quatano.Common;
-using Telsavex.Quatano.Common.Reservation.Request;
 
 namespace Telsavex.Quatano.PatiDualGostop.Room
 {

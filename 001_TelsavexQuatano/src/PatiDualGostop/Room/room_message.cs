@@ -126,15 +126,15 @@ public class WantedPlayerMatch_Noti : IDarMsg
 				// Only the type bits matter here, because this message reads none of the optional
 				// values and only steps over them.
 				UInt16 type = (UInt16)(index & 0x07);
-				if(OptionalType.Bit8 == type)
+				if(StreamHelper.eIDarMsgFieldType.eType_bool == type)
 				{ StreamHelper.Skip(stream, 1); }
-				else if(OptionalType.Bit16 == type)
+				else if(StreamHelper.eIDarMsgFieldType.eType_byte == type)
 				{ StreamHelper.Skip(stream, 2); }
-				else if(OptionalType.Bit32 == type)
+				else if(StreamHelper.eIDarMsgFieldType.eType_uint == type)
 				{ StreamHelper.Skip(stream, 4); }
-				else if(OptionalType.Bit64 == type)
+				else if(StreamHelper.eIDarMsgFieldType.eType_ulong == type)
 				{ StreamHelper.Skip(stream, 8); }
-				else if(OptionalType.ByteArray == type)
+				else if(StreamHelper.eIDarMsgFieldType.eType_string == type)
 				{ int size; if(false == StreamHelper.Load(stream, out size, bRequareByteOrder)) { return false; } StreamHelper.Skip(stream, size); }
 				++optional_loop;
 			}
@@ -283,15 +283,15 @@ public class _DualGostopRoomInfo : IDarMsg
 				// Tags this class does not know are skipped by their size type. This lets fields
 				// added by a newer sender pass through the reader.
 				default:
-				if(OptionalType.Bit8 == type)
+				if(StreamHelper.eIDarMsgFieldType.eType_bool == type)
 				{ StreamHelper.Skip(stream, 1); }
-				else if(OptionalType.Bit16 == type)
+				else if(StreamHelper.eIDarMsgFieldType.eType_byte == type)
 				{ StreamHelper.Skip(stream, 2); }
-				else if(OptionalType.Bit32 == type)
+				else if(StreamHelper.eIDarMsgFieldType.eType_uint == type)
 				{ StreamHelper.Skip(stream, 4); }
-				else if(OptionalType.Bit64 == type)
+				else if(StreamHelper.eIDarMsgFieldType.eType_ulong == type)
 				{ StreamHelper.Skip(stream, 8); }
-				else if(OptionalType.ByteArray == type)
+				else if(StreamHelper.eIDarMsgFieldType.eType_string == type)
 				{ int size; if(false == StreamHelper.Load(stream, out size, bRequareByteOrder)) { return false; } StreamHelper.Skip(stream, size); }
 				break;
 				} // end switch(index)
@@ -539,15 +539,15 @@ public class _DualGostopRoomPlayerInfo : IDarMsg
 				if(false == StreamHelper.Load(stream, out index, bRequareByteOrder))
 				{ return false; }
 				UInt16 type = (UInt16)(index & 0x07);
-				if(OptionalType.Bit8 == type)
+				if(StreamHelper.eIDarMsgFieldType.eType_bool == type)
 				{ StreamHelper.Skip(stream, 1); }
-				else if(OptionalType.Bit16 == type)
+				else if(StreamHelper.eIDarMsgFieldType.eType_byte == type)
 				{ StreamHelper.Skip(stream, 2); }
-				else if(OptionalType.Bit32 == type)
+				else if(StreamHelper.eIDarMsgFieldType.eType_uint == type)
 				{ StreamHelper.Skip(stream, 4); }
-				else if(OptionalType.Bit64 == type)
+				else if(StreamHelper.eIDarMsgFieldType.eType_ulong == type)
 				{ StreamHelper.Skip(stream, 8); }
-				else if(OptionalType.ByteArray == type)
+				else if(StreamHelper.eIDarMsgFieldType.eType_string == type)
 				{ int size; if(false == StreamHelper.Load(stream, out size, bRequareByteOrder)) { return false; } StreamHelper.Skip(stream, size); }
 				++optional_loop;
 			}
@@ -767,15 +767,15 @@ public class _GamePlayerInfo : IDarMsg
 				if(false == StreamHelper.Load(stream, out index, bRequareByteOrder))
 				{ return false; }
 				UInt16 type = (UInt16)(index & 0x07);
-				if(OptionalType.Bit8 == type)
+				if(StreamHelper.eIDarMsgFieldType.eType_bool == type)
 				{ StreamHelper.Skip(stream, 1); }
-				else if(OptionalType.Bit16 == type)
+				else if(StreamHelper.eIDarMsgFieldType.eType_byte == type)
 				{ StreamHelper.Skip(stream, 2); }
-				else if(OptionalType.Bit32 == type)
+				else if(StreamHelper.eIDarMsgFieldType.eType_uint == type)
 				{ StreamHelper.Skip(stream, 4); }
-				else if(OptionalType.Bit64 == type)
+				else if(StreamHelper.eIDarMsgFieldType.eType_ulong == type)
 				{ StreamHelper.Skip(stream, 8); }
-				else if(OptionalType.ByteArray == type)
+				else if(StreamHelper.eIDarMsgFieldType.eType_string == type)
 				{ int size; if(false == StreamHelper.Load(stream, out size, bRequareByteOrder)) { return false; } StreamHelper.Skip(stream, size); }
 				++optional_loop;
 			}

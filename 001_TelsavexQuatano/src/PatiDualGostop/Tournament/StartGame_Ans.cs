@@ -2,12 +2,8 @@ using System;
 using System.IO;
 using System.Net.Json;
 
-using Message.Attribute;
 using Telsavex;
-using Telsavex.DBCommon;
 using Telsavex.Quatano;
-using Telsavex.Quatano.Kazehana;
-using Telsavex.Quatano.Server;
 
 
 namespace Telsavex.Quatano.PatiDualGostop.Tournament

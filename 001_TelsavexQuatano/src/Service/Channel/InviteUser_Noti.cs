@@ -2,7 +2,6 @@ using System.Linq;
 using System.Net.Json;
 using System.IO;
 using System.IO.Compression;
-using System.Net.Json.Reflection;
 
 //   % 본 코드는 자동 생성된 코드입니다.  수정하면 안됩니다. %
 //   %         (틀은 protogen.pl 스크립트에 있습니다)        %

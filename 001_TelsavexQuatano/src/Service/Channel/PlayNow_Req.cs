@@ -78,20 +78,20 @@ namespace Telsavex.Quatano.Service.Channel
 			{
 				ushort spos = 0;
 				if(!StreamHelper.Load(stream, out spos, bRequareByteOrder)) return false ;
-				ushort ptype = (ushort)(spos & (ushort)MsgOptionalType.MSGOP_TYPE_MASK);
-				if( (ushort)(MsgOptionalType.MSGOP_NULL) == ptype ){
-					StreamHelper.Skip(stream, (int)MsgOptionalByteSize.MSGOP_ONEBYTE);
+				ushort ptype = (ushort)(spos & (ushort)0x7);
+				if( (ushort)(StreamHelper.eIDarMsgFieldType.eType_bool) == ptype ){
+					StreamHelper.Skip(stream, (int)StreamHelper.byte_size_);
 				}
-				else if( (ushort)(MsgOptionalType.MSGOP_ONE) == ptype ){
-					StreamHelper.Skip(stream, (int)MsgOptionalByteSize.MSGOP_TWOBYTE);
+				else if( (ushort)(StreamHelper.eIDarMsgFieldType.eType_byte) == ptype ){
+					StreamHelper.Skip(stream, (int)StreamHelper.ushort_size_);
 				}
-				else if( (ushort)(MsgOptionalType.MSGOP_TWO) == ptype ){
-					StreamHelper.Skip(stream, (int)MsgOptionalByteSize.MSGOP_FOURBYTE);
+				else if( (ushort)(StreamHelper.eIDarMsgFieldType.eType_uint) == ptype ){
+					StreamHelper.Skip(stream, (int)StreamHelper.uint_size_);
 				}
-				else if( (ushort)(MsgOptionalType.MSGOP_FOUR) == ptype ){
-					StreamHelper.Skip(stream, (int)MsgOptionalByteSize.MSGOP_EIGHTBYTE);
+				else if( (ushort)(StreamHelper.eIDarMsgFieldType.eType_ulong) == ptype ){
+					StreamHelper.Skip(stream, (int)StreamHelper.ulong_size_);
 				}
-				else if( (ushort)(MsgOptionalType.MSGOP_VARIABLE) == ptype ){
+				else if( (ushort)(StreamHelper.eIDarMsgFieldType.eType_string) == ptype ){
 					int len = 0;
 					if(!StreamHelper.Load(stream, out len, bRequareByteOrder)) return false ;
 					StreamHelper.Skip(stream, len);

@@ -3,7 +3,6 @@
 using System;
 using System.IO;
 using System.Net.Json;
-using Telsavex.Contents.Protocol;
 
 #endregion
 
@@ -111,12 +110,12 @@ namespace Telsavex.Quatano.Service.Lobby
 			for (uint i=0; i<byOptionalCount; i++) 
 			{	UInt16 typeId; bType = StreamHelper.Load(stream, out typeId, bRequareByteOrder);
 				if (!bType) return false;
-				UInt16 dataTypeGroup = (UInt16)(typeId & (UInt16)DataTypeGroup.mask__);
-				if ((int)DataTypeGroup.byte1 == dataTypeGroup) StreamHelper.Skip(stream, 1);
-				else if ((int)DataTypeGroup.byte2 == dataTypeGroup) StreamHelper.Skip(stream, 2);
-				else if ((int)DataTypeGroup.byte4 == dataTypeGroup) StreamHelper.Skip(stream, 4);
-				else if ((int)DataTypeGroup.byte8 == dataTypeGroup) StreamHelper.Skip(stream, 8);
-				else if ((int)DataTypeGroup.lengthAndArray == dataTypeGroup)
+				UInt16 dataTypeGroup = (UInt16)(typeId & (UInt16)0x7);
+				if ((int)StreamHelper.eIDarMsgFieldType.eType_bool == dataTypeGroup) StreamHelper.Skip(stream, 1);
+				else if ((int)StreamHelper.eIDarMsgFieldType.eType_byte == dataTypeGroup) StreamHelper.Skip(stream, 2);
+				else if ((int)StreamHelper.eIDarMsgFieldType.eType_uint == dataTypeGroup) StreamHelper.Skip(stream, 4);
+				else if ((int)StreamHelper.eIDarMsgFieldType.eType_ulong == dataTypeGroup) StreamHelper.Skip(stream, 8);
+				else if ((int)StreamHelper.eIDarMsgFieldType.eType_string == dataTypeGroup)
 				{	int length; bType = StreamHelper.Load(stream, out length, bRequareByteOrder);
 					if (!bType) return false;
 					StreamHelper.Skip(stream, length);

@@ -1,7 +1,6 @@
 using System.IO;
 using Net = System.Net;
 
-using Telsavex.Extensions.Networking.Packet;
 using Telsavex.Quatano.Odin.UserManager;
 
 namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar {

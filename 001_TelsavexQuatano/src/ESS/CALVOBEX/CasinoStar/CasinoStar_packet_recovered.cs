@@ -1,6 +1,5 @@
 using System.Net.Json;
 using Telsavex.Quatano.ESS.CALVOBEX.CasinoStar;
-using Telsavex.Quatano.Utility;
 using Telsavex.Quatano.Odin.UserManager;
 using Telsavex.Quatano.Odin.HostManager;
 

@@ -274,15 +274,15 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 				// The skip width depends only on the wire type in the low three bits.
 				default: // unknown key
 					{
-						if (WIRETYPE.BYTE == optWireType)
+						if (StreamHelper.eIDarMsgFieldType.eType_bool == optWireType)
 							StreamHelper.Skip(stream, 1);
-						else if (WIRETYPE.WORD == optWireType)
+						else if (StreamHelper.eIDarMsgFieldType.eType_byte == optWireType)
 							StreamHelper.Skip(stream, 2);
-						else if (WIRETYPE.DWORD == optWireType)
+						else if (StreamHelper.eIDarMsgFieldType.eType_uint == optWireType)
 							StreamHelper.Skip(stream, 4);
-						else if (WIRETYPE.QWORD == optWireType)
+						else if (StreamHelper.eIDarMsgFieldType.eType_ulong == optWireType)
 							StreamHelper.Skip(stream, 8);
-						else if (WIRETYPE.DATA == optWireType)
+						else if (StreamHelper.eIDarMsgFieldType.eType_string == optWireType)
 						{
 							int iLength;
 							bResult = StreamHelper.Load(stream, out iLength, bRequareByteOrder);

@@ -1,6 +1,5 @@
 using System.IO;
 
-using Telsavex.Quatano.IO;
 
 namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar {
     /// <summary>

@@ -129,7 +129,7 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
                 return false;
             StreamHelper.Save(stream, myTableRank);
             { byte length = 1; StreamHelper.Save(stream, length); }
-            { ushort tag = (ushort)(2400 << 3 | Tag.BasicType.kInt); StreamHelper.Save(stream, tag); }
+            { ushort tag = (ushort)(2400 << 3 | StreamHelper.eIDarMsgFieldType.eType_uint); StreamHelper.Save(stream, tag); }
             StreamHelper.Save(stream, requestType);
             return true;
         }
@@ -210,23 +210,23 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
                 }
                 // Unknown field ids are skipped by the width implied by their basic type. This
                 // lets a reader ignore optional fields added by a newer writer.
-                if(Tag.BasicType.kByte == basicType)
+                if(StreamHelper.eIDarMsgFieldType.eType_bool == basicType)
                 {
                     StreamHelper.Skip(stream, 1);
                 }
-                else if(Tag.BasicType.kShort == basicType)
+                else if(StreamHelper.eIDarMsgFieldType.eType_byte == basicType)
                 {
                     StreamHelper.Skip(stream, 2);
                 }
-                else if(Tag.BasicType.kInt == basicType)
+                else if(StreamHelper.eIDarMsgFieldType.eType_uint == basicType)
                 {
                     StreamHelper.Skip(stream, 4);
                 }
-                else if(Tag.BasicType.kLong == basicType)
+                else if(StreamHelper.eIDarMsgFieldType.eType_ulong == basicType)
                 {
                     StreamHelper.Skip(stream, 8);
                 }
-                else if(Tag.BasicType.kString == basicType)
+                else if(StreamHelper.eIDarMsgFieldType.eType_string == basicType)
                 {
                     // A string value carries its own int length prefix, which is read before
                     // skipping that many bytes.

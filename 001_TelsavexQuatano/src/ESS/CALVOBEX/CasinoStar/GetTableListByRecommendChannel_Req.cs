@@ -123,23 +123,23 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
                     return false;
 
                 ushort basicType = (ushort)(tag & 0x7);
-                if(Tag.BasicType.kByte == basicType)
+                if(StreamHelper.eIDarMsgFieldType.eType_bool == basicType)
                 {
                     StreamHelper.Skip(stream, 1);
                 }
-                else if(Tag.BasicType.kShort == basicType)
+                else if(StreamHelper.eIDarMsgFieldType.eType_byte == basicType)
                 {
                     StreamHelper.Skip(stream, 2);
                 }
-                else if(Tag.BasicType.kInt == basicType)
+                else if(StreamHelper.eIDarMsgFieldType.eType_uint == basicType)
                 {
                     StreamHelper.Skip(stream, 4);
                 }
-                else if(Tag.BasicType.kLong == basicType)
+                else if(StreamHelper.eIDarMsgFieldType.eType_ulong == basicType)
                 {
                     StreamHelper.Skip(stream, 8);
                 }
-                else if(Tag.BasicType.kString == basicType)
+                else if(StreamHelper.eIDarMsgFieldType.eType_string == basicType)
                 {
                     // A string entry is preceded by an int length, which decides how many bytes to
                     // skip.

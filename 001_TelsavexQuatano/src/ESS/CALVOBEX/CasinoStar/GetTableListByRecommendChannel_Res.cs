@@ -156,23 +156,23 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 
                 // Only the low 3 bits are needed here, since no field ids are matched.
                 ushort basicType = (ushort)(tag & 0x7);
-                if(Tag.BasicType.kByte == basicType)
+                if(StreamHelper.eIDarMsgFieldType.eType_bool == basicType)
                 {
                     StreamHelper.Skip(stream, 1);
                 }
-                else if(Tag.BasicType.kShort == basicType)
+                else if(StreamHelper.eIDarMsgFieldType.eType_byte == basicType)
                 {
                     StreamHelper.Skip(stream, 2);
                 }
-                else if(Tag.BasicType.kInt == basicType)
+                else if(StreamHelper.eIDarMsgFieldType.eType_uint == basicType)
                 {
                     StreamHelper.Skip(stream, 4);
                 }
-                else if(Tag.BasicType.kLong == basicType)
+                else if(StreamHelper.eIDarMsgFieldType.eType_ulong == basicType)
                 {
                     StreamHelper.Skip(stream, 8);
                 }
-                else if(Tag.BasicType.kString == basicType)
+                else if(StreamHelper.eIDarMsgFieldType.eType_string == basicType)
                 {
                     // The length of a string entry is read with the same byte-order flag as every
                     // other field.

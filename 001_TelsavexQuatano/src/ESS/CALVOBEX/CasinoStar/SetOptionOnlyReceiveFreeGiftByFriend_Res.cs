@@ -1,7 +1,6 @@
 using Telsavex.Quatano.Odin.UserManager;
 using System.IO;
 using System.Net.Json;
-using Telsavex.Quatano.Odin.Common;
 
 namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar{
     public class SetOptionOnlyReceiveFreeGiftByFriend_Res : IDarMsg
@@ -144,19 +143,19 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar{
                 ushort optionDataType = (ushort)(optionTag & (ushort)0x0007);
                 if(0 == optionDataType){
                     // 1バイトのデータをスキップ	Set_byte,Set_boolean
-                    StreamHelper.Skip(stream, BitType.BIT8);
+                    StreamHelper.Skip(stream, StreamHelper.byte_size_);
 
                 }else if(1 == optionDataType){
                     // 2バイトのデータをスキップ	DefineNumber.Set_char,Set_short,Set_ushort
-                    StreamHelper.Skip(stream, BitType.BIT16);
+                    StreamHelper.Skip(stream, StreamHelper.ushort_size_);
 
                 }else if(2 == optionDataType){
                     // 4バイトのデータをスキップ	Set_int,Set_uint,Set_float
-                    StreamHelper.Skip(stream, BitType.BIT32);
+                    StreamHelper.Skip(stream, StreamHelper.uint_size_);
 
                 }else if(3 == optionDataType){
                     // 8バイトのデータをスキップ	Set_long,Set_ulong,Set_double
-                    StreamHelper.Skip(stream, BitType.BIT64);
+                    StreamHelper.Skip(stream, StreamHelper.ulong_size_);
 
                 }else if(4 == optionDataType){
                     // データサイズ(int)読み込み	Set_string

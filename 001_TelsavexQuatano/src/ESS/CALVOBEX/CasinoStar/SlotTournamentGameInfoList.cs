@@ -1,10 +1,6 @@
 using System.Collections.Generic;
 using System.Net.Json;
 using System.IO;
-using Telsavex.Quatano.Core.Function;
-using Telsavex.Quatano.Core.Serializer;
-using Telsavex.Quatano.Core.Type;
-using Telsavex.Quatano.Core.Logging;
 namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 {
 	/// <summary>

@@ -1,9 +1,5 @@
 using System.Net.Json;
 using System.IO;
-using Telsavex.Quatano.Core.Function;
-using Telsavex.Quatano.Core.Serializer;
-using Telsavex.Quatano.Core.Type;
-using Telsavex.Quatano.Core.Logging;
 namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 {
 	/// <summary>

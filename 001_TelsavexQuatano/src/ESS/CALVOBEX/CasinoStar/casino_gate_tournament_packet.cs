@@ -2,15 +2,7 @@ using System;
 using System.IO;
 using System.Net.Json;
 using Telsavex.Quatano;
-using Telsavex.Quatano.Odin.Command;
-using Telsavex.Quatano.Odin.ESB.MemberRepository;
-using Telsavex.Quatano.Packets;
-using Telsavex.Quatano.Odin.PlayerStatusManager;
-using Telsavex.Quatano.Odin.StateManager;
-using Telsavex.Quatano.Odin.TableManager;
-using Telsavex.Quatano.Odin.TableProgress;
 using Telsavex.Quatano.Odin.UserManager;
-using Telsavex.Quatano.Odin.ParticipationStatusManager;
 using Telsavex.Quatano.CALVOBEX.CasinoStar;
 
 namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar

@@ -2,7 +2,6 @@ using System.IO;
 using System.Net.Json;
 using Telsavex.Quatano.Odin.UserManager;
 using Telsavex.Quatano.CALVOBEX.CasinoStar;
-using Telsavex.Quatano.Common; 
 
 namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 {

@@ -1,42 +1,10 @@
 namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar {
     // references: mscorlib, System.Net.Json
 
-    using Telsavex.Quatano.ESS.Calvobex;
-    using Telsavex.Quatano.ESS.CALVOBEX.MissionDashBoard;
-    using Telsavex.Quatano.ESS.CALVOBEX.Tournament;
-    using Telsavex.Quatano.ESS.CALVOBEX.LeaderBoard;
     using Telsavex.Quatano.ESS.CALVOBEX;
-    using Telsavex.Quatano.CALVOBEX.ObjectInfo;
-    using Telsavex.Quatano.ESS.CALVOBEX.Lobby;
-    using Telsavex.Quatano.Odin.Zone;
-    using Telsavex.Quatano.Odin.Login;
-    using Telsavex.Quatano.ESS.CALVOBEX.BuildingBlock;
     using System.Net.Json;
-    using Telsavex.Quatano.CALVOBEX.Progression;
-    using Telsavex.Quatano.CALVOBEX.Tournament;
-    using Telsavex.Quatano.CALVOBEX.Bonus;
-    using Telsavex.Quatano.CALVOBEX.UserManager;
     using System.IO;
-    using Telsavex.Quatano.CALVOBEX.BuildingBlock;
-    using Telsavex.Quatano.CALVOBEX.Table;
-    using Telsavex.Quatano.CALVOBEX.Lobby;
-    using Telsavex.Quatano.CALVOBEX.ErrorCode;
-    using Telsavex.Quatano.CALVOBEX.BackOffice;
-    using Telsavex.Quatano.CALVOBEX.Messages;
-    using Telsavex.Quatano.CALVOBEX.Login;
-    using Telsavex.Quatano.CALVOBEX.LeaderBoard;
-    using Telsavex.Quatano.CALVOBEX.ProtocolHelper;
-    using Telsavex.Quatano.ESS.CALVOBEX.DataStore;
-    using Telsavex.Quatano.CALVOBEX.LevelUp;
-    using Telsavex.Quatano.CALVOBEX.Facebook;
     using Telsavex.Quatano.CALVOBEX;
-    using Telsavex.Quatano.CALVOBEX.ESS_CALVOBEX_Message;
-    using Telsavex.Quatano.CALVOBEX.GPG;
-    using Telsavex.Quatano.CALVOBEX.MissionDashBoard;
-    using Telsavex.Quatano.CALVOBEX.InternalMachineState;
-    using Telsavex.Quatano.CALVOBEX.Session;
-    using Telsavex.Quatano.CALVOBEX.Json;
-    using Telsavex.Quatano.CALVOBEX.File;
     using Telsavex.Quatano.CALVOBEX.CasinoStar;
     using Telsavex.Quatano.ESS.CALVOBEX.CasinoStar;
     using Telsavex.Quatano.CALVOBEX.CasinoStar;

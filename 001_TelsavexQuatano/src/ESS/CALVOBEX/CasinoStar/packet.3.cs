@@ -2,7 +2,6 @@ using System;
 using System.Net.Json;
 using System.IO;
 using System.Collections.Generic;
-using Telsavex.Quatano.Odin.Conv;
 using Telsavex.Quatano.Odin.UserManager;
 
 namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar {

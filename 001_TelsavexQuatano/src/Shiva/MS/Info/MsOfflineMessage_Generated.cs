@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Net.Json;
 using System.IO;
 using Telsavex.Quatano;
-using Telsavex.Quatano.Utils;
 using Telsavex.Quatano.Shiva.MS;
 namespace Telsavex.Quatano.Shiva.MS.Info {
 public class OfflineMessageHeadersInfo : IDarMsg

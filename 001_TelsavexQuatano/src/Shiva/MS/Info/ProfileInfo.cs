@@ -11,7 +11,7 @@ namespace Telsavex.Quatano.Shiva.MS.Info
     //     text gender;
     //     text userJID;
     // };
-    public class ProfileInfo : Telsavex.Dar.IDarMsg
+    public class ProfileInfo : Telsavex.Quatano.IDarMsg
     {
         /// <summary>
         /// Wire layout is the field order below, then one byte counting optional entries. Save,
@@ -71,7 +71,7 @@ namespace Telsavex.Quatano.Shiva.MS.Info
             userJID = "";
         }
 
-        public Telsavex.Dar.IDarMsg NewInstance()
+        public Telsavex.Quatano.IDarMsg NewInstance()
         {
             return new ProfileInfo();
         }
@@ -86,18 +86,18 @@ namespace Telsavex.Quatano.Shiva.MS.Info
             int _SIZE_ = 0;
 
             _SIZE_ += sizeof(uint);
-            _SIZE_ += Telsavex.Quatano.VA_Idl.StreamHelper.defaultEncoder_.GetByteCount(nickname);           // text nickname; :
+            _SIZE_ += Telsavex.Quatano.StreamHelper.defaultEncoder_.GetByteCount(nickname);           // text nickname; :
 
             _SIZE_ += sizeof(uint);
-            _SIZE_ += Telsavex.Quatano.VA_Idl.StreamHelper.defaultEncoder_.GetByteCount(suid);           // text suid; :
+            _SIZE_ += Telsavex.Quatano.StreamHelper.defaultEncoder_.GetByteCount(suid);           // text suid; :
 
             _SIZE_ += sizeof(int) * 26;           // int32 avatarInfo[]; :
 
             _SIZE_ += sizeof(uint);
-            _SIZE_ += Telsavex.Quatano.VA_Idl.StreamHelper.defaultEncoder_.GetByteCount(gender);           // text gender; :
+            _SIZE_ += Telsavex.Quatano.StreamHelper.defaultEncoder_.GetByteCount(gender);           // text gender; :
 
             _SIZE_ += sizeof(uint);
-            _SIZE_ += Telsavex.Quatano.VA_Idl.StreamHelper.defaultEncoder_.GetByteCount(userJID);           // text userJID; :
+            _SIZE_ += Telsavex.Quatano.StreamHelper.defaultEncoder_.GetByteCount(userJID);           // text userJID; :
 
             // Optional-entry count byte. SaveWithoutOptional does not write it, so its output is
             // one byte shorter than this total.
@@ -109,25 +109,25 @@ namespace Telsavex.Quatano.Shiva.MS.Info
         public bool Save(System.IO.BinaryWriter stream)
         {
             #region save message body
-            Telsavex.Quatano.VA_Idl.StreamHelper.Save(stream, nickname);
+            Telsavex.Quatano.StreamHelper.Save(stream, nickname);
 
-            Telsavex.Quatano.VA_Idl.StreamHelper.Save(stream, suid);
+            Telsavex.Quatano.StreamHelper.Save(stream, suid);
 
             for (int i = 0; i < 26; ++i)
             {
-                Telsavex.Quatano.VA_Idl.StreamHelper.Save(stream, avatarInfo[i]);
+                Telsavex.Quatano.StreamHelper.Save(stream, avatarInfo[i]);
             }
 
-            Telsavex.Quatano.VA_Idl.StreamHelper.Save(stream, gender);
+            Telsavex.Quatano.StreamHelper.Save(stream, gender);
 
-            Telsavex.Quatano.VA_Idl.StreamHelper.Save(stream, userJID);
+            Telsavex.Quatano.StreamHelper.Save(stream, userJID);
             #endregion
 
             #region save optional entries length
             // This message defines no optional entries. The zero is still written because Load
             // always reads this byte.
             byte optional_count = 0; //no optional entries
-            Telsavex.Quatano.VA_Idl.StreamHelper.Save(stream, optional_count);
+            Telsavex.Quatano.StreamHelper.Save(stream, optional_count);
             #endregion
             return true;
         }
@@ -138,17 +138,17 @@ namespace Telsavex.Quatano.Shiva.MS.Info
         /// </summary>
         public bool SaveWithoutOptional(System.IO.BinaryWriter stream)
         {
-            Telsavex.Quatano.VA_Idl.StreamHelper.Save(stream, nickname);
+            Telsavex.Quatano.StreamHelper.Save(stream, nickname);
 
-            Telsavex.Quatano.VA_Idl.StreamHelper.Save(stream, suid);
+            Telsavex.Quatano.StreamHelper.Save(stream, suid);
             for (int i = 0; i < 26; ++i)
             {
-                Telsavex.Quatano.VA_Idl.StreamHelper.Save(stream, avatarInfo[i]);
+                Telsavex.Quatano.StreamHelper.Save(stream, avatarInfo[i]);
             }
 
-            Telsavex.Quatano.VA_Idl.StreamHelper.Save(stream, gender);
+            Telsavex.Quatano.StreamHelper.Save(stream, gender);
 
-            Telsavex.Quatano.VA_Idl.StreamHelper.Save(stream, userJID);
+            Telsavex.Quatano.StreamHelper.Save(stream, userJID);
             return true;
         }
 
@@ -158,21 +158,21 @@ namespace Telsavex.Quatano.Shiva.MS.Info
         /// </summary>
         public bool Load(System.IO.BinaryReader stream, bool bRequareByteOrder)
         {
-            if (!Telsavex.Quatano.VA_Idl.StreamHelper.Load(stream, out nickname, bRequareByteOrder)) return false;
+            if (!Telsavex.Quatano.StreamHelper.Load(stream, out nickname, bRequareByteOrder)) return false;
 
-            if (!Telsavex.Quatano.VA_Idl.StreamHelper.Load(stream, out suid, bRequareByteOrder)) return false;
+            if (!Telsavex.Quatano.StreamHelper.Load(stream, out suid, bRequareByteOrder)) return false;
             for (int i = 0; i < 26; ++i)
             {
-                if (!Telsavex.Quatano.VA_Idl.StreamHelper.Load(stream, out avatarInfo[i], bRequareByteOrder)) return false;
+                if (!Telsavex.Quatano.StreamHelper.Load(stream, out avatarInfo[i], bRequareByteOrder)) return false;
             }
 
-            if (!Telsavex.Quatano.VA_Idl.StreamHelper.Load(stream, out gender, bRequareByteOrder)) return false;
+            if (!Telsavex.Quatano.StreamHelper.Load(stream, out gender, bRequareByteOrder)) return false;
 
-            if (!Telsavex.Quatano.VA_Idl.StreamHelper.Load(stream, out userJID, bRequareByteOrder)) return false;
+            if (!Telsavex.Quatano.StreamHelper.Load(stream, out userJID, bRequareByteOrder)) return false;
 
             #region load entries length
             byte optional_count = 0;
-            if (!Telsavex.Quatano.VA_Idl.StreamHelper.Load(stream, out optional_count, bRequareByteOrder)) return false;
+            if (!Telsavex.Quatano.StreamHelper.Load(stream, out optional_count, bRequareByteOrder)) return false;
             #endregion
 
             // Optional entries are skipped rather than stored, so the fixed fields above still
@@ -180,36 +180,36 @@ namespace Telsavex.Quatano.Shiva.MS.Info
             for (uint i = 0; i < optional_count; ++i)
             {
                 ushort type_length = 0;
-                if (!Telsavex.Quatano.VA_Idl.StreamHelper.Load(stream, out type_length, bRequareByteOrder)) return false;
+                if (!Telsavex.Quatano.StreamHelper.Load(stream, out type_length, bRequareByteOrder)) return false;
                 // The low 3 bits of the 16-bit header give the entry kind, and the upper bits are
                 // not used here. For example, 0x0013 & 7 = 3, so 8 bytes are skipped.
                 ushort entry_type = (ushort)(type_length & 7);
                 if (0 == entry_type)
                 {
-                    Telsavex.Quatano.VA_Idl.StreamHelper.Skip(stream, 1);
+                    Telsavex.Quatano.StreamHelper.Skip(stream, 1);
                     continue;
                 }
                 if (1 == entry_type)
                 {
-                    Telsavex.Quatano.VA_Idl.StreamHelper.Skip(stream, 2);
+                    Telsavex.Quatano.StreamHelper.Skip(stream, 2);
                     continue;
                 }
                 if (2 == entry_type)
                 {
-                    Telsavex.Quatano.VA_Idl.StreamHelper.Skip(stream, 4);
+                    Telsavex.Quatano.StreamHelper.Skip(stream, 4);
                     continue;
                 }
                 if (3 == entry_type)
                 {
-                    Telsavex.Quatano.VA_Idl.StreamHelper.Skip(stream, 8);
+                    Telsavex.Quatano.StreamHelper.Skip(stream, 8);
                     continue;
                 }
                 if (4 == entry_type)
                 {
                     // Kind 4 carries its own 4-byte length, and that many payload bytes follow it.
                     int skip_bytes = 0;
-                    if (!Telsavex.Quatano.VA_Idl.StreamHelper.Load(stream, out skip_bytes, bRequareByteOrder)) return false;
-                    Telsavex.Quatano.VA_Idl.StreamHelper.Skip(stream, skip_bytes);
+                    if (!Telsavex.Quatano.StreamHelper.Load(stream, out skip_bytes, bRequareByteOrder)) return false;
+                    Telsavex.Quatano.StreamHelper.Skip(stream, skip_bytes);
                     continue;
                 }
             }
@@ -222,17 +222,17 @@ namespace Telsavex.Quatano.Shiva.MS.Info
         /// </summary>
         public bool LoadWithoutOptional(System.IO.BinaryReader stream, bool bRequareByteOrder)
         {
-            if (!Telsavex.Quatano.VA_Idl.StreamHelper.Load(stream, out nickname, bRequareByteOrder)) return false;
+            if (!Telsavex.Quatano.StreamHelper.Load(stream, out nickname, bRequareByteOrder)) return false;
 
-            if (!Telsavex.Quatano.VA_Idl.StreamHelper.Load(stream, out suid, bRequareByteOrder)) return false;
+            if (!Telsavex.Quatano.StreamHelper.Load(stream, out suid, bRequareByteOrder)) return false;
             for (int i = 0; i < 26; ++i)
             {
-                if (!Telsavex.Quatano.VA_Idl.StreamHelper.Load(stream, out avatarInfo[i], bRequareByteOrder)) return false;
+                if (!Telsavex.Quatano.StreamHelper.Load(stream, out avatarInfo[i], bRequareByteOrder)) return false;
             }
 
-            if (!Telsavex.Quatano.VA_Idl.StreamHelper.Load(stream, out gender, bRequareByteOrder)) return false;
+            if (!Telsavex.Quatano.StreamHelper.Load(stream, out gender, bRequareByteOrder)) return false;
 
-            if (!Telsavex.Quatano.VA_Idl.StreamHelper.Load(stream, out userJID, bRequareByteOrder)) return false;
+            if (!Telsavex.Quatano.StreamHelper.Load(stream, out userJID, bRequareByteOrder)) return false;
 
             return true;
         }

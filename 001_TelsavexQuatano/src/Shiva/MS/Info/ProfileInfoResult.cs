@@ -12,7 +12,7 @@ namespace Telsavex.Quatano.Shiva.MS.Info
     //     text suid;
     //     int32 senderAvatarInfo[26];
     // };
-    public class ProfileInfoResult : Telsavex.Dar.IDarMsg
+    public class ProfileInfoResult : Telsavex.Quatano.IDarMsg
     {
         /// <summary>
         /// The layout differs from ProfileInfo: target and result come first and the avatar block
@@ -74,7 +74,7 @@ namespace Telsavex.Quatano.Shiva.MS.Info
             }
         }
 
-        public Telsavex.Dar.IDarMsg NewInstance()
+        public Telsavex.Quatano.IDarMsg NewInstance()
         {
             return new ProfileInfoResult();
         }
@@ -88,18 +88,18 @@ namespace Telsavex.Quatano.Shiva.MS.Info
             int _SIZE_ = 0;
 
             _SIZE_ += sizeof(uint);
-            _SIZE_ += Telsavex.Quatano.VA_Idl.StreamHelper.defaultEncoder_.GetByteCount(target);           // text target; :
+            _SIZE_ += Telsavex.Quatano.StreamHelper.defaultEncoder_.GetByteCount(target);           // text target; :
 
             _SIZE_ += sizeof(uint);           // uint32 result; :
 
             _SIZE_ += sizeof(uint);
-            _SIZE_ += Telsavex.Quatano.VA_Idl.StreamHelper.defaultEncoder_.GetByteCount(userJID);           // text userJID; :
+            _SIZE_ += Telsavex.Quatano.StreamHelper.defaultEncoder_.GetByteCount(userJID);           // text userJID; :
 
             _SIZE_ += sizeof(uint);
-            _SIZE_ += Telsavex.Quatano.VA_Idl.StreamHelper.defaultEncoder_.GetByteCount(nickname);           // text nickname; :
+            _SIZE_ += Telsavex.Quatano.StreamHelper.defaultEncoder_.GetByteCount(nickname);           // text nickname; :
 
             _SIZE_ += sizeof(uint);
-            _SIZE_ += Telsavex.Quatano.VA_Idl.StreamHelper.defaultEncoder_.GetByteCount(suid);           // text suid; :
+            _SIZE_ += Telsavex.Quatano.StreamHelper.defaultEncoder_.GetByteCount(suid);           // text suid; :
 
             _SIZE_ += sizeof(int) * 26;           // int32 senderAvatarInfo[]; :
 
@@ -112,26 +112,26 @@ namespace Telsavex.Quatano.Shiva.MS.Info
         public bool Save(System.IO.BinaryWriter stream)
         {
             #region save message body
-            Telsavex.Quatano.VA_Idl.StreamHelper.Save(stream, target);
+            Telsavex.Quatano.StreamHelper.Save(stream, target);
 
-            Telsavex.Quatano.VA_Idl.StreamHelper.Save(stream, result);
+            Telsavex.Quatano.StreamHelper.Save(stream, result);
 
-            Telsavex.Quatano.VA_Idl.StreamHelper.Save(stream, userJID);
+            Telsavex.Quatano.StreamHelper.Save(stream, userJID);
 
-            Telsavex.Quatano.VA_Idl.StreamHelper.Save(stream, nickname);
+            Telsavex.Quatano.StreamHelper.Save(stream, nickname);
 
-            Telsavex.Quatano.VA_Idl.StreamHelper.Save(stream, suid);
+            Telsavex.Quatano.StreamHelper.Save(stream, suid);
 
             for (int i = 0; i < 26; ++i)
             {
-                Telsavex.Quatano.VA_Idl.StreamHelper.Save(stream, senderAvatarInfo[i]);
+                Telsavex.Quatano.StreamHelper.Save(stream, senderAvatarInfo[i]);
             }
             #endregion
 
             #region save optional entries length
             // Written even though it is zero, because Load always reads it.
             byte optional_count = 0; //no optional entries
-            Telsavex.Quatano.VA_Idl.StreamHelper.Save(stream, optional_count);
+            Telsavex.Quatano.StreamHelper.Save(stream, optional_count);
             #endregion
             return true;
         }
@@ -142,18 +142,18 @@ namespace Telsavex.Quatano.Shiva.MS.Info
         /// </summary>
         public bool SaveWithoutOptional(System.IO.BinaryWriter stream)
         {
-            Telsavex.Quatano.VA_Idl.StreamHelper.Save(stream, target);
+            Telsavex.Quatano.StreamHelper.Save(stream, target);
 
-            Telsavex.Quatano.VA_Idl.StreamHelper.Save(stream, result);
+            Telsavex.Quatano.StreamHelper.Save(stream, result);
 
-            Telsavex.Quatano.VA_Idl.StreamHelper.Save(stream, userJID);
+            Telsavex.Quatano.StreamHelper.Save(stream, userJID);
 
-            Telsavex.Quatano.VA_Idl.StreamHelper.Save(stream, nickname);
+            Telsavex.Quatano.StreamHelper.Save(stream, nickname);
 
-            Telsavex.Quatano.VA_Idl.StreamHelper.Save(stream, suid);
+            Telsavex.Quatano.StreamHelper.Save(stream, suid);
             for (int i = 0; i < 26; ++i)
             {
-                Telsavex.Quatano.VA_Idl.StreamHelper.Save(stream, senderAvatarInfo[i]);
+                Telsavex.Quatano.StreamHelper.Save(stream, senderAvatarInfo[i]);
             }
             return true;
         }
@@ -164,23 +164,23 @@ namespace Telsavex.Quatano.Shiva.MS.Info
         /// </summary>
         public bool Load(System.IO.BinaryReader stream, bool bRequareByteOrder)
         {
-            if (!Telsavex.Quatano.VA_Idl.StreamHelper.Load(stream, out target, bRequareByteOrder)) return false;
+            if (!Telsavex.Quatano.StreamHelper.Load(stream, out target, bRequareByteOrder)) return false;
 
-            if (!Telsavex.Quatano.VA_Idl.StreamHelper.Load(stream, out result, bRequareByteOrder)) return false;
+            if (!Telsavex.Quatano.StreamHelper.Load(stream, out result, bRequareByteOrder)) return false;
 
-            if (!Telsavex.Quatano.VA_Idl.StreamHelper.Load(stream, out userJID, bRequareByteOrder)) return false;
+            if (!Telsavex.Quatano.StreamHelper.Load(stream, out userJID, bRequareByteOrder)) return false;
 
-            if (!Telsavex.Quatano.VA_Idl.StreamHelper.Load(stream, out nickname, bRequareByteOrder)) return false;
+            if (!Telsavex.Quatano.StreamHelper.Load(stream, out nickname, bRequareByteOrder)) return false;
 
-            if (!Telsavex.Quatano.VA_Idl.StreamHelper.Load(stream, out suid, bRequareByteOrder)) return false;
+            if (!Telsavex.Quatano.StreamHelper.Load(stream, out suid, bRequareByteOrder)) return false;
             for (int i = 0; i < 26; ++i)
             {
-                if (!Telsavex.Quatano.VA_Idl.StreamHelper.Load(stream, out senderAvatarInfo[i], bRequareByteOrder)) return false;
+                if (!Telsavex.Quatano.StreamHelper.Load(stream, out senderAvatarInfo[i], bRequareByteOrder)) return false;
             }
 
             #region load entries length
             byte optional_count = 0;
-            if (!Telsavex.Quatano.VA_Idl.StreamHelper.Load(stream, out optional_count, bRequareByteOrder)) return false;
+            if (!Telsavex.Quatano.StreamHelper.Load(stream, out optional_count, bRequareByteOrder)) return false;
             #endregion
 
             // Optional entries are skipped so the fixed fields still load when a sender appends
@@ -188,36 +188,36 @@ namespace Telsavex.Quatano.Shiva.MS.Info
             for (uint i = 0; i < optional_count; ++i)
             {
                 ushort type_length = 0;
-                if (!Telsavex.Quatano.VA_Idl.StreamHelper.Load(stream, out type_length, bRequareByteOrder)) return false;
+                if (!Telsavex.Quatano.StreamHelper.Load(stream, out type_length, bRequareByteOrder)) return false;
                 // The low 3 bits give the kind: 0 to 3 skip 1, 2, 4 or 8 bytes, and 4 reads a
                 // length first.
                 ushort entry_type = (ushort)(type_length & 7);
                 if (0 == entry_type)
                 {
-                    Telsavex.Quatano.VA_Idl.StreamHelper.Skip(stream, 1);
+                    Telsavex.Quatano.StreamHelper.Skip(stream, 1);
                     continue;
                 }
                 if (1 == entry_type)
                 {
-                    Telsavex.Quatano.VA_Idl.StreamHelper.Skip(stream, 2);
+                    Telsavex.Quatano.StreamHelper.Skip(stream, 2);
                     continue;
                 }
                 if (2 == entry_type)
                 {
-                    Telsavex.Quatano.VA_Idl.StreamHelper.Skip(stream, 4);
+                    Telsavex.Quatano.StreamHelper.Skip(stream, 4);
                     continue;
                 }
                 if (3 == entry_type)
                 {
-                    Telsavex.Quatano.VA_Idl.StreamHelper.Skip(stream, 8);
+                    Telsavex.Quatano.StreamHelper.Skip(stream, 8);
                     continue;
                 }
                 if (4 == entry_type)
                 {
                     // Kind 4 is a 4-byte length followed by that many payload bytes.
                     int skip_bytes = 0;
-                    if (!Telsavex.Quatano.VA_Idl.StreamHelper.Load(stream, out skip_bytes, bRequareByteOrder)) return false;
-                    Telsavex.Quatano.VA_Idl.StreamHelper.Skip(stream, skip_bytes);
+                    if (!Telsavex.Quatano.StreamHelper.Load(stream, out skip_bytes, bRequareByteOrder)) return false;
+                    Telsavex.Quatano.StreamHelper.Skip(stream, skip_bytes);
                     continue;
                 }
             }
@@ -230,18 +230,18 @@ namespace Telsavex.Quatano.Shiva.MS.Info
         /// </summary>
         public bool LoadWithoutOptional(System.IO.BinaryReader stream, bool bRequareByteOrder)
         {
-            if (!Telsavex.Quatano.VA_Idl.StreamHelper.Load(stream, out target, bRequareByteOrder)) return false;
+            if (!Telsavex.Quatano.StreamHelper.Load(stream, out target, bRequareByteOrder)) return false;
 
-            if (!Telsavex.Quatano.VA_Idl.StreamHelper.Load(stream, out result, bRequareByteOrder)) return false;
+            if (!Telsavex.Quatano.StreamHelper.Load(stream, out result, bRequareByteOrder)) return false;
 
-            if (!Telsavex.Quatano.VA_Idl.StreamHelper.Load(stream, out userJID, bRequareByteOrder)) return false;
+            if (!Telsavex.Quatano.StreamHelper.Load(stream, out userJID, bRequareByteOrder)) return false;
 
-            if (!Telsavex.Quatano.VA_Idl.StreamHelper.Load(stream, out nickname, bRequareByteOrder)) return false;
+            if (!Telsavex.Quatano.StreamHelper.Load(stream, out nickname, bRequareByteOrder)) return false;
 
-            if (!Telsavex.Quatano.VA_Idl.StreamHelper.Load(stream, out suid, bRequareByteOrder)) return false;
+            if (!Telsavex.Quatano.StreamHelper.Load(stream, out suid, bRequareByteOrder)) return false;
             for (int i = 0; i < 26; ++i)
             {
-                if (!Telsavex.Quatano.VA_Idl.StreamHelper.Load(stream, out senderAvatarInfo[i], bRequareByteOrder)) return false;
+                if (!Telsavex.Quatano.StreamHelper.Load(stream, out senderAvatarInfo[i], bRequareByteOrder)) return false;
             }
 
             return true;

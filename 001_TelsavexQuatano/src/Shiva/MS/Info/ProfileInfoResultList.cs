@@ -8,7 +8,7 @@ namespace Telsavex.Quatano.Shiva.MS.Info
     // {
     //     vector<Shiva::MS::Info::ProfileInfoResult> profiles;
     // };
-    public class ProfileInfoResultList : Telsavex.Dar.IDarMsg
+    public class ProfileInfoResultList : Telsavex.Quatano.IDarMsg
     {
         /// <summary>
         /// On the wire this is a 4-byte element count, then each ProfileInfoResult in full
@@ -44,7 +44,7 @@ namespace Telsavex.Quatano.Shiva.MS.Info
             profiles.Clear();
         }
 
-        public Telsavex.Dar.IDarMsg NewInstance()
+        public Telsavex.Quatano.IDarMsg NewInstance()
         {
             return new ProfileInfoResultList();
         }
@@ -73,7 +73,7 @@ namespace Telsavex.Quatano.Shiva.MS.Info
             // Count is written as Int32. GetLength counts it as sizeof(uint), and both are 4
             // bytes.
             Int32 count0 = profiles.Count;
-            Telsavex.Quatano.VA_Idl.StreamHelper.Save(stream, count0);
+            Telsavex.Quatano.StreamHelper.Save(stream, count0);
             for (int i = 0; i < count0; ++i)
             {
                 if (!profiles[i].Save(stream)) return false;
@@ -82,7 +82,7 @@ namespace Telsavex.Quatano.Shiva.MS.Info
 
             #region save optional entries length
             byte optional_count = 0; //no optional entries
-            Telsavex.Quatano.VA_Idl.StreamHelper.Save(stream, optional_count);
+            Telsavex.Quatano.StreamHelper.Save(stream, optional_count);
             #endregion
             return true;
         }
@@ -94,7 +94,7 @@ namespace Telsavex.Quatano.Shiva.MS.Info
         public bool SaveWithoutOptional(System.IO.BinaryWriter stream)
         {
             Int32 count0 = profiles.Count;
-            Telsavex.Quatano.VA_Idl.StreamHelper.Save(stream, count0);
+            Telsavex.Quatano.StreamHelper.Save(stream, count0);
             for (int i = 0; i < count0; ++i)
             {
                 if (!profiles[i].Save(stream)) return false;
@@ -110,7 +110,7 @@ namespace Telsavex.Quatano.Shiva.MS.Info
         public bool Load(System.IO.BinaryReader stream, bool bRequareByteOrder)
         {
             Int32 count0 = 0;
-            if (!Telsavex.Quatano.VA_Idl.StreamHelper.Load(stream, out count0, bRequareByteOrder)) return false;
+            if (!Telsavex.Quatano.StreamHelper.Load(stream, out count0, bRequareByteOrder)) return false;
             for (int i = 0; i < count0; ++i)
             {
                 Telsavex.Quatano.Shiva.MS.Info.ProfileInfoResult temp = new Telsavex.Quatano.Shiva.MS.Info.ProfileInfoResult();
@@ -120,39 +120,39 @@ namespace Telsavex.Quatano.Shiva.MS.Info
 
             #region load entries length
             byte optional_count = 0;
-            if (!Telsavex.Quatano.VA_Idl.StreamHelper.Load(stream, out optional_count, bRequareByteOrder)) return false;
+            if (!Telsavex.Quatano.StreamHelper.Load(stream, out optional_count, bRequareByteOrder)) return false;
             #endregion
 
             for (uint i = 0; i < optional_count; ++i)
             {
                 ushort type_length = 0;
-                if (!Telsavex.Quatano.VA_Idl.StreamHelper.Load(stream, out type_length, bRequareByteOrder)) return false;
+                if (!Telsavex.Quatano.StreamHelper.Load(stream, out type_length, bRequareByteOrder)) return false;
                 ushort entry_type = (ushort)(type_length & 7);
                 if (0 == entry_type)
                 {
-                    Telsavex.Quatano.VA_Idl.StreamHelper.Skip(stream, 1);
+                    Telsavex.Quatano.StreamHelper.Skip(stream, 1);
                     continue;
                 }
                 if (1 == entry_type)
                 {
-                    Telsavex.Quatano.VA_Idl.StreamHelper.Skip(stream, 2);
+                    Telsavex.Quatano.StreamHelper.Skip(stream, 2);
                     continue;
                 }
                 if (2 == entry_type)
                 {
-                    Telsavex.Quatano.VA_Idl.StreamHelper.Skip(stream, 4);
+                    Telsavex.Quatano.StreamHelper.Skip(stream, 4);
                     continue;
                 }
                 if (3 == entry_type)
                 {
-                    Telsavex.Quatano.VA_Idl.StreamHelper.Skip(stream, 8);
+                    Telsavex.Quatano.StreamHelper.Skip(stream, 8);
                     continue;
                 }
                 if (4 == entry_type)
                 {
                     int skip_bytes = 0;
-                    if (!Telsavex.Quatano.VA_Idl.StreamHelper.Load(stream, out skip_bytes, bRequareByteOrder)) return false;
-                    Telsavex.Quatano.VA_Idl.StreamHelper.Skip(stream, skip_bytes);
+                    if (!Telsavex.Quatano.StreamHelper.Load(stream, out skip_bytes, bRequareByteOrder)) return false;
+                    Telsavex.Quatano.StreamHelper.Skip(stream, skip_bytes);
                     continue;
                 }
             }
@@ -163,7 +163,7 @@ namespace Telsavex.Quatano.Shiva.MS.Info
         public bool LoadWithoutOptional(System.IO.BinaryReader stream, bool bRequareByteOrder)
         {
             Int32 count0 = 0;
-            if (!Telsavex.Quatano.VA_Idl.StreamHelper.Load(stream, out count0, bRequareByteOrder)) return false;
+            if (!Telsavex.Quatano.StreamHelper.Load(stream, out count0, bRequareByteOrder)) return false;
             for (int i = 0; i < count0; ++i)
             {
                 Telsavex.Quatano.Shiva.MS.Info.ProfileInfoResult temp = new Telsavex.Quatano.Shiva.MS.Info.ProfileInfoResult();

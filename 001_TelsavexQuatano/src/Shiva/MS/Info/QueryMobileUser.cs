@@ -9,7 +9,7 @@ namespace Telsavex.Quatano.Shiva.MS.Info
     //     bool isMobileUser;
     //     uint32 errorCode;
     // };
-    public class QueryMobileUser : Telsavex.Dar.IDarMsg
+    public class QueryMobileUser : Telsavex.Quatano.IDarMsg
     {
         /// <summary>
         /// Wire layout is userJID, isMobileUser, errorCode, then one optional-entry count byte.
@@ -52,7 +52,7 @@ namespace Telsavex.Quatano.Shiva.MS.Info
             errorCode = 0;
         }
 
-        public Telsavex.Dar.IDarMsg NewInstance()
+        public Telsavex.Quatano.IDarMsg NewInstance()
         {
             return new QueryMobileUser();
         }
@@ -66,7 +66,7 @@ namespace Telsavex.Quatano.Shiva.MS.Info
             int _SIZE_ = 0;
 
             _SIZE_ += sizeof(uint);
-            _SIZE_ += Telsavex.Quatano.VA_Idl.StreamHelper.defaultEncoder_.GetByteCount(userJID);           // text userJID; :
+            _SIZE_ += Telsavex.Quatano.StreamHelper.defaultEncoder_.GetByteCount(userJID);           // text userJID; :
 
             _SIZE_ += sizeof(bool);           // bool isMobileUser; :
 
@@ -80,17 +80,17 @@ namespace Telsavex.Quatano.Shiva.MS.Info
         public bool Save(System.IO.BinaryWriter stream)
         {
             #region save message body
-            Telsavex.Quatano.VA_Idl.StreamHelper.Save(stream, userJID);
+            Telsavex.Quatano.StreamHelper.Save(stream, userJID);
 
-            Telsavex.Quatano.VA_Idl.StreamHelper.Save(stream, isMobileUser);
+            Telsavex.Quatano.StreamHelper.Save(stream, isMobileUser);
 
-            Telsavex.Quatano.VA_Idl.StreamHelper.Save(stream, errorCode);
+            Telsavex.Quatano.StreamHelper.Save(stream, errorCode);
             #endregion
 
             #region save optional entries length
             // Always zero here, but written because Load always reads it.
             byte optional_count = 0; //no optional entries
-            Telsavex.Quatano.VA_Idl.StreamHelper.Save(stream, optional_count);
+            Telsavex.Quatano.StreamHelper.Save(stream, optional_count);
             #endregion
             return true;
         }
@@ -101,11 +101,11 @@ namespace Telsavex.Quatano.Shiva.MS.Info
         /// </summary>
         public bool SaveWithoutOptional(System.IO.BinaryWriter stream)
         {
-            Telsavex.Quatano.VA_Idl.StreamHelper.Save(stream, userJID);
+            Telsavex.Quatano.StreamHelper.Save(stream, userJID);
 
-            Telsavex.Quatano.VA_Idl.StreamHelper.Save(stream, isMobileUser);
+            Telsavex.Quatano.StreamHelper.Save(stream, isMobileUser);
 
-            Telsavex.Quatano.VA_Idl.StreamHelper.Save(stream, errorCode);
+            Telsavex.Quatano.StreamHelper.Save(stream, errorCode);
             return true;
         }
 
@@ -115,15 +115,15 @@ namespace Telsavex.Quatano.Shiva.MS.Info
         /// </summary>
         public bool Load(System.IO.BinaryReader stream, bool bRequareByteOrder)
         {
-            if (!Telsavex.Quatano.VA_Idl.StreamHelper.Load(stream, out userJID, bRequareByteOrder)) return false;
+            if (!Telsavex.Quatano.StreamHelper.Load(stream, out userJID, bRequareByteOrder)) return false;
 
-            if (!Telsavex.Quatano.VA_Idl.StreamHelper.Load(stream, out isMobileUser, bRequareByteOrder)) return false;
+            if (!Telsavex.Quatano.StreamHelper.Load(stream, out isMobileUser, bRequareByteOrder)) return false;
 
-            if (!Telsavex.Quatano.VA_Idl.StreamHelper.Load(stream, out errorCode, bRequareByteOrder)) return false;
+            if (!Telsavex.Quatano.StreamHelper.Load(stream, out errorCode, bRequareByteOrder)) return false;
 
             #region load entries length
             byte optional_count = 0;
-            if (!Telsavex.Quatano.VA_Idl.StreamHelper.Load(stream, out optional_count, bRequareByteOrder)) return false;
+            if (!Telsavex.Quatano.StreamHelper.Load(stream, out optional_count, bRequareByteOrder)) return false;
             #endregion
 
             // Optional entries are skipped so the three fields still load when a sender appends
@@ -131,36 +131,36 @@ namespace Telsavex.Quatano.Shiva.MS.Info
             for (uint i = 0; i < optional_count; ++i)
             {
                 ushort type_length = 0;
-                if (!Telsavex.Quatano.VA_Idl.StreamHelper.Load(stream, out type_length, bRequareByteOrder)) return false;
+                if (!Telsavex.Quatano.StreamHelper.Load(stream, out type_length, bRequareByteOrder)) return false;
                 // The low 3 bits of the header select the width: kinds 0 to 3 skip 1, 2, 4 or 8
                 // bytes.
                 ushort entry_type = (ushort)(type_length & 7);
                 if (0 == entry_type)
                 {
-                    Telsavex.Quatano.VA_Idl.StreamHelper.Skip(stream, 1);
+                    Telsavex.Quatano.StreamHelper.Skip(stream, 1);
                     continue;
                 }
                 if (1 == entry_type)
                 {
-                    Telsavex.Quatano.VA_Idl.StreamHelper.Skip(stream, 2);
+                    Telsavex.Quatano.StreamHelper.Skip(stream, 2);
                     continue;
                 }
                 if (2 == entry_type)
                 {
-                    Telsavex.Quatano.VA_Idl.StreamHelper.Skip(stream, 4);
+                    Telsavex.Quatano.StreamHelper.Skip(stream, 4);
                     continue;
                 }
                 if (3 == entry_type)
                 {
-                    Telsavex.Quatano.VA_Idl.StreamHelper.Skip(stream, 8);
+                    Telsavex.Quatano.StreamHelper.Skip(stream, 8);
                     continue;
                 }
                 if (4 == entry_type)
                 {
                     // Kind 4 is a 4-byte length followed by that many bytes.
                     int skip_bytes = 0;
-                    if (!Telsavex.Quatano.VA_Idl.StreamHelper.Load(stream, out skip_bytes, bRequareByteOrder)) return false;
-                    Telsavex.Quatano.VA_Idl.StreamHelper.Skip(stream, skip_bytes);
+                    if (!Telsavex.Quatano.StreamHelper.Load(stream, out skip_bytes, bRequareByteOrder)) return false;
+                    Telsavex.Quatano.StreamHelper.Skip(stream, skip_bytes);
                     continue;
                 }
             }
@@ -170,11 +170,11 @@ namespace Telsavex.Quatano.Shiva.MS.Info
 
         public bool LoadWithoutOptional(System.IO.BinaryReader stream, bool bRequareByteOrder)
         {
-            if (!Telsavex.Quatano.VA_Idl.StreamHelper.Load(stream, out userJID, bRequareByteOrder)) return false;
+            if (!Telsavex.Quatano.StreamHelper.Load(stream, out userJID, bRequareByteOrder)) return false;
 
-            if (!Telsavex.Quatano.VA_Idl.StreamHelper.Load(stream, out isMobileUser, bRequareByteOrder)) return false;
+            if (!Telsavex.Quatano.StreamHelper.Load(stream, out isMobileUser, bRequareByteOrder)) return false;
 
-            if (!Telsavex.Quatano.VA_Idl.StreamHelper.Load(stream, out errorCode, bRequareByteOrder)) return false;
+            if (!Telsavex.Quatano.StreamHelper.Load(stream, out errorCode, bRequareByteOrder)) return false;
 
             return true;
         }

@@ -1,7 +1,6 @@
 namespace Telsavex.Quatano.Shiva.MS.Info {
 	using System;
 	using Telsavex.Quatano.Shiva.MS.Info;
-	using Telsavex.Quatano.Core.DarMsg;
 	using System.IO;
 	using System.Net.Json;
 	
@@ -65,69 +64,69 @@ namespace Telsavex.Quatano.Shiva.MS.Info {
 		
 		public bool Save(BinaryWriter stream) 
 		{
-			Telsavex.Quatano.Core.DarMsg.StreamHelper.Save(stream, this.serviceCode);
-			Telsavex.Quatano.Core.DarMsg.StreamHelper.Save(stream, this.gameCode);
-			Telsavex.Quatano.Core.DarMsg.StreamHelper.Save(stream, this.description);
-			Telsavex.Quatano.Core.DarMsg.StreamHelper.Save(stream, this.activeService);
+			Telsavex.Quatano.StreamHelper.Save(stream, this.serviceCode);
+			Telsavex.Quatano.StreamHelper.Save(stream, this.gameCode);
+			Telsavex.Quatano.StreamHelper.Save(stream, this.description);
+			Telsavex.Quatano.StreamHelper.Save(stream, this.activeService);
 			System.Byte optionalKeyCount = ((byte)(0));
-			Telsavex.Quatano.Core.DarMsg.StreamHelper.Save(stream, optionalKeyCount);
+			Telsavex.Quatano.StreamHelper.Save(stream, optionalKeyCount);
 			return true;
 		}
 		
 		public bool SaveWithoutOptional(BinaryWriter stream) 
 		{
-			Telsavex.Quatano.Core.DarMsg.StreamHelper.Save(stream, this.serviceCode);
-			Telsavex.Quatano.Core.DarMsg.StreamHelper.Save(stream, this.gameCode);
-			Telsavex.Quatano.Core.DarMsg.StreamHelper.Save(stream, this.description);
-			Telsavex.Quatano.Core.DarMsg.StreamHelper.Save(stream, this.activeService);
+			Telsavex.Quatano.StreamHelper.Save(stream, this.serviceCode);
+			Telsavex.Quatano.StreamHelper.Save(stream, this.gameCode);
+			Telsavex.Quatano.StreamHelper.Save(stream, this.description);
+			Telsavex.Quatano.StreamHelper.Save(stream, this.activeService);
 			return true;
 		}
 		
 		public bool Load(BinaryReader stream, bool bRequareByteOrder) 
 		{
-			System.Boolean loadResult = Telsavex.Quatano.Core.DarMsg.StreamHelper.Load(stream, out this.serviceCode, bRequareByteOrder);
+			System.Boolean loadResult = Telsavex.Quatano.StreamHelper.Load(stream, out this.serviceCode, bRequareByteOrder);
 			if ((loadResult == false)) {
 				return false;
 			}
-			loadResult = Telsavex.Quatano.Core.DarMsg.StreamHelper.Load(stream, out this.gameCode, bRequareByteOrder);
+			loadResult = Telsavex.Quatano.StreamHelper.Load(stream, out this.gameCode, bRequareByteOrder);
 			if ((loadResult == false)) {
 				return false;
 			}
-			loadResult = Telsavex.Quatano.Core.DarMsg.StreamHelper.Load(stream, out this.description, bRequareByteOrder);
+			loadResult = Telsavex.Quatano.StreamHelper.Load(stream, out this.description, bRequareByteOrder);
 			if ((loadResult == false)) {
 				return false;
 			}
-			loadResult = Telsavex.Quatano.Core.DarMsg.StreamHelper.Load(stream, out this.activeService, bRequareByteOrder);
+			loadResult = Telsavex.Quatano.StreamHelper.Load(stream, out this.activeService, bRequareByteOrder);
 			if ((loadResult == false)) {
 				return false;
 			}
 			System.Byte optionalKeyCount = ((byte)(0));
-			loadResult = Telsavex.Quatano.Core.DarMsg.StreamHelper.Load(stream, out optionalKeyCount, bRequareByteOrder);
+			loadResult = Telsavex.Quatano.StreamHelper.Load(stream, out optionalKeyCount, bRequareByteOrder);
 			if ((loadResult == false)) {
 				return false;
 			}
 			for (System.UInt32 k = ((uint)(0)); (k < optionalKeyCount); k = (k + 1)) {
 				System.UInt16 typeInfo = ((ushort)(0));
-				loadResult = Telsavex.Quatano.Core.DarMsg.StreamHelper.Load(stream, out typeInfo, bRequareByteOrder);
+				loadResult = Telsavex.Quatano.StreamHelper.Load(stream, out typeInfo, bRequareByteOrder);
 				if ((loadResult == false)) {
 					return false;
 				}
 				System.UInt16 type = ((ushort)((typeInfo & 7)));
 				if ((0 == type)) {
-					Telsavex.Quatano.Core.DarMsg.StreamHelper.Skip(stream, 1);
+					Telsavex.Quatano.StreamHelper.Skip(stream, 1);
 				} else if ((1 == type)) {
-					Telsavex.Quatano.Core.DarMsg.StreamHelper.Skip(stream, 2);
+					Telsavex.Quatano.StreamHelper.Skip(stream, 2);
 				} else if ((2 == type)) {
-					Telsavex.Quatano.Core.DarMsg.StreamHelper.Skip(stream, 4);
+					Telsavex.Quatano.StreamHelper.Skip(stream, 4);
 				} else if ((3 == type)) {
-					Telsavex.Quatano.Core.DarMsg.StreamHelper.Skip(stream, 8);
+					Telsavex.Quatano.StreamHelper.Skip(stream, 8);
 				} else if ((4 == type)) {
 					int pyl = ((int)(0));
-					loadResult = Telsavex.Quatano.Core.DarMsg.StreamHelper.Load(stream, out pyl, bRequareByteOrder);
+					loadResult = Telsavex.Quatano.StreamHelper.Load(stream, out pyl, bRequareByteOrder);
 					if ((loadResult == false)) {
 						return false;
 					}
-					Telsavex.Quatano.Core.DarMsg.StreamHelper.Skip(stream, pyl);
+					Telsavex.Quatano.StreamHelper.Skip(stream, pyl);
 				}
 			}
 			return true;
@@ -135,19 +134,19 @@ namespace Telsavex.Quatano.Shiva.MS.Info {
 		
 		public bool LoadWithoutOptional(BinaryReader stream, bool bRequareByteOrder) 
 		{
-			System.Boolean loadResult = Telsavex.Quatano.Core.DarMsg.StreamHelper.Load(stream, out this.serviceCode, bRequareByteOrder);
+			System.Boolean loadResult = Telsavex.Quatano.StreamHelper.Load(stream, out this.serviceCode, bRequareByteOrder);
 			if ((loadResult == false)) {
 				return false;
 			}
-			loadResult = Telsavex.Quatano.Core.DarMsg.StreamHelper.Load(stream, out this.gameCode, bRequareByteOrder);
+			loadResult = Telsavex.Quatano.StreamHelper.Load(stream, out this.gameCode, bRequareByteOrder);
 			if ((loadResult == false)) {
 				return false;
 			}
-			loadResult = Telsavex.Quatano.Core.DarMsg.StreamHelper.Load(stream, out this.description, bRequareByteOrder);
+			loadResult = Telsavex.Quatano.StreamHelper.Load(stream, out this.description, bRequareByteOrder);
 			if ((loadResult == false)) {
 				return false;
 			}
-			loadResult = Telsavex.Quatano.Core.DarMsg.StreamHelper.Load(stream, out this.activeService, bRequareByteOrder);
+			loadResult = Telsavex.Quatano.StreamHelper.Load(stream, out this.activeService, bRequareByteOrder);
 			if ((loadResult == false)) {
 				return false;
 			}

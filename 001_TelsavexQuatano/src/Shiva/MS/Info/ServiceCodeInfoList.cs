@@ -1,7 +1,6 @@
 namespace Telsavex.Quatano.Shiva.MS.Info {
 	using System;
 	using Telsavex.Quatano.Shiva.MS.Info;
-	using Telsavex.Quatano.Core.DarMsg;
 	using System.IO;
 	using System.Collections.Generic;
 	using System.Net.Json;
@@ -54,7 +53,7 @@ namespace Telsavex.Quatano.Shiva.MS.Info {
 		public bool Save(BinaryWriter stream) 
 		{
 			int nserviceCodes = serviceCodes.Count;
-			Telsavex.Quatano.Core.DarMsg.StreamHelper.Save(stream, nserviceCodes);
+			Telsavex.Quatano.StreamHelper.Save(stream, nserviceCodes);
 			for (int i = 0; (i < nserviceCodes); i = (i + 1)) {
 				System.Boolean saveResult = serviceCodes[i].Save(stream);
 				if ((saveResult == false)) {
@@ -62,14 +61,14 @@ namespace Telsavex.Quatano.Shiva.MS.Info {
 				}
 			}
 			System.Byte optionalKeyCount = ((byte)(0));
-			Telsavex.Quatano.Core.DarMsg.StreamHelper.Save(stream, optionalKeyCount);
+			Telsavex.Quatano.StreamHelper.Save(stream, optionalKeyCount);
 			return true;
 		}
 		
 		public bool SaveWithoutOptional(BinaryWriter stream) 
 		{
 			int nserviceCodes = serviceCodes.Count;
-			Telsavex.Quatano.Core.DarMsg.StreamHelper.Save(stream, nserviceCodes);
+			Telsavex.Quatano.StreamHelper.Save(stream, nserviceCodes);
 			for (int i = 0; (i < nserviceCodes); i = (i + 1)) {
 				System.Boolean saveResult = serviceCodes[i].Save(stream);
 				if ((saveResult == false)) {
@@ -82,7 +81,7 @@ namespace Telsavex.Quatano.Shiva.MS.Info {
 		public bool Load(BinaryReader stream, bool bRequareByteOrder) 
 		{
 			int nserviceCodes = ((int)(0));
-			System.Boolean loadResult = Telsavex.Quatano.Core.DarMsg.StreamHelper.Load(stream, out nserviceCodes, bRequareByteOrder);
+			System.Boolean loadResult = Telsavex.Quatano.StreamHelper.Load(stream, out nserviceCodes, bRequareByteOrder);
 			if ((loadResult == false)) {
 				return false;
 			}
@@ -95,32 +94,32 @@ namespace Telsavex.Quatano.Shiva.MS.Info {
 				serviceCodes.Add(serviceCodes_i);
 			}
 			System.Byte optionalKeyCount = ((byte)(0));
-			loadResult = Telsavex.Quatano.Core.DarMsg.StreamHelper.Load(stream, out optionalKeyCount, bRequareByteOrder);
+			loadResult = Telsavex.Quatano.StreamHelper.Load(stream, out optionalKeyCount, bRequareByteOrder);
 			if ((loadResult == false)) {
 				return false;
 			}
 			for (System.UInt32 k = ((uint)(0)); (k < optionalKeyCount); k = (k + 1)) {
 				System.UInt16 typeInfo = ((ushort)(0));
-				loadResult = Telsavex.Quatano.Core.DarMsg.StreamHelper.Load(stream, out typeInfo, bRequareByteOrder);
+				loadResult = Telsavex.Quatano.StreamHelper.Load(stream, out typeInfo, bRequareByteOrder);
 				if ((loadResult == false)) {
 					return false;
 				}
 				System.UInt16 type = ((ushort)((typeInfo & 7)));
 				if ((0 == type)) {
-					Telsavex.Quatano.Core.DarMsg.StreamHelper.Skip(stream, 1);
+					Telsavex.Quatano.StreamHelper.Skip(stream, 1);
 				} else if ((1 == type)) {
-					Telsavex.Quatano.Core.DarMsg.StreamHelper.Skip(stream, 2);
+					Telsavex.Quatano.StreamHelper.Skip(stream, 2);
 				} else if ((2 == type)) {
-					Telsavex.Quatano.Core.DarMsg.StreamHelper.Skip(stream, 4);
+					Telsavex.Quatano.StreamHelper.Skip(stream, 4);
 				} else if ((3 == type)) {
-					Telsavex.Quatano.Core.DarMsg.StreamHelper.Skip(stream, 8);
+					Telsavex.Quatano.StreamHelper.Skip(stream, 8);
 				} else if ((4 == type)) {
 					int pyl = ((int)(0));
-					loadResult = Telsavex.Quatano.Core.DarMsg.StreamHelper.Load(stream, out pyl, bRequareByteOrder);
+					loadResult = Telsavex.Quatano.StreamHelper.Load(stream, out pyl, bRequareByteOrder);
 					if ((loadResult == false)) {
 						return false;
 					}
-					Telsavex.Quatano.Core.DarMsg.StreamHelper.Skip(stream, pyl);
+					Telsavex.Quatano.StreamHelper.Skip(stream, pyl);
 				}
 			}
 			return true;
@@ -129,7 +128,7 @@ namespace Telsavex.Quatano.Shiva.MS.Info {
 		public bool LoadWithoutOptional(BinaryReader stream, bool bRequareByteOrder) 
 		{
 			int nserviceCodes = ((int)(0));
-			System.Boolean loadResult = Telsavex.Quatano.Core.DarMsg.StreamHelper.Load(stream, out nserviceCodes, bRequareByteOrder);
+			System.Boolean loadResult = Telsavex.Quatano.StreamHelper.Load(stream, out nserviceCodes, bRequareByteOrder);
 			if ((loadResult == false)) {
 				return false;
 			}

@@ -1,7 +1,6 @@
 namespace Telsavex.Quatano.Shiva.MS.Info {
 	using System;
 	using Telsavex.Quatano.Shiva.MS.Info;
-	using Telsavex.Quatano.Core.DarMsg;
 	using System.IO;
 	using System.Collections.Generic;
 	using System.Net.Json;
@@ -58,9 +57,9 @@ namespace Telsavex.Quatano.Shiva.MS.Info {
 		
 		public bool Save(BinaryWriter stream) 
 		{
-			Telsavex.Quatano.Core.DarMsg.StreamHelper.Save(stream, this.serviceCode);
+			Telsavex.Quatano.StreamHelper.Save(stream, this.serviceCode);
 			int nconfigs = configs.Count;
-			Telsavex.Quatano.Core.DarMsg.StreamHelper.Save(stream, nconfigs);
+			Telsavex.Quatano.StreamHelper.Save(stream, nconfigs);
 			for (int i = 0; (i < nconfigs); i = (i + 1)) {
 				System.Boolean saveResult = configs[i].Save(stream);
 				if ((saveResult == false)) {
@@ -68,15 +67,15 @@ namespace Telsavex.Quatano.Shiva.MS.Info {
 				}
 			}
 			System.Byte optionalKeyCount = ((byte)(0));
-			Telsavex.Quatano.Core.DarMsg.StreamHelper.Save(stream, optionalKeyCount);
+			Telsavex.Quatano.StreamHelper.Save(stream, optionalKeyCount);
 			return true;
 		}
 		
 		public bool SaveWithoutOptional(BinaryWriter stream) 
 		{
-			Telsavex.Quatano.Core.DarMsg.StreamHelper.Save(stream, this.serviceCode);
+			Telsavex.Quatano.StreamHelper.Save(stream, this.serviceCode);
 			int nconfigs = configs.Count;
-			Telsavex.Quatano.Core.DarMsg.StreamHelper.Save(stream, nconfigs);
+			Telsavex.Quatano.StreamHelper.Save(stream, nconfigs);
 			for (int i = 0; (i < nconfigs); i = (i + 1)) {
 				System.Boolean saveResult = configs[i].Save(stream);
 				if ((saveResult == false)) {
@@ -88,12 +87,12 @@ namespace Telsavex.Quatano.Shiva.MS.Info {
 		
 		public bool Load(BinaryReader stream, bool bRequareByteOrder) 
 		{
-			System.Boolean loadResult = Telsavex.Quatano.Core.DarMsg.StreamHelper.Load(stream, out this.serviceCode, bRequareByteOrder);
+			System.Boolean loadResult = Telsavex.Quatano.StreamHelper.Load(stream, out this.serviceCode, bRequareByteOrder);
 			if ((loadResult == false)) {
 				return false;
 			}
 			int nconfigs = ((int)(0));
-			loadResult = Telsavex.Quatano.Core.DarMsg.StreamHelper.Load(stream, out nconfigs, bRequareByteOrder);
+			loadResult = Telsavex.Quatano.StreamHelper.Load(stream, out nconfigs, bRequareByteOrder);
 			if ((loadResult == false)) {
 				return false;
 			}
@@ -106,32 +105,32 @@ namespace Telsavex.Quatano.Shiva.MS.Info {
 				configs.Add(configs_i);
 			}
 			System.Byte optionalKeyCount = ((byte)(0));
-			loadResult = Telsavex.Quatano.Core.DarMsg.StreamHelper.Load(stream, out optionalKeyCount, bRequareByteOrder);
+			loadResult = Telsavex.Quatano.StreamHelper.Load(stream, out optionalKeyCount, bRequareByteOrder);
 			if ((loadResult == false)) {
 				return false;
 			}
 			for (System.UInt32 k = ((uint)(0)); (k < optionalKeyCount); k = (k + 1)) {
 				System.UInt16 typeInfo = ((ushort)(0));
-				loadResult = Telsavex.Quatano.Core.DarMsg.StreamHelper.Load(stream, out typeInfo, bRequareByteOrder);
+				loadResult = Telsavex.Quatano.StreamHelper.Load(stream, out typeInfo, bRequareByteOrder);
 				if ((loadResult == false)) {
 					return false;
 				}
 				System.UInt16 type = ((ushort)((typeInfo & 7)));
 				if ((0 == type)) {
-					Telsavex.Quatano.Core.DarMsg.StreamHelper.Skip(stream, 1);
+					Telsavex.Quatano.StreamHelper.Skip(stream, 1);
 				} else if ((1 == type)) {
-					Telsavex.Quatano.Core.DarMsg.StreamHelper.Skip(stream, 2);
+					Telsavex.Quatano.StreamHelper.Skip(stream, 2);
 				} else if ((2 == type)) {
-					Telsavex.Quatano.Core.DarMsg.StreamHelper.Skip(stream, 4);
+					Telsavex.Quatano.StreamHelper.Skip(stream, 4);
 				} else if ((3 == type)) {
-					Telsavex.Quatano.Core.DarMsg.StreamHelper.Skip(stream, 8);
+					Telsavex.Quatano.StreamHelper.Skip(stream, 8);
 				} else if ((4 == type)) {
 					int pyl = ((int)(0));
-					loadResult = Telsavex.Quatano.Core.DarMsg.StreamHelper.Load(stream, out pyl, bRequareByteOrder);
+					loadResult = Telsavex.Quatano.StreamHelper.Load(stream, out pyl, bRequareByteOrder);
 					if ((loadResult == false)) {
 						return false;
 					}
-					Telsavex.Quatano.Core.DarMsg.StreamHelper.Skip(stream, pyl);
+					Telsavex.Quatano.StreamHelper.Skip(stream, pyl);
 				}
 			}
 			return true;
@@ -139,12 +138,12 @@ namespace Telsavex.Quatano.Shiva.MS.Info {
 		
 		public bool LoadWithoutOptional(BinaryReader stream, bool bRequareByteOrder) 
 		{
-			System.Boolean loadResult = Telsavex.Quatano.Core.DarMsg.StreamHelper.Load(stream, out this.serviceCode, bRequareByteOrder);
+			System.Boolean loadResult = Telsavex.Quatano.StreamHelper.Load(stream, out this.serviceCode, bRequareByteOrder);
 			if ((loadResult == false)) {
 				return false;
 			}
 			int nconfigs = ((int)(0));
-			loadResult = Telsavex.Quatano.Core.DarMsg.StreamHelper.Load(stream, out nconfigs, bRequareByteOrder);
+			loadResult = Telsavex.Quatano.StreamHelper.Load(stream, out nconfigs, bRequareByteOrder);
 			if ((loadResult == false)) {
 				return false;
 			}

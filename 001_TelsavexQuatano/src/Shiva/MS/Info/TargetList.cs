@@ -1,7 +1,6 @@
 namespace Telsavex.Quatano.Shiva.MS.Info {
 	using System;
 	using Telsavex.Quatano.Shiva.MS.Info;
-	using Telsavex.Quatano.Core.DarMsg;
 	using System.IO;
 	using System.Collections.Generic;
 	using System.Net.Json;
@@ -55,22 +54,22 @@ namespace Telsavex.Quatano.Shiva.MS.Info {
 		
 		public bool Save(BinaryWriter stream) 
 		{
-			Telsavex.Quatano.Core.DarMsg.StreamHelper.Save(stream, targets.Count);
+			Telsavex.Quatano.StreamHelper.Save(stream, targets.Count);
 			for (int i = 0; (i < targets.Count); i = (i + 1)) {
 				System.String targets_i = targets[i];
-				Telsavex.Quatano.Core.DarMsg.StreamHelper.Save(stream, targets_i);
+				Telsavex.Quatano.StreamHelper.Save(stream, targets_i);
 			}
 			System.Byte optionalKeyCount = ((byte)(0));
-			Telsavex.Quatano.Core.DarMsg.StreamHelper.Save(stream, optionalKeyCount);
+			Telsavex.Quatano.StreamHelper.Save(stream, optionalKeyCount);
 			return true;
 		}
 		
 		public bool SaveWithoutOptional(BinaryWriter stream) 
 		{
-			Telsavex.Quatano.Core.DarMsg.StreamHelper.Save(stream, targets.Count);
+			Telsavex.Quatano.StreamHelper.Save(stream, targets.Count);
 			for (int i = 0; (i < targets.Count); i = (i + 1)) {
 				System.String targets_i = targets[i];
-				Telsavex.Quatano.Core.DarMsg.StreamHelper.Save(stream, targets_i);
+				Telsavex.Quatano.StreamHelper.Save(stream, targets_i);
 			}
 			return true;
 		}
@@ -78,45 +77,45 @@ namespace Telsavex.Quatano.Shiva.MS.Info {
 		public bool Load(BinaryReader stream, bool bRequareByteOrder) 
 		{
 			int targets_count = 0;
-			System.Boolean loadResult = Telsavex.Quatano.Core.DarMsg.StreamHelper.Load(stream, out targets_count, bRequareByteOrder);
+			System.Boolean loadResult = Telsavex.Quatano.StreamHelper.Load(stream, out targets_count, bRequareByteOrder);
 			if ((loadResult == false)) {
 				return false;
 			}
 			for (int i = 0; (i < targets_count); i = (i + 1)) {
 				string targets_i = "";
-				loadResult = Telsavex.Quatano.Core.DarMsg.StreamHelper.Load(stream, out targets_i, bRequareByteOrder);
+				loadResult = Telsavex.Quatano.StreamHelper.Load(stream, out targets_i, bRequareByteOrder);
 				if ((loadResult == false)) {
 					return false;
 				}
 				targets.Add(targets_i);
 			}
 			System.Byte optionalKeyCount = ((byte)(0));
-			loadResult = Telsavex.Quatano.Core.DarMsg.StreamHelper.Load(stream, out optionalKeyCount, bRequareByteOrder);
+			loadResult = Telsavex.Quatano.StreamHelper.Load(stream, out optionalKeyCount, bRequareByteOrder);
 			if ((loadResult == false)) {
 				return false;
 			}
 			for (System.UInt32 k = ((uint)(0)); (k < optionalKeyCount); k = (k + 1)) {
 				System.UInt16 typeInfo = ((ushort)(0));
-				loadResult = Telsavex.Quatano.Core.DarMsg.StreamHelper.Load(stream, out typeInfo, bRequareByteOrder);
+				loadResult = Telsavex.Quatano.StreamHelper.Load(stream, out typeInfo, bRequareByteOrder);
 				if ((loadResult == false)) {
 					return false;
 				}
 				System.UInt16 type = ((ushort)((typeInfo & 7)));
 				if ((0 == type)) {
-					Telsavex.Quatano.Core.DarMsg.StreamHelper.Skip(stream, 1);
+					Telsavex.Quatano.StreamHelper.Skip(stream, 1);
 				} else if ((1 == type)) {
-					Telsavex.Quatano.Core.DarMsg.StreamHelper.Skip(stream, 2);
+					Telsavex.Quatano.StreamHelper.Skip(stream, 2);
 				} else if ((2 == type)) {
-					Telsavex.Quatano.Core.DarMsg.StreamHelper.Skip(stream, 4);
+					Telsavex.Quatano.StreamHelper.Skip(stream, 4);
 				} else if ((3 == type)) {
-					Telsavex.Quatano.Core.DarMsg.StreamHelper.Skip(stream, 8);
+					Telsavex.Quatano.StreamHelper.Skip(stream, 8);
 				} else if ((4 == type)) {
 					int pyl = ((int)(0));
-					loadResult = Telsavex.Quatano.Core.DarMsg.StreamHelper.Load(stream, out pyl, bRequareByteOrder);
+					loadResult = Telsavex.Quatano.StreamHelper.Load(stream, out pyl, bRequareByteOrder);
 					if ((loadResult == false)) {
 						return false;
 					}
-					Telsavex.Quatano.Core.DarMsg.StreamHelper.Skip(stream, pyl);
+					Telsavex.Quatano.StreamHelper.Skip(stream, pyl);
 				}
 			}
 			return true;
@@ -125,13 +124,13 @@ namespace Telsavex.Quatano.Shiva.MS.Info {
 		public bool LoadWithoutOptional(BinaryReader stream, bool bRequareByteOrder) 
 		{
 			int targets_count = 0;
-			System.Boolean loadResult = Telsavex.Quatano.Core.DarMsg.StreamHelper.Load(stream, out targets_count, bRequareByteOrder);
+			System.Boolean loadResult = Telsavex.Quatano.StreamHelper.Load(stream, out targets_count, bRequareByteOrder);
 			if ((loadResult == false)) {
 				return false;
 			}
 			for (int i = 0; (i < targets_count); i = (i + 1)) {
 				string targets_i = "";
-				loadResult = Telsavex.Quatano.Core.DarMsg.StreamHelper.Load(stream, out targets_i, bRequareByteOrder);
+				loadResult = Telsavex.Quatano.StreamHelper.Load(stream, out targets_i, bRequareByteOrder);
 				if ((loadResult == false)) {
 					return false;
 				}
