@@ -2,6 +2,7 @@ namespace Telsavex.Quatano.PatiDualGostop.Channel{
 using System.Collections.Generic;
 using System.IO;
 using System.Net.Json;
+using Telsavex.Quatano.PatiDualGostop.Lobby;
 /*
 * 채널에 입장한 사람들이 보는 창의 정보로
 * roomlist 내의 를 바로 import 할 수 있도록(

@@ -420,7 +420,6 @@ public class _RoomInfo : IDarMsg {
 		nLen_ += sizeof(short);
 
 		nLen_ += sizeof(int);
-		nLen_ += sizeof(int);
 
 		// The int count prefix for Players. Each player adds its own GetLength, which includes
 		// that player's optional-count byte.

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Net.Json;
+using Telsavex.Quatano.PatiDualGostop.Lobby;
 
 namespace Telsavex.Quatano.Service.Lobby
 {
