@@ -35,16 +35,17 @@ namespace System.Net.Json
 		}
 	}
 
+	/// <summary>A boolean, or null when it holds no value.</summary>
 	public class JsonBooleanValue : JsonObject
 	{
-		public bool Value { get; set; }
+		public bool? Value { get; set; }
 
-		public JsonBooleanValue(bool value) : this(null, value) { }
-		public JsonBooleanValue(string name, bool value) : base(name) { Value = value; }
+		public JsonBooleanValue(bool? value) : this(null, value) { }
+		public JsonBooleanValue(string name, bool? value) : base(name) { Value = value; }
 
 		internal override void WriteValue(StringBuilder text)
 		{
-			text.Append(Value ? "true" : "false");
+			text.Append(Value == null ? "null" : Value.Value ? "true" : "false");
 		}
 	}
 }
