@@ -22,7 +22,7 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 		public Odin.HostManager.TableList tableList = new Odin.HostManager.TableList();
 		public long totalDeposit;
 		public Odin.HostManager.TagInfo tagInfo = new Odin.HostManager.TagInfo();
-		public ThemeInfo themeInfo = new ThemeInfo();
+		public Odin.HostManager.ThemeInfo themeInfo = new Odin.HostManager.ThemeInfo();
 
 		public PrivateRoomInfo()
 		{

@@ -15,7 +15,7 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
         public uint seqKey;
         // 유저 정보
         public Telsavex.Quatano.Odin.UserManager.UserKey userKey = new Telsavex.Quatano.Odin.UserManager.UserKey();
-        public Telsavex.Quatano.CALVOBEX.CasinoStar.ThemeInfo themeInfo = new Telsavex.Quatano.CALVOBEX.CasinoStar.ThemeInfo();
+        public Telsavex.Quatano.Odin.HostManager.ThemeInfo themeInfo = new Telsavex.Quatano.Odin.HostManager.ThemeInfo();
         public static uint msgid_ = 281412314;
         public static string msgname_ = "ESS::CALVOBEX::CasinoStar::ChangeTheme_Req";
         // Method

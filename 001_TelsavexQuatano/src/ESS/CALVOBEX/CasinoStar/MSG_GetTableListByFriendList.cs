@@ -305,7 +305,7 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar {
 		// フレンドのユーザ情報 //
 		public UserKeyList targetUserKeyList = new UserKeyList();
 		// テーブル情報 //
-		public TableList tableList = new TableList();
+		public Telsavex.Quatano.Odin.HostManager.TableList tableList = new Telsavex.Quatano.Odin.HostManager.TableList();
 
 		/// <summary>
 		/// The constructor runs Init, which sets errorCode to a nonzero default, whereas Clear sets

@@ -51,7 +51,7 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 		public System.UInt32 seqKey;
 		public Telsavex.Quatano.Odin.UserManager.UserKey userKey = new Telsavex.Quatano.Odin.UserManager.UserKey();
 		public System.UInt32 errorCode;
-		public Telsavex.Quatano.CALVOBEX.CasinoStar.OpenSBSafeResult result = new Telsavex.Quatano.CALVOBEX.CasinoStar.OpenSBSafeResult();
+		public Telsavex.Quatano.Odin.UserManager.OpenSBSafeResult result = new Telsavex.Quatano.Odin.UserManager.OpenSBSafeResult();
 
 		public bool Save(System.IO.BinaryWriter stream) { 
 			StreamHelper.Save(stream, seqKey);

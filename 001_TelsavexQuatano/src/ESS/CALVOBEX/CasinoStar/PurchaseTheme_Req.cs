@@ -15,7 +15,7 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 		public string GetMessageName() { return msgname_; }
 		public UInt32 seqKey;  
 		public Telsavex.Quatano.Odin.UserManager.UserKey userKey = new Telsavex.Quatano.Odin.UserManager.UserKey();
-		public Telsavex.Quatano.CALVOBEX.CasinoStar.ThemeInfo themeInfo = new Telsavex.Quatano.CALVOBEX.CasinoStar.ThemeInfo();
+		public Telsavex.Quatano.Odin.HostManager.ThemeInfo themeInfo = new Telsavex.Quatano.Odin.HostManager.ThemeInfo();
 
 		public PurchaseTheme_Req() 
 			{ Init(); }

@@ -16,7 +16,7 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 		public UInt32 seqKey;  
 		public UInt32 errorCode;  
 		public Telsavex.Quatano.Odin.UserManager.UserKey userKey = new Telsavex.Quatano.Odin.UserManager.UserKey();
-		public Telsavex.Quatano.CALVOBEX.CasinoStar.ThemeInfo themeInfo = new Telsavex.Quatano.CALVOBEX.CasinoStar.ThemeInfo();
+		public Telsavex.Quatano.Odin.HostManager.ThemeInfo themeInfo = new Telsavex.Quatano.Odin.HostManager.ThemeInfo();
 
 		public PurchaseTheme_Res() 
 			{ Init(); }
