@@ -1,98 +1,183 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Net.Json;
 
 namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 {
 	/// <summary>
-	/// Results of accepting gifts, carried by AcceptGiftList_Res.
-	/// Its callers use it only as a nested message, so it holds no fields yet: on the wire it is
-	/// the optional-count byte alone.
+	/// Results of accepting gifts, carried by AcceptGiftList_Res: an int count, each
+	/// AcceptGiftResult in list order, then the end pad.
 	/// </summary>
-	public class AcceptGiftResultList : IDarMsg
+	public class AcceptGiftResultList: IDarMsg
 	{
+
 		public static uint msgid_ = 211819717u;
 		public static string msgname_ = "CALVOBEX::CasinoStar::AcceptGiftResultList";
+		public uint GetMessageId()
+		{ return msgid_; }
 
-		public uint GetMessageId() { return msgid_; }
-		public string GetMessageName() { return msgname_; }
-
-		public AcceptGiftResultList()
-		{
-			Init();
-		}
-
+		public string GetMessageName()
+		{ return msgname_; }
+		public List<AcceptGiftResult> acceptGiftResults = new List<AcceptGiftResult>();
+		public AcceptGiftResultList () { Init (); }
 		public void Init()
 		{
 		}
-
 		public void Clear()
 		{
+ 
+			acceptGiftResults.Clear();
 		}
-
 		public IDarMsg NewInstance()
 		{
 			return new AcceptGiftResultList();
 		}
-
 		public int GetLength()
 		{
-			return 1;	// optional count
-		}
+			int l = 0;
 
+			l += 4; // length of acceptGiftResults
+			for(int k = 0; k<acceptGiftResults.Count; k++)
+			{
+				l+= acceptGiftResults[k].GetLength();
+			}
+
+			++l; // end pad
+			return l;
+		}
 		public bool Save(BinaryWriter stream)
 		{
-			byte optionalCount = 0;
-			StreamHelper.Save(stream, optionalCount);
+
+ 			{
+ 				int acceptGiftResultsCount = acceptGiftResults.Count;
+				StreamHelper.Save(stream, acceptGiftResultsCount);
+				for(int k = 0; k < acceptGiftResultsCount; k++)
+				{
+					if (acceptGiftResults[k].Save(stream) == false)
+					{
+						return false;
+					}
+				}
+			}
+			byte end_pad = 0;
+			StreamHelper.Save(stream, end_pad);
 			return true;
 		}
-
+		/// <summary>
+		/// Entries keep their own end pads here, because each is written with Save and read back
+		/// with Load. Only the list's closing pad is left out.
+		/// </summary>
 		public bool SaveWithoutOptional(BinaryWriter stream)
 		{
-			return true;
+ 			{
+ 				int acceptGiftResultsCount = acceptGiftResults.Count;
+				StreamHelper.Save(stream, acceptGiftResultsCount);
+				for(int k = 0; k < acceptGiftResultsCount; k++)
+				{
+					if (acceptGiftResults[k].Save(stream) == false)
+					{
+						return false;
+					}
+				}
+			}
+ 			return true;
 		}
-
 		public bool Load(BinaryReader stream, bool bRequareByteOrder)
 		{
-			byte optionalCount = 0;
-			if (!StreamHelper.Load(stream, out optionalCount, bRequareByteOrder)) return false;
-			for (uint i = 0; i < optionalCount; ++i)
-			{
-				ushort optionalHead = 0;
-				if (!StreamHelper.Load(stream, out optionalHead, bRequareByteOrder)) return false;
-				ushort optionalType = (ushort)(optionalHead & 0x0007);
-				if ((ushort)StreamHelper.eIDarMsgFieldType.eType_bool == optionalType)
-					StreamHelper.Skip(stream, 1);
-				else if ((ushort)StreamHelper.eIDarMsgFieldType.eType_byte == optionalType)
-					StreamHelper.Skip(stream, 2);
-				else if ((ushort)StreamHelper.eIDarMsgFieldType.eType_uint == optionalType)
-					StreamHelper.Skip(stream, 4);
-				else if ((ushort)StreamHelper.eIDarMsgFieldType.eType_ulong == optionalType)
-					StreamHelper.Skip(stream, 8);
-				else if ((ushort)StreamHelper.eIDarMsgFieldType.eType_string == optionalType)
+ 			{
+ 				int acceptGiftResultsCount = 0;
+				if (!StreamHelper.Load(stream,  out acceptGiftResultsCount , bRequareByteOrder))
 				{
-					int length = 0;
-					if (!StreamHelper.Load(stream, out length, bRequareByteOrder)) return false;
-					StreamHelper.Skip(stream, length);
+					return false;
+				}
+				// A count of zero or below reads no entries. Entries are appended to the existing
+				// list, so a reused instance needs Clear first or it keeps its old entries.
+				for(int k=0; k<acceptGiftResultsCount; k++)
+				{
+					AcceptGiftResult item = new AcceptGiftResult();
+					// On failure, the entries read so far stay in the list and the method returns
+					// false without removing them.
+					if (item.Load(stream, bRequareByteOrder) == false)
+					{
+						return false;
+					}
+					acceptGiftResults.Add(item);
+				}
+			}
+			{
+				byte end_pad = 0;
+				if (!StreamHelper.Load(stream,  out end_pad , bRequareByteOrder))
+				{
+					return false;
+				}
+				for(uint u = 0; u<end_pad; u++)
+				{
+					ushort next, type;
+					if (!StreamHelper.Load(stream,  out next , bRequareByteOrder))
+					{
+						return false;
+					}
+					type = (ushort)(next&0x07);
+					if ( 0x00 == type ) StreamHelper.Skip(stream, 1);
+					else if ( 0x01 == type ) StreamHelper.Skip(stream, 2);
+					else if ( 0x02 == type ) StreamHelper.Skip(stream, 4);
+					else if ( 0x03 == type ) StreamHelper.Skip(stream, 8);
+					else if ( 0x04 == type ) 
+					{
+						int l=0;
+						if (!StreamHelper.Load(stream,  out l , bRequareByteOrder))
+						{
+							return false;
+						}
+						StreamHelper.Skip(stream, l);
+					}
+				}
+			} //end scope
+			return true;
+		}
+		public bool LoadWithoutOptional(BinaryReader stream, bool bRequareByteOrder)
+		{
+ 			{
+ 				int acceptGiftResultsCount = 0;
+				if (!StreamHelper.Load(stream,  out acceptGiftResultsCount , bRequareByteOrder))
+				{
+					return false;
+				}
+				for(int k=0; k<acceptGiftResultsCount; k++)
+				{
+					AcceptGiftResult item = new AcceptGiftResult();
+					if (item.Load(stream, bRequareByteOrder) == false)
+					{
+						return false;
+					}
+					acceptGiftResults.Add(item);
 				}
 			}
 			return true;
 		}
-
-		public bool LoadWithoutOptional(BinaryReader stream, bool bRequareByteOrder)
-		{
-			return true;
-		}
-
 		public override string ToString()
 		{
 			JsonObjectCollection Json_root = new JsonObjectCollection();
-			if (!SaveJSON(Json_root))
+			if (SaveJSON(Json_root) == false)
 				return "{}";
 			return Json_root.ToString();
 		}
 
 		public bool SaveJSON(JsonObjectCollection Json_root)
 		{
+			JsonArrayCollection acceptGiftResultsRoot = new JsonArrayCollection("acceptGiftResults");
+			for(int i=0; i<acceptGiftResults.Count; i++)
+			{
+				// Each entry becomes an unnamed object in the array. One failing entry fails the
+				// whole dump, and ToString then returns "{}".
+				JsonObjectCollection row = new JsonObjectCollection();
+				if (acceptGiftResults[i].SaveJSON(row) == false)
+				{
+					return false;
+				}
+				acceptGiftResultsRoot.Add (row);
+			}
+			Json_root.Add (acceptGiftResultsRoot);
 			return true;
 		}
 	}
