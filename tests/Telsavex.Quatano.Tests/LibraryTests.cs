@@ -53,6 +53,23 @@ namespace Telsavex.Quatano.Tests
 		}
 
 		[Fact]
+		public void LoadAskedForByteOrderTurnsEachNumberAround()
+		{
+			Auth_Res response = new Auth_Res();
+			byte[] bytes = {
+				0, 0, 0, 7,	// seqKey
+				0, 0, 0, 0,	// errorCode
+				0, 0, 0, 0, 0, 0, 0, 42,	// uid
+				0, 0, 0, 2, (byte)'o', (byte)'k',	// accessToken
+				0 };	// no optional entry
+
+			Assert.True(response.Load(Messages.Reader(bytes), true));
+			Assert.Equal(7u, response.seqKey);
+			Assert.Equal(42L, response.uid);
+			Assert.Equal("ok", response.accessToken);
+		}
+
+		[Fact]
 		public void SaveWithoutOptionalPairsWithLoadWithoutOptional()
 		{
 			Check(type =>
