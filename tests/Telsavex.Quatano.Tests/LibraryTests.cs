@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Telsavex.Quatano.Tests
 {
-	/// <summary>Jobs 12 to 15: the rules every message keeps, across the library.</summary>
+	/// <summary>The rules every message keeps, across the library.</summary>
 	public class LibraryTests
 	{
 		private static void Check(Func<Type, string> fault)

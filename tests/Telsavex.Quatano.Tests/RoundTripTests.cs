@@ -7,7 +7,7 @@ using Xunit;
 namespace Telsavex.Quatano.Tests
 {
 	/// <summary>
-	/// Jobs 1 to 11: every message of an area, built with values, is written by Save in exactly
+	/// Every message of a protocol area, built with values, is written by Save in exactly
 	/// GetLength bytes, read back by Load into a fresh NewInstance() to the same bytes, and shown
 	/// by ToString as the same JSON.
 	/// </summary>
