@@ -80,7 +80,7 @@ namespace Telsavex.Quatano
 		public static bool Load(BinaryReader stream, out bool value, bool bRequareByteOrder)
 		{
 			value = false;
-			if (!Read(stream, 1, false, out byte[] b)) return false;
+			if (!Read(stream, byte_size_, false, out byte[] b)) return false;
 			value = b[0] != 0;
 			return true;
 		}
@@ -88,7 +88,7 @@ namespace Telsavex.Quatano
 		public static bool Load(BinaryReader stream, out byte value, bool bRequareByteOrder)
 		{
 			value = 0;
-			if (!Read(stream, 1, false, out byte[] b)) return false;
+			if (!Read(stream, byte_size_, false, out byte[] b)) return false;
 			value = b[0];
 			return true;
 		}
@@ -96,7 +96,7 @@ namespace Telsavex.Quatano
 		public static bool Load(BinaryReader stream, out sbyte value, bool bRequareByteOrder)
 		{
 			value = 0;
-			if (!Read(stream, 1, false, out byte[] b)) return false;
+			if (!Read(stream, byte_size_, false, out byte[] b)) return false;
 			value = (sbyte)b[0];
 			return true;
 		}
@@ -104,7 +104,7 @@ namespace Telsavex.Quatano
 		public static bool Load(BinaryReader stream, out short value, bool bRequareByteOrder)
 		{
 			value = 0;
-			if (!Read(stream, 2, bRequareByteOrder, out byte[] b)) return false;
+			if (!Read(stream, ushort_size_, bRequareByteOrder, out byte[] b)) return false;
 			value = BinaryPrimitives.ReadInt16LittleEndian(b);
 			return true;
 		}
@@ -112,7 +112,7 @@ namespace Telsavex.Quatano
 		public static bool Load(BinaryReader stream, out ushort value, bool bRequareByteOrder)
 		{
 			value = 0;
-			if (!Read(stream, 2, bRequareByteOrder, out byte[] b)) return false;
+			if (!Read(stream, ushort_size_, bRequareByteOrder, out byte[] b)) return false;
 			value = BinaryPrimitives.ReadUInt16LittleEndian(b);
 			return true;
 		}
@@ -120,7 +120,7 @@ namespace Telsavex.Quatano
 		public static bool Load(BinaryReader stream, out int value, bool bRequareByteOrder)
 		{
 			value = 0;
-			if (!Read(stream, 4, bRequareByteOrder, out byte[] b)) return false;
+			if (!Read(stream, uint_size_, bRequareByteOrder, out byte[] b)) return false;
 			value = BinaryPrimitives.ReadInt32LittleEndian(b);
 			return true;
 		}
@@ -128,7 +128,7 @@ namespace Telsavex.Quatano
 		public static bool Load(BinaryReader stream, out uint value, bool bRequareByteOrder)
 		{
 			value = 0;
-			if (!Read(stream, 4, bRequareByteOrder, out byte[] b)) return false;
+			if (!Read(stream, uint_size_, bRequareByteOrder, out byte[] b)) return false;
 			value = BinaryPrimitives.ReadUInt32LittleEndian(b);
 			return true;
 		}
@@ -136,7 +136,7 @@ namespace Telsavex.Quatano
 		public static bool Load(BinaryReader stream, out long value, bool bRequareByteOrder)
 		{
 			value = 0;
-			if (!Read(stream, 8, bRequareByteOrder, out byte[] b)) return false;
+			if (!Read(stream, ulong_size_, bRequareByteOrder, out byte[] b)) return false;
 			value = BinaryPrimitives.ReadInt64LittleEndian(b);
 			return true;
 		}
@@ -144,7 +144,7 @@ namespace Telsavex.Quatano
 		public static bool Load(BinaryReader stream, out ulong value, bool bRequareByteOrder)
 		{
 			value = 0;
-			if (!Read(stream, 8, bRequareByteOrder, out byte[] b)) return false;
+			if (!Read(stream, ulong_size_, bRequareByteOrder, out byte[] b)) return false;
 			value = BinaryPrimitives.ReadUInt64LittleEndian(b);
 			return true;
 		}
@@ -152,7 +152,7 @@ namespace Telsavex.Quatano
 		public static bool Load(BinaryReader stream, out float value, bool bRequareByteOrder)
 		{
 			value = 0;
-			if (!Read(stream, 4, bRequareByteOrder, out byte[] b)) return false;
+			if (!Read(stream, uint_size_, bRequareByteOrder, out byte[] b)) return false;
 			value = BinaryPrimitives.ReadSingleLittleEndian(b);
 			return true;
 		}
@@ -160,7 +160,7 @@ namespace Telsavex.Quatano
 		public static bool Load(BinaryReader stream, out double value, bool bRequareByteOrder)
 		{
 			value = 0;
-			if (!Read(stream, 8, bRequareByteOrder, out byte[] b)) return false;
+			if (!Read(stream, ulong_size_, bRequareByteOrder, out byte[] b)) return false;
 			value = BinaryPrimitives.ReadDoubleLittleEndian(b);
 			return true;
 		}
