@@ -145,8 +145,8 @@ namespace MimeRa
             {
                 // Depth along z from the camera; this assumes the camera looks along +z with no
                 // rotation.
-                float distX = spriteTransform.position.z - cameraPosition.z;
-                windowSize *= 1 / distX;
+                float distZ = spriteTransform.position.z - cameraPosition.z;
+                windowSize *= 1 / distZ;
             }
 
             // Screen y grows upward, so it is flipped. With a height of 1080, a bottom-left corner
