@@ -143,23 +143,23 @@ namespace Telsavex.Quatano.GLSServer
 				// Low three bits of the tag give the wire type.
 				ushort stype = (ushort)((ushort)tag & 0x7);
 
-					if ((ushort)StreamHelper.eIDarMsgFieldType.eType_bool == stype)
+					if (StreamHelper.eIDarMsgFieldType.eType_bool == stype)
 					{
 						StreamHelper.Skip(stream, 1);
 					}
-					else if ((ushort)StreamHelper.eIDarMsgFieldType.eType_byte == stype)
+					else if (StreamHelper.eIDarMsgFieldType.eType_byte == stype)
 					{
 						StreamHelper.Skip(stream, 2);
 					}
-					else if ((ushort)StreamHelper.eIDarMsgFieldType.eType_uint == stype)
+					else if (StreamHelper.eIDarMsgFieldType.eType_uint == stype)
 					{
 						StreamHelper.Skip(stream, 4);
 					}
-					else if ((ushort)StreamHelper.eIDarMsgFieldType.eType_ulong == stype)
+					else if (StreamHelper.eIDarMsgFieldType.eType_ulong == stype)
 					{
 						StreamHelper.Skip(stream, 8);
 					}
-					else if ((ushort)StreamHelper.eIDarMsgFieldType.eType_string == stype)
+					else if (StreamHelper.eIDarMsgFieldType.eType_string == stype)
 					{
 						int len = 0;
 						bret = StreamHelper.Load(stream, out len, bRequareByteOrder);

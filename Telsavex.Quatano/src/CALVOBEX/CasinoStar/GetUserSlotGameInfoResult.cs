@@ -87,7 +87,7 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 		    
 		    // The tag packs the field id above the 3-bit type, (1216 << 3) | VARIABLE_DATA, so
 		    // field 1216 sits in the upper 13 bits.
-		    ushort _OFieldEncodedType_ = (ushort)((1216 << 3) | (ushort)(StreamHelper.eIDarMsgFieldType.eType_string));
+		    ushort _OFieldEncodedType_ = (ushort)((1216 << 3) | StreamHelper.eIDarMsgFieldType.eType_string);
 		    StreamHelper.Save(stream, _OFieldEncodedType_);
 		    
 		    

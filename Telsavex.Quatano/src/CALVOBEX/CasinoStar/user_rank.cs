@@ -139,23 +139,23 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 				// Only the low three bits of the tag select the type.
 				ushort ntag = (ushort)((tag) & 0x7);
 
-				if (ntag == (ushort) StreamHelper.eIDarMsgFieldType.eType_bool)
+				if (ntag == StreamHelper.eIDarMsgFieldType.eType_bool)
 				{
 					StreamHelper.Skip(stream, 1);
 				}
-				else if (ntag == (ushort) StreamHelper.eIDarMsgFieldType.eType_byte)
+				else if (ntag == StreamHelper.eIDarMsgFieldType.eType_byte)
 				{
 					StreamHelper.Skip(stream, 2);
 				}
-				else if (ntag == (ushort) StreamHelper.eIDarMsgFieldType.eType_uint)
+				else if (ntag == StreamHelper.eIDarMsgFieldType.eType_uint)
 				{
 					StreamHelper.Skip(stream, 4);
 				}
-				else if (ntag == (ushort) StreamHelper.eIDarMsgFieldType.eType_ulong)
+				else if (ntag == StreamHelper.eIDarMsgFieldType.eType_ulong)
 				{
 					StreamHelper.Skip(stream, 8);
 				}
-				else if (ntag == (ushort) StreamHelper.eIDarMsgFieldType.eType_string)
+				else if (ntag == StreamHelper.eIDarMsgFieldType.eType_string)
 				{
 					int length = 0;
 					result = StreamHelper.Load(stream, out length, bRequareByteOrder);
@@ -357,23 +357,23 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 
 				ushort ntag = (ushort)((tag) & 0x7);
 
-				if (ntag == (ushort) StreamHelper.eIDarMsgFieldType.eType_bool)
+				if (ntag == StreamHelper.eIDarMsgFieldType.eType_bool)
 				{
 					StreamHelper.Skip(stream, 1);
 				}
-				else if (ntag == (ushort) StreamHelper.eIDarMsgFieldType.eType_byte)
+				else if (ntag == StreamHelper.eIDarMsgFieldType.eType_byte)
 				{
 					StreamHelper.Skip(stream, 2);
 				}
-				else if (ntag == (ushort) StreamHelper.eIDarMsgFieldType.eType_uint)
+				else if (ntag == StreamHelper.eIDarMsgFieldType.eType_uint)
 				{
 					StreamHelper.Skip(stream, 4);
 				}
-				else if (ntag == (ushort) StreamHelper.eIDarMsgFieldType.eType_ulong)
+				else if (ntag == StreamHelper.eIDarMsgFieldType.eType_ulong)
 				{
 					StreamHelper.Skip(stream, 8);
 				}
-				else if (ntag == (ushort) StreamHelper.eIDarMsgFieldType.eType_string)
+				else if (ntag == StreamHelper.eIDarMsgFieldType.eType_string)
 				{
 					int length = 0;
 					result = StreamHelper.Load(stream, out length, bRequareByteOrder);

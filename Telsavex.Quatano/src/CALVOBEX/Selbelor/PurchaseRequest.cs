@@ -119,15 +119,15 @@ namespace Telsavex.Quatano.CALVOBEX.Selbelor
                         return false;
                     }
                     UInt16 wt_ = (UInt16)(wire_type_ & ((1 << 3) - 1));
-                    if ((UInt16)StreamHelper.eIDarMsgFieldType.eType_bool == wt_) {
+                    if (StreamHelper.eIDarMsgFieldType.eType_bool == wt_) {
                         StreamHelper.Skip(stream, 1);
-                    } else if ((UInt16)StreamHelper.eIDarMsgFieldType.eType_byte == wt_) {
+                    } else if (StreamHelper.eIDarMsgFieldType.eType_byte == wt_) {
                         StreamHelper.Skip(stream, 2);
-                    } else if ((UInt16)StreamHelper.eIDarMsgFieldType.eType_uint == wt_) {
+                    } else if (StreamHelper.eIDarMsgFieldType.eType_uint == wt_) {
                         StreamHelper.Skip(stream, 4);
-                    } else if ((UInt16)StreamHelper.eIDarMsgFieldType.eType_ulong == wt_) {
+                    } else if (StreamHelper.eIDarMsgFieldType.eType_ulong == wt_) {
                         StreamHelper.Skip(stream, 8);
-                    } else if ((UInt16)StreamHelper.eIDarMsgFieldType.eType_string == wt_) {
+                    } else if (StreamHelper.eIDarMsgFieldType.eType_string == wt_) {
                         int length_ = 0;
                         if (!StreamHelper.Load(stream, out length_, bRequareByteOrder)) {
                             return false;

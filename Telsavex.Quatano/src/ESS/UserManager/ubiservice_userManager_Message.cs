@@ -88,11 +88,11 @@ namespace Telsavex.Quatano.ESS.UserManager
 				// Only the size bits of the header matter here; the remaining header bits are
 				// ignored because no optional field is kept.
 				ushort usOptionalSize = (ushort)((usOptionalHeader & (ushort)0x7));
-				if ((ushort)StreamHelper.eIDarMsgFieldType.eType_bool == usOptionalSize) StreamHelper.Skip(stream, 1);
-				else if ((ushort)StreamHelper.eIDarMsgFieldType.eType_byte == usOptionalSize) StreamHelper.Skip(stream, 2);
-				else if ((ushort)StreamHelper.eIDarMsgFieldType.eType_uint == usOptionalSize) StreamHelper.Skip(stream, 4);
-				else if ((ushort)StreamHelper.eIDarMsgFieldType.eType_ulong == usOptionalSize) StreamHelper.Skip(stream, 8);
-				else if ((ushort)StreamHelper.eIDarMsgFieldType.eType_string == usOptionalSize) {
+				if (StreamHelper.eIDarMsgFieldType.eType_bool == usOptionalSize) StreamHelper.Skip(stream, 1);
+				else if (StreamHelper.eIDarMsgFieldType.eType_byte == usOptionalSize) StreamHelper.Skip(stream, 2);
+				else if (StreamHelper.eIDarMsgFieldType.eType_uint == usOptionalSize) StreamHelper.Skip(stream, 4);
+				else if (StreamHelper.eIDarMsgFieldType.eType_ulong == usOptionalSize) StreamHelper.Skip(stream, 8);
+				else if (StreamHelper.eIDarMsgFieldType.eType_string == usOptionalSize) {
 					// A variable-size field carries its own int length after the header. For
 					// example, header then length 10 means the next 10 bytes are dropped.
 					int iVariableSize;
@@ -210,11 +210,11 @@ namespace Telsavex.Quatano.ESS.UserManager
 				if (false == StreamHelper.Load(stream, out usOptionalHeader, bRequareByteOrder)) return false;
 
 				ushort usOptionalSize = (ushort)((usOptionalHeader & (ushort)0x7));
-				if ((ushort)StreamHelper.eIDarMsgFieldType.eType_bool == usOptionalSize) StreamHelper.Skip(stream, 1);
-				else if ((ushort)StreamHelper.eIDarMsgFieldType.eType_byte == usOptionalSize) StreamHelper.Skip(stream, 2);
-				else if ((ushort)StreamHelper.eIDarMsgFieldType.eType_uint == usOptionalSize) StreamHelper.Skip(stream, 4);
-				else if ((ushort)StreamHelper.eIDarMsgFieldType.eType_ulong == usOptionalSize) StreamHelper.Skip(stream, 8);
-				else if ((ushort)StreamHelper.eIDarMsgFieldType.eType_string == usOptionalSize) {
+				if (StreamHelper.eIDarMsgFieldType.eType_bool == usOptionalSize) StreamHelper.Skip(stream, 1);
+				else if (StreamHelper.eIDarMsgFieldType.eType_byte == usOptionalSize) StreamHelper.Skip(stream, 2);
+				else if (StreamHelper.eIDarMsgFieldType.eType_uint == usOptionalSize) StreamHelper.Skip(stream, 4);
+				else if (StreamHelper.eIDarMsgFieldType.eType_ulong == usOptionalSize) StreamHelper.Skip(stream, 8);
+				else if (StreamHelper.eIDarMsgFieldType.eType_string == usOptionalSize) {
 					// The variable field length is read as an int, and then that many bytes are
 					// skipped.
 					int iVariableSize;
@@ -331,11 +331,11 @@ namespace Telsavex.Quatano.ESS.UserManager
 				if (false == StreamHelper.Load(stream, out usOptionalHeader, bRequareByteOrder)) return false;
 
 				ushort usOptionalSize = (ushort)((usOptionalHeader & (ushort)0x7));
-				if ((ushort)StreamHelper.eIDarMsgFieldType.eType_bool == usOptionalSize) StreamHelper.Skip(stream, 1);
-				else if ((ushort)StreamHelper.eIDarMsgFieldType.eType_byte == usOptionalSize) StreamHelper.Skip(stream, 2);
-				else if ((ushort)StreamHelper.eIDarMsgFieldType.eType_uint == usOptionalSize) StreamHelper.Skip(stream, 4);
-				else if ((ushort)StreamHelper.eIDarMsgFieldType.eType_ulong == usOptionalSize) StreamHelper.Skip(stream, 8);
-				else if ((ushort)StreamHelper.eIDarMsgFieldType.eType_string == usOptionalSize) {
+				if (StreamHelper.eIDarMsgFieldType.eType_bool == usOptionalSize) StreamHelper.Skip(stream, 1);
+				else if (StreamHelper.eIDarMsgFieldType.eType_byte == usOptionalSize) StreamHelper.Skip(stream, 2);
+				else if (StreamHelper.eIDarMsgFieldType.eType_uint == usOptionalSize) StreamHelper.Skip(stream, 4);
+				else if (StreamHelper.eIDarMsgFieldType.eType_ulong == usOptionalSize) StreamHelper.Skip(stream, 8);
+				else if (StreamHelper.eIDarMsgFieldType.eType_string == usOptionalSize) {
 					// This reads the explicit length of the variable-size field before skipping
 					// it.
 					int iVariableSize;
@@ -461,11 +461,11 @@ namespace Telsavex.Quatano.ESS.UserManager
 				if (false == StreamHelper.Load(stream, out usOptionalHeader, bRequareByteOrder)) return false;
 
 				ushort usOptionalSize = (ushort)((usOptionalHeader & (ushort)0x7));
-				if ((ushort)StreamHelper.eIDarMsgFieldType.eType_bool == usOptionalSize) StreamHelper.Skip(stream, 1);
-				else if ((ushort)StreamHelper.eIDarMsgFieldType.eType_byte == usOptionalSize) StreamHelper.Skip(stream, 2);
-				else if ((ushort)StreamHelper.eIDarMsgFieldType.eType_uint == usOptionalSize) StreamHelper.Skip(stream, 4);
-				else if ((ushort)StreamHelper.eIDarMsgFieldType.eType_ulong == usOptionalSize) StreamHelper.Skip(stream, 8);
-				else if ((ushort)StreamHelper.eIDarMsgFieldType.eType_string == usOptionalSize) {
+				if (StreamHelper.eIDarMsgFieldType.eType_bool == usOptionalSize) StreamHelper.Skip(stream, 1);
+				else if (StreamHelper.eIDarMsgFieldType.eType_byte == usOptionalSize) StreamHelper.Skip(stream, 2);
+				else if (StreamHelper.eIDarMsgFieldType.eType_uint == usOptionalSize) StreamHelper.Skip(stream, 4);
+				else if (StreamHelper.eIDarMsgFieldType.eType_ulong == usOptionalSize) StreamHelper.Skip(stream, 8);
+				else if (StreamHelper.eIDarMsgFieldType.eType_string == usOptionalSize) {
 					// The variable size comes before the field's bytes.
 					int iVariableSize;
 					if (false == StreamHelper.Load(stream, out iVariableSize, bRequareByteOrder)) return false;
@@ -595,11 +595,11 @@ namespace Telsavex.Quatano.ESS.UserManager
 				if (false == StreamHelper.Load(stream, out usOptionalHeader, bRequareByteOrder)) return false;
 
 				ushort usOptionalSize = (ushort)((usOptionalHeader & (ushort)0x7));
-				if ((ushort)StreamHelper.eIDarMsgFieldType.eType_bool == usOptionalSize) StreamHelper.Skip(stream, 1);
-				else if ((ushort)StreamHelper.eIDarMsgFieldType.eType_byte == usOptionalSize) StreamHelper.Skip(stream, 2);
-				else if ((ushort)StreamHelper.eIDarMsgFieldType.eType_uint == usOptionalSize) StreamHelper.Skip(stream, 4);
-				else if ((ushort)StreamHelper.eIDarMsgFieldType.eType_ulong == usOptionalSize) StreamHelper.Skip(stream, 8);
-				else if ((ushort)StreamHelper.eIDarMsgFieldType.eType_string == usOptionalSize) {
+				if (StreamHelper.eIDarMsgFieldType.eType_bool == usOptionalSize) StreamHelper.Skip(stream, 1);
+				else if (StreamHelper.eIDarMsgFieldType.eType_byte == usOptionalSize) StreamHelper.Skip(stream, 2);
+				else if (StreamHelper.eIDarMsgFieldType.eType_uint == usOptionalSize) StreamHelper.Skip(stream, 4);
+				else if (StreamHelper.eIDarMsgFieldType.eType_ulong == usOptionalSize) StreamHelper.Skip(stream, 8);
+				else if (StreamHelper.eIDarMsgFieldType.eType_string == usOptionalSize) {
 					// The variable size is read, then that many bytes are skipped.
 					int iVariableSize;
 					if (false == StreamHelper.Load(stream, out iVariableSize, bRequareByteOrder)) return false;
@@ -736,11 +736,11 @@ namespace Telsavex.Quatano.ESS.UserManager
 				if (false == StreamHelper.Load(stream, out usOptionalHeader, bRequareByteOrder)) return false;
 
 				ushort usOptionalSize = (ushort)((usOptionalHeader & (ushort)0x7));
-				if ((ushort)StreamHelper.eIDarMsgFieldType.eType_bool == usOptionalSize) StreamHelper.Skip(stream, 1);
-				else if ((ushort)StreamHelper.eIDarMsgFieldType.eType_byte == usOptionalSize) StreamHelper.Skip(stream, 2);
-				else if ((ushort)StreamHelper.eIDarMsgFieldType.eType_uint == usOptionalSize) StreamHelper.Skip(stream, 4);
-				else if ((ushort)StreamHelper.eIDarMsgFieldType.eType_ulong == usOptionalSize) StreamHelper.Skip(stream, 8);
-				else if ((ushort)StreamHelper.eIDarMsgFieldType.eType_string == usOptionalSize) {
+				if (StreamHelper.eIDarMsgFieldType.eType_bool == usOptionalSize) StreamHelper.Skip(stream, 1);
+				else if (StreamHelper.eIDarMsgFieldType.eType_byte == usOptionalSize) StreamHelper.Skip(stream, 2);
+				else if (StreamHelper.eIDarMsgFieldType.eType_uint == usOptionalSize) StreamHelper.Skip(stream, 4);
+				else if (StreamHelper.eIDarMsgFieldType.eType_ulong == usOptionalSize) StreamHelper.Skip(stream, 8);
+				else if (StreamHelper.eIDarMsgFieldType.eType_string == usOptionalSize) {
 					// This reads the length for the variable-size optional field.
 					int iVariableSize;
 					if (false == StreamHelper.Load(stream, out iVariableSize, bRequareByteOrder)) return false;

@@ -251,23 +251,23 @@ public class _GamePlayerInfo : IDarMsg
             // The low three bits of each header pick the property type, and that type decides how
             // many bytes to skip.
             UInt16 optionalPropTypeRevert = (UInt16) (optionalPropHeader & 0x0007);
-            if (((UInt16)StreamHelper.eIDarMsgFieldType.eType_bool) == optionalPropTypeRevert)
+            if (StreamHelper.eIDarMsgFieldType.eType_bool == optionalPropTypeRevert)
             {
                 StreamHelper.Skip(stream, 1);
             }
-            else if (((UInt16)StreamHelper.eIDarMsgFieldType.eType_byte) == optionalPropTypeRevert)
+            else if (StreamHelper.eIDarMsgFieldType.eType_byte == optionalPropTypeRevert)
             {
                 StreamHelper.Skip(stream, 2);
             }
-            else if (((UInt16)StreamHelper.eIDarMsgFieldType.eType_uint) == optionalPropTypeRevert)
+            else if (StreamHelper.eIDarMsgFieldType.eType_uint == optionalPropTypeRevert)
             {
                 StreamHelper.Skip(stream, 4);
             }
-            else if (((UInt16)StreamHelper.eIDarMsgFieldType.eType_ulong) == optionalPropTypeRevert)
+            else if (StreamHelper.eIDarMsgFieldType.eType_ulong == optionalPropTypeRevert)
             {
                 StreamHelper.Skip(stream, 8);
             }
-            else if (((UInt16)StreamHelper.eIDarMsgFieldType.eType_string) == optionalPropTypeRevert)
+            else if (StreamHelper.eIDarMsgFieldType.eType_string == optionalPropTypeRevert)
             {
                 // A string property is an int length followed by that many bytes.
                 int strlength = 0;
@@ -473,23 +473,23 @@ public class _RoomInfo : IDarMsg
             UInt16 optionalPropHeader = 0;
             if (!StreamHelper.Load(stream, out optionalPropHeader, bRequareByteOrder)) return false;
             UInt16 optionalPropTypeRevert = (UInt16) (optionalPropHeader & 0x0007);
-            if (((UInt16)StreamHelper.eIDarMsgFieldType.eType_bool) == optionalPropTypeRevert)
+            if (StreamHelper.eIDarMsgFieldType.eType_bool == optionalPropTypeRevert)
             {
                 StreamHelper.Skip(stream, 1);
             }
-            else if (((UInt16)StreamHelper.eIDarMsgFieldType.eType_byte) == optionalPropTypeRevert)
+            else if (StreamHelper.eIDarMsgFieldType.eType_byte == optionalPropTypeRevert)
             {
                 StreamHelper.Skip(stream, 2);
             }
-            else if (((UInt16)StreamHelper.eIDarMsgFieldType.eType_uint) == optionalPropTypeRevert)
+            else if (StreamHelper.eIDarMsgFieldType.eType_uint == optionalPropTypeRevert)
             {
                 StreamHelper.Skip(stream, 4);
             }
-            else if (((UInt16)StreamHelper.eIDarMsgFieldType.eType_ulong) == optionalPropTypeRevert)
+            else if (StreamHelper.eIDarMsgFieldType.eType_ulong == optionalPropTypeRevert)
             {
                 StreamHelper.Skip(stream, 8);
             }
-            else if (((UInt16)StreamHelper.eIDarMsgFieldType.eType_string) == optionalPropTypeRevert)
+            else if (StreamHelper.eIDarMsgFieldType.eType_string == optionalPropTypeRevert)
             {
                 int strlength = 0;
                 if (!StreamHelper.Load(stream, out strlength, bRequareByteOrder)) return false;

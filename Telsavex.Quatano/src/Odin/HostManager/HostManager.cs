@@ -92,23 +92,23 @@ public class BetInfo : IDarMsg
             UInt16 optionalPropHeader = 0;
             if (!StreamHelper.Load(stream, out optionalPropHeader, bRequareByteOrder)) return false;
             UInt16 optionalPropTypeRevert = (UInt16) (optionalPropHeader & 0x0007);
-            if (((UInt16)StreamHelper.eIDarMsgFieldType.eType_bool) == optionalPropTypeRevert)
+            if (StreamHelper.eIDarMsgFieldType.eType_bool == optionalPropTypeRevert)
             {
                 StreamHelper.Skip(stream, 1);
             }
-            else if (((UInt16)StreamHelper.eIDarMsgFieldType.eType_byte) == optionalPropTypeRevert)
+            else if (StreamHelper.eIDarMsgFieldType.eType_byte == optionalPropTypeRevert)
             {
                 StreamHelper.Skip(stream, 2);
             }
-            else if (((UInt16)StreamHelper.eIDarMsgFieldType.eType_uint) == optionalPropTypeRevert)
+            else if (StreamHelper.eIDarMsgFieldType.eType_uint == optionalPropTypeRevert)
             {
                 StreamHelper.Skip(stream, 4);
             }
-            else if (((UInt16)StreamHelper.eIDarMsgFieldType.eType_ulong) == optionalPropTypeRevert)
+            else if (StreamHelper.eIDarMsgFieldType.eType_ulong == optionalPropTypeRevert)
             {
                 StreamHelper.Skip(stream, 8);
             }
-            else if (((UInt16)StreamHelper.eIDarMsgFieldType.eType_string) == optionalPropTypeRevert)
+            else if (StreamHelper.eIDarMsgFieldType.eType_string == optionalPropTypeRevert)
             {
                 int strlength = 0;
                 if (!StreamHelper.Load(stream, out strlength, bRequareByteOrder)) return false;
@@ -235,23 +235,23 @@ public class BuyInInfo : IDarMsg
             UInt16 optionalPropHeader = 0;
             if (!StreamHelper.Load(stream, out optionalPropHeader, bRequareByteOrder)) return false;
             UInt16 optionalPropTypeRevert = (UInt16) (optionalPropHeader & 0x0007);
-            if (((UInt16)StreamHelper.eIDarMsgFieldType.eType_bool) == optionalPropTypeRevert)
+            if (StreamHelper.eIDarMsgFieldType.eType_bool == optionalPropTypeRevert)
             {
                 StreamHelper.Skip(stream, 1);
             }
-            else if (((UInt16)StreamHelper.eIDarMsgFieldType.eType_byte) == optionalPropTypeRevert)
+            else if (StreamHelper.eIDarMsgFieldType.eType_byte == optionalPropTypeRevert)
             {
                 StreamHelper.Skip(stream, 2);
             }
-            else if (((UInt16)StreamHelper.eIDarMsgFieldType.eType_uint) == optionalPropTypeRevert)
+            else if (StreamHelper.eIDarMsgFieldType.eType_uint == optionalPropTypeRevert)
             {
                 StreamHelper.Skip(stream, 4);
             }
-            else if (((UInt16)StreamHelper.eIDarMsgFieldType.eType_ulong) == optionalPropTypeRevert)
+            else if (StreamHelper.eIDarMsgFieldType.eType_ulong == optionalPropTypeRevert)
             {
                 StreamHelper.Skip(stream, 8);
             }
-            else if (((UInt16)StreamHelper.eIDarMsgFieldType.eType_string) == optionalPropTypeRevert)
+            else if (StreamHelper.eIDarMsgFieldType.eType_string == optionalPropTypeRevert)
             {
                 int strlength = 0;
                 if (!StreamHelper.Load(stream, out strlength, bRequareByteOrder)) return false;

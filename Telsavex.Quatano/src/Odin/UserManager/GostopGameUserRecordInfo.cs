@@ -179,23 +179,23 @@ namespace Telsavex.Quatano.Odin.UserManager
 				// bits are not used here. A type matching none of the branches skips no payload
 				// bytes.
 				optionaltype = (ushort)(optionalhead & 0x7);
-				if( (ushort)StreamHelper.eIDarMsgFieldType.eType_bool == optionaltype )
+				if( StreamHelper.eIDarMsgFieldType.eType_bool == optionaltype )
 				{
 					StreamHelper.Skip(stream, 1);
 				}
-				else if( (ushort)StreamHelper.eIDarMsgFieldType.eType_byte == optionaltype )
+				else if( StreamHelper.eIDarMsgFieldType.eType_byte == optionaltype )
 				{
 					StreamHelper.Skip(stream, 2);
 				}
-				else if( (ushort)StreamHelper.eIDarMsgFieldType.eType_uint == optionaltype )
+				else if( StreamHelper.eIDarMsgFieldType.eType_uint == optionaltype )
 				{
 					StreamHelper.Skip(stream, 4);
 				}
-				else if( (ushort)StreamHelper.eIDarMsgFieldType.eType_ulong == optionaltype )
+				else if( StreamHelper.eIDarMsgFieldType.eType_ulong == optionaltype )
 				{
 					StreamHelper.Skip(stream, 8);
 				}
-				else if( (ushort)StreamHelper.eIDarMsgFieldType.eType_string == optionaltype )
+				else if( StreamHelper.eIDarMsgFieldType.eType_string == optionaltype )
 				{
 					int varlen = 0;
 					// A variable-length field has a 4-byte int length before its payload; only the

@@ -71,19 +71,19 @@ namespace Telsavex.Quatano.Service.Headers
 				ushort spos = 0;
 				if(!StreamHelper.Load(stream, out spos, bRequareByteOrder)) return false ;
 				ushort ptype = (ushort)(spos & (ushort)0x7);
-				if( (ushort)(StreamHelper.eIDarMsgFieldType.eType_bool) == ptype ){
+				if( StreamHelper.eIDarMsgFieldType.eType_bool == ptype ){
 					StreamHelper.Skip(stream, (int)StreamHelper.byte_size_);
 				}
-				else if( (ushort)(StreamHelper.eIDarMsgFieldType.eType_byte) == ptype ){
+				else if( StreamHelper.eIDarMsgFieldType.eType_byte == ptype ){
 					StreamHelper.Skip(stream, (int)StreamHelper.ushort_size_);
 				}
-				else if( (ushort)(StreamHelper.eIDarMsgFieldType.eType_uint) == ptype ){
+				else if( StreamHelper.eIDarMsgFieldType.eType_uint == ptype ){
 					StreamHelper.Skip(stream, (int)StreamHelper.uint_size_);
 				}
-				else if( (ushort)(StreamHelper.eIDarMsgFieldType.eType_ulong) == ptype ){
+				else if( StreamHelper.eIDarMsgFieldType.eType_ulong == ptype ){
 					StreamHelper.Skip(stream, (int)StreamHelper.ulong_size_);
 				}
-				else if( (ushort)(StreamHelper.eIDarMsgFieldType.eType_string) == ptype ){
+				else if( StreamHelper.eIDarMsgFieldType.eType_string == ptype ){
 					int len = 0;
 					if(!StreamHelper.Load(stream, out len, bRequareByteOrder)) return false ;
 					StreamHelper.Skip(stream, len);

@@ -60,15 +60,15 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 				ushort optionalHead = 0;
 				if (!StreamHelper.Load(stream, out optionalHead, bRequareByteOrder)) return false;
 				ushort optionalType = (ushort)(optionalHead & 0x0007);
-				if ((ushort)StreamHelper.eIDarMsgFieldType.eType_bool == optionalType)
+				if (StreamHelper.eIDarMsgFieldType.eType_bool == optionalType)
 					StreamHelper.Skip(stream, 1);
-				else if ((ushort)StreamHelper.eIDarMsgFieldType.eType_byte == optionalType)
+				else if (StreamHelper.eIDarMsgFieldType.eType_byte == optionalType)
 					StreamHelper.Skip(stream, 2);
-				else if ((ushort)StreamHelper.eIDarMsgFieldType.eType_uint == optionalType)
+				else if (StreamHelper.eIDarMsgFieldType.eType_uint == optionalType)
 					StreamHelper.Skip(stream, 4);
-				else if ((ushort)StreamHelper.eIDarMsgFieldType.eType_ulong == optionalType)
+				else if (StreamHelper.eIDarMsgFieldType.eType_ulong == optionalType)
 					StreamHelper.Skip(stream, 8);
-				else if ((ushort)StreamHelper.eIDarMsgFieldType.eType_string == optionalType)
+				else if (StreamHelper.eIDarMsgFieldType.eType_string == optionalType)
 				{
 					int length = 0;
 					if (!StreamHelper.Load(stream, out length, bRequareByteOrder)) return false;

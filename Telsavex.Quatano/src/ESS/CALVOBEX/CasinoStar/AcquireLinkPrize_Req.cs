@@ -171,19 +171,19 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
                 // FIB_LEN reads an int length before skipping.
                 switch ((ushort)(i_1 & 7))
                 {
-                    case (ushort)StreamHelper.eIDarMsgFieldType.eType_bool:
+                    case StreamHelper.eIDarMsgFieldType.eType_bool:
                         StreamHelper.Skip(stream, 1);
                         break;
-                    case (ushort)StreamHelper.eIDarMsgFieldType.eType_byte:
+                    case StreamHelper.eIDarMsgFieldType.eType_byte:
                         StreamHelper.Skip(stream, 2);
                         break;
-                    case (ushort)StreamHelper.eIDarMsgFieldType.eType_uint:
+                    case StreamHelper.eIDarMsgFieldType.eType_uint:
                         StreamHelper.Skip(stream, 4);
                         break;
-                    case (ushort)StreamHelper.eIDarMsgFieldType.eType_ulong:
+                    case StreamHelper.eIDarMsgFieldType.eType_ulong:
                         StreamHelper.Skip(stream, 8);
                         break;
-                    case (ushort)StreamHelper.eIDarMsgFieldType.eType_string:
+                    case StreamHelper.eIDarMsgFieldType.eType_string:
                         if (!StreamHelper.Load(stream, out v_size, bRequareByteOrder))
                         {
                             return false;

@@ -219,23 +219,23 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar {
 					// not run as well.
 					continue;
 				}
-				if ( (UInt16)StreamHelper.eIDarMsgFieldType.eType_bool == kind )
+				if ( StreamHelper.eIDarMsgFieldType.eType_bool == kind )
 				{
 					StreamHelper.Skip(stream, 1);
 				}
-				else if ( (UInt16)StreamHelper.eIDarMsgFieldType.eType_byte == kind )
+				else if ( StreamHelper.eIDarMsgFieldType.eType_byte == kind )
 				{
 					StreamHelper.Skip(stream, 2);
 				}
-				else if ( (UInt16)StreamHelper.eIDarMsgFieldType.eType_uint == kind )
+				else if ( StreamHelper.eIDarMsgFieldType.eType_uint == kind )
 				{
 					StreamHelper.Skip(stream, 4);
 				}
-				else if ( (UInt16)StreamHelper.eIDarMsgFieldType.eType_ulong == kind )
+				else if ( StreamHelper.eIDarMsgFieldType.eType_ulong == kind )
 				{
 					StreamHelper.Skip(stream, 8);
 				}
-				else if ( (UInt16)StreamHelper.eIDarMsgFieldType.eType_string == kind )
+				else if ( StreamHelper.eIDarMsgFieldType.eType_string == kind )
 				{
 					// A string parameter is an Int32 length followed by that many bytes.
 					Int32 length = 0;

@@ -183,23 +183,23 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar {
 				// The low three bits of the parameter id give its value kind, which decides how
 				// many bytes to skip.
 				UInt16 kind = (UInt16)(parameterId & (UInt16)0x0007);
-				if ( (UInt16)StreamHelper.eIDarMsgFieldType.eType_bool == kind )
+				if ( StreamHelper.eIDarMsgFieldType.eType_bool == kind )
 				{
 					StreamHelper.Skip(stream, 1);
 				}
-				else if ( (UInt16)StreamHelper.eIDarMsgFieldType.eType_byte == kind )
+				else if ( StreamHelper.eIDarMsgFieldType.eType_byte == kind )
 				{
 					StreamHelper.Skip(stream, 2);
 				}
-				else if ( (UInt16)StreamHelper.eIDarMsgFieldType.eType_uint == kind )
+				else if ( StreamHelper.eIDarMsgFieldType.eType_uint == kind )
 				{
 					StreamHelper.Skip(stream, 4);
 				}
-				else if ( (UInt16)StreamHelper.eIDarMsgFieldType.eType_ulong == kind )
+				else if ( StreamHelper.eIDarMsgFieldType.eType_ulong == kind )
 				{
 					StreamHelper.Skip(stream, 8);
 				}
-				else if ( (UInt16)StreamHelper.eIDarMsgFieldType.eType_string == kind )
+				else if ( StreamHelper.eIDarMsgFieldType.eType_string == kind )
 				{
 					// A string parameter carries an Int32 length prefix, read with the same
 					// byte-order flag, followed by that many bytes.
@@ -479,23 +479,23 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar {
 				// The low three bits of the parameter id select the value kind and hence the skip
 				// size.
 				UInt16 kind = (UInt16)(parameterId & (UInt16)0x0007);
-				if ( (UInt16)StreamHelper.eIDarMsgFieldType.eType_bool == kind )
+				if ( StreamHelper.eIDarMsgFieldType.eType_bool == kind )
 				{
 					StreamHelper.Skip(stream, 1);
 				}
-				else if ( (UInt16)StreamHelper.eIDarMsgFieldType.eType_byte == kind )
+				else if ( StreamHelper.eIDarMsgFieldType.eType_byte == kind )
 				{
 					StreamHelper.Skip(stream, 2);
 				}
-				else if ( (UInt16)StreamHelper.eIDarMsgFieldType.eType_uint == kind )
+				else if ( StreamHelper.eIDarMsgFieldType.eType_uint == kind )
 				{
 					StreamHelper.Skip(stream, 4);
 				}
-				else if ( (UInt16)StreamHelper.eIDarMsgFieldType.eType_ulong == kind )
+				else if ( StreamHelper.eIDarMsgFieldType.eType_ulong == kind )
 				{
 					StreamHelper.Skip(stream, 8);
 				}
-				else if ( (UInt16)StreamHelper.eIDarMsgFieldType.eType_string == kind )
+				else if ( StreamHelper.eIDarMsgFieldType.eType_string == kind )
 				{
 					// A string parameter is an Int32 length followed by that many bytes.
 					Int32 length = 0;

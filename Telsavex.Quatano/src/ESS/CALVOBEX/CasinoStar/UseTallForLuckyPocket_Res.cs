@@ -157,15 +157,15 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 
 				ushort option_type = (ushort)(optional_info & 0x0007);
 
-				if( option_type == (ushort)StreamHelper.eIDarMsgFieldType.eType_bool )
+				if( option_type == StreamHelper.eIDarMsgFieldType.eType_bool )
 					StreamHelper.Skip(stream, 1);
-				else if( option_type == (ushort)StreamHelper.eIDarMsgFieldType.eType_byte )
+				else if( option_type == StreamHelper.eIDarMsgFieldType.eType_byte )
 					StreamHelper.Skip(stream, 2);
-				else if( option_type == (ushort)StreamHelper.eIDarMsgFieldType.eType_uint )
+				else if( option_type == StreamHelper.eIDarMsgFieldType.eType_uint )
 					StreamHelper.Skip(stream, 4);
-				else if( option_type == (ushort)StreamHelper.eIDarMsgFieldType.eType_ulong )
+				else if( option_type == StreamHelper.eIDarMsgFieldType.eType_ulong )
 					StreamHelper.Skip(stream, 8);
-				else if( option_type == (ushort)StreamHelper.eIDarMsgFieldType.eType_string )
+				else if( option_type == StreamHelper.eIDarMsgFieldType.eType_string )
 				{
 					int option_len = 0;
 					if( !StreamHelper.Load(stream, out option_len, bRequareByteOrder) )

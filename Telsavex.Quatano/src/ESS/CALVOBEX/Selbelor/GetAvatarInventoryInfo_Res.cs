@@ -107,23 +107,23 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.Selbelor
                 // The low three bits of each field's class id give its encoding, and so how many
                 // bytes to skip. The other bits are ignored here.
                 templateId = (ushort)(classId & 0x07);
-                if (templateId == (ushort)StreamHelper.eIDarMsgFieldType.eType_bool )
+                if (templateId == StreamHelper.eIDarMsgFieldType.eType_bool )
                 {
                     StreamHelper.Skip(stream, 1);
                 }
-                else if (templateId == (ushort)StreamHelper.eIDarMsgFieldType.eType_byte )
+                else if (templateId == StreamHelper.eIDarMsgFieldType.eType_byte )
                 {
                     StreamHelper.Skip(stream, 2);
                 }
-                else if (templateId == (ushort)StreamHelper.eIDarMsgFieldType.eType_uint )
+                else if (templateId == StreamHelper.eIDarMsgFieldType.eType_uint )
                 {
                     StreamHelper.Skip(stream, 4);
                 }
-                else if (templateId == (ushort)StreamHelper.eIDarMsgFieldType.eType_ulong )
+                else if (templateId == StreamHelper.eIDarMsgFieldType.eType_ulong )
                 {
                     StreamHelper.Skip(stream, 8);
                 }
-                else if (templateId == (ushort)StreamHelper.eIDarMsgFieldType.eType_string )
+                else if (templateId == StreamHelper.eIDarMsgFieldType.eType_string )
                 {
                     int length;
                     bResult = StreamHelper.Load(stream, out length, bRequareByteOrder);

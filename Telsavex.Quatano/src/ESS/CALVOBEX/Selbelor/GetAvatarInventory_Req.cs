@@ -95,23 +95,23 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.Selbelor
                 // Only the low three bits select the encoding. A value outside the known kinds
                 // skips no payload.
                 templateId = (ushort)(classId & 0x07);
-                if (templateId == (ushort)StreamHelper.eIDarMsgFieldType.eType_bool )
+                if (templateId == StreamHelper.eIDarMsgFieldType.eType_bool )
                 {
                     StreamHelper.Skip(stream, 1);
                 }
-                else if (templateId == (ushort)StreamHelper.eIDarMsgFieldType.eType_byte )
+                else if (templateId == StreamHelper.eIDarMsgFieldType.eType_byte )
                 {
                     StreamHelper.Skip(stream, 2);
                 }
-                else if (templateId == (ushort)StreamHelper.eIDarMsgFieldType.eType_uint )
+                else if (templateId == StreamHelper.eIDarMsgFieldType.eType_uint )
                 {
                     StreamHelper.Skip(stream, 4);
                 }
-                else if (templateId == (ushort)StreamHelper.eIDarMsgFieldType.eType_ulong )
+                else if (templateId == StreamHelper.eIDarMsgFieldType.eType_ulong )
                 {
                     StreamHelper.Skip(stream, 8);
                 }
-                else if (templateId == (ushort)StreamHelper.eIDarMsgFieldType.eType_string )
+                else if (templateId == StreamHelper.eIDarMsgFieldType.eType_string )
                 {
                     int length;
                     // A variable-length field is preceded by a 4-byte length that says how many

@@ -120,11 +120,11 @@ public class RosterListEx : IDarMsg
 				return false;
 			}
 			UInt16 nType = (UInt16)(key & (UInt16)0x0007);
-			if((UInt16)(StreamHelper.eIDarMsgFieldType.eType_bool) == nType) { StreamHelper.Skip(stream, 1); }
-			else if((UInt16)(StreamHelper.eIDarMsgFieldType.eType_byte) == nType) { StreamHelper.Skip(stream, 2); }
-			else if((UInt16)(StreamHelper.eIDarMsgFieldType.eType_uint) == nType) { StreamHelper.Skip(stream, 4); }
-			else if((UInt16)(StreamHelper.eIDarMsgFieldType.eType_ulong) == nType) { StreamHelper.Skip(stream, 8); }
-			else if((UInt16)(StreamHelper.eIDarMsgFieldType.eType_string) == nType)
+			if(StreamHelper.eIDarMsgFieldType.eType_bool == nType) { StreamHelper.Skip(stream, 1); }
+			else if(StreamHelper.eIDarMsgFieldType.eType_byte == nType) { StreamHelper.Skip(stream, 2); }
+			else if(StreamHelper.eIDarMsgFieldType.eType_uint == nType) { StreamHelper.Skip(stream, 4); }
+			else if(StreamHelper.eIDarMsgFieldType.eType_ulong == nType) { StreamHelper.Skip(stream, 8); }
+			else if(StreamHelper.eIDarMsgFieldType.eType_string == nType)
 			{
 				int nLen = 0;
 				if(StreamHelper.Load(stream, out nLen, bRequareByteOrder) == false){
