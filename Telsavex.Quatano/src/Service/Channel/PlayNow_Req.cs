@@ -80,16 +80,16 @@ namespace Telsavex.Quatano.Service.Channel
 				if(!StreamHelper.Load(stream, out spos, bRequareByteOrder)) return false ;
 				ushort ptype = (ushort)(spos & (ushort)0x7);
 				if( StreamHelper.eIDarMsgFieldType.eType_bool == ptype ){
-					StreamHelper.Skip(stream, (int)StreamHelper.byte_size_);
+					StreamHelper.Skip(stream, StreamHelper.byte_size_);
 				}
 				else if( StreamHelper.eIDarMsgFieldType.eType_byte == ptype ){
-					StreamHelper.Skip(stream, (int)StreamHelper.ushort_size_);
+					StreamHelper.Skip(stream, StreamHelper.ushort_size_);
 				}
 				else if( StreamHelper.eIDarMsgFieldType.eType_uint == ptype ){
-					StreamHelper.Skip(stream, (int)StreamHelper.uint_size_);
+					StreamHelper.Skip(stream, StreamHelper.uint_size_);
 				}
 				else if( StreamHelper.eIDarMsgFieldType.eType_ulong == ptype ){
-					StreamHelper.Skip(stream, (int)StreamHelper.ulong_size_);
+					StreamHelper.Skip(stream, StreamHelper.ulong_size_);
 				}
 				else if( StreamHelper.eIDarMsgFieldType.eType_string == ptype ){
 					int len = 0;
