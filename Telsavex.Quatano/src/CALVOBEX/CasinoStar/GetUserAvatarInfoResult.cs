@@ -119,23 +119,23 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 			    _Etype_ = (ushort)(_OptionalFieldEncodeInfo_ & 7);
 			    
 			    
-			    if((int)StreamHelper.eIDarMsgFieldType.eType_bool == _Etype_)
+			    if(StreamHelper.eIDarMsgFieldType.eType_bool == _Etype_)
 			    {
 				    StreamHelper.Skip(stream, 1);
 			    }
-			    else if((int)StreamHelper.eIDarMsgFieldType.eType_byte == _Etype_)
+			    else if(StreamHelper.eIDarMsgFieldType.eType_byte == _Etype_)
 			    {
 				    StreamHelper.Skip(stream, 2);
 			    }
-			    else if((int)StreamHelper.eIDarMsgFieldType.eType_uint == _Etype_)
+			    else if(StreamHelper.eIDarMsgFieldType.eType_uint == _Etype_)
 			    {
 				    StreamHelper.Skip(stream, 4);
 			    }
-			    else if((int)StreamHelper.eIDarMsgFieldType.eType_ulong == _Etype_)
+			    else if(StreamHelper.eIDarMsgFieldType.eType_ulong == _Etype_)
 			    {
 				    StreamHelper.Skip(stream, 8);
 			    }
-			    else if((int)StreamHelper.eIDarMsgFieldType.eType_string == _Etype_)
+			    else if(StreamHelper.eIDarMsgFieldType.eType_string == _Etype_)
 			    {
 				    _VariableDataSize_ = 0;
 				    // Variable data carries its own 4-byte size, and that many bytes are skipped

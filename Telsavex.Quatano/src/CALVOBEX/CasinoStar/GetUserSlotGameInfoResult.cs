@@ -173,23 +173,23 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 			    }
 			    
 			    
-			    if((int)StreamHelper.eIDarMsgFieldType.eType_bool == _Etype_)
+			    if(StreamHelper.eIDarMsgFieldType.eType_bool == _Etype_)
 			    {
 				    StreamHelper.Skip(stream, 1);
 			    }
-			    else if((int)StreamHelper.eIDarMsgFieldType.eType_byte == _Etype_)
+			    else if(StreamHelper.eIDarMsgFieldType.eType_byte == _Etype_)
 			    {
 				    StreamHelper.Skip(stream, 2);
 			    }
-			    else if((int)StreamHelper.eIDarMsgFieldType.eType_uint == _Etype_)
+			    else if(StreamHelper.eIDarMsgFieldType.eType_uint == _Etype_)
 			    {
 				    StreamHelper.Skip(stream, 4);
 			    }
-			    else if((int)StreamHelper.eIDarMsgFieldType.eType_ulong == _Etype_)
+			    else if(StreamHelper.eIDarMsgFieldType.eType_ulong == _Etype_)
 			    {
 				    StreamHelper.Skip(stream, 8);
 			    }
-			    else if((int)StreamHelper.eIDarMsgFieldType.eType_string == _Etype_)
+			    else if(StreamHelper.eIDarMsgFieldType.eType_string == _Etype_)
 			    {
 				    int _VariableDataSize_ = 0;
 				    success = StreamHelper.Load(stream, out _VariableDataSize_, bRequareByteOrder);

@@ -98,11 +98,11 @@ namespace Telsavex.Quatano.ESS.HostManager
         ushort parameterType = (ushort)(optionalHeader & 0x7);
         // A header whose type matches none of these branches skips nothing, so any bytes after it
         // are read as the next header.
-        if ( (int)StreamHelper.eIDarMsgFieldType.eType_bool == parameterType ) { StreamHelper.Skip(stream, 1);}
-        else if ( (int)StreamHelper.eIDarMsgFieldType.eType_byte == parameterType ) { StreamHelper.Skip(stream, 2);}
-        else if ( (int)StreamHelper.eIDarMsgFieldType.eType_uint == parameterType ) { StreamHelper.Skip(stream, 4);}
-        else if ( (int)StreamHelper.eIDarMsgFieldType.eType_ulong == parameterType ) { StreamHelper.Skip(stream, 8);}
-        else if ( (int)StreamHelper.eIDarMsgFieldType.eType_string == parameterType )
+        if ( StreamHelper.eIDarMsgFieldType.eType_bool == parameterType ) { StreamHelper.Skip(stream, 1);}
+        else if ( StreamHelper.eIDarMsgFieldType.eType_byte == parameterType ) { StreamHelper.Skip(stream, 2);}
+        else if ( StreamHelper.eIDarMsgFieldType.eType_uint == parameterType ) { StreamHelper.Skip(stream, 4);}
+        else if ( StreamHelper.eIDarMsgFieldType.eType_ulong == parameterType ) { StreamHelper.Skip(stream, 8);}
+        else if ( StreamHelper.eIDarMsgFieldType.eType_string == parameterType )
         {
           int length = 0;
           // Binary values carry their own four-byte length ahead of the data.

@@ -113,11 +113,11 @@ namespace Telsavex.Quatano.ESS.HostManager
         ushort optionalHeader = 0;
         if (!StreamHelper.Load(stream, out optionalHeader, bRequareByteOrder)){ return false; }
         ushort parameterType = (ushort)(optionalHeader & 0x7);
-        if ( (int)StreamHelper.eIDarMsgFieldType.eType_bool == parameterType ) { StreamHelper.Skip(stream, 1);}
-        else if ( (int)StreamHelper.eIDarMsgFieldType.eType_byte == parameterType ) { StreamHelper.Skip(stream, 2);}
-        else if ( (int)StreamHelper.eIDarMsgFieldType.eType_uint == parameterType ) { StreamHelper.Skip(stream, 4);}
-        else if ( (int)StreamHelper.eIDarMsgFieldType.eType_ulong == parameterType ) { StreamHelper.Skip(stream, 8);}
-        else if ( (int)StreamHelper.eIDarMsgFieldType.eType_string == parameterType )
+        if ( StreamHelper.eIDarMsgFieldType.eType_bool == parameterType ) { StreamHelper.Skip(stream, 1);}
+        else if ( StreamHelper.eIDarMsgFieldType.eType_byte == parameterType ) { StreamHelper.Skip(stream, 2);}
+        else if ( StreamHelper.eIDarMsgFieldType.eType_uint == parameterType ) { StreamHelper.Skip(stream, 4);}
+        else if ( StreamHelper.eIDarMsgFieldType.eType_ulong == parameterType ) { StreamHelper.Skip(stream, 8);}
+        else if ( StreamHelper.eIDarMsgFieldType.eType_string == parameterType )
         {
           int length = 0;
           if ( ! StreamHelper.Load(stream, out length, bRequareByteOrder)){ return false; }

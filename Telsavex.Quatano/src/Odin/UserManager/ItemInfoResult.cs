@@ -124,31 +124,31 @@ namespace Telsavex.Quatano.Odin.UserManager
 				// A type matching none of the branches skips nothing, so later reads start at that
 				// field's data.
 				ushort type = (ushort)(code & 7);
-				if (((int)StreamHelper.eIDarMsgFieldType.eType_bool) == type)
+				if (StreamHelper.eIDarMsgFieldType.eType_bool == type)
 				{
 					StreamHelper.Skip(stream, 1);
 				}
 				else
 				{
-					if (((int)StreamHelper.eIDarMsgFieldType.eType_byte) == type)
+					if (StreamHelper.eIDarMsgFieldType.eType_byte == type)
 					{
 						StreamHelper.Skip(stream, 2);
 					}
 					else
 					{
-						if (((int)StreamHelper.eIDarMsgFieldType.eType_uint) == type)
+						if (StreamHelper.eIDarMsgFieldType.eType_uint == type)
 						{
 							StreamHelper.Skip(stream, 4);
 						}
 						else
 						{
-							if (((int)StreamHelper.eIDarMsgFieldType.eType_ulong) == type)
+							if (StreamHelper.eIDarMsgFieldType.eType_ulong == type)
 							{
 								StreamHelper.Skip(stream, 8);
 							}
 							else
 							{
-								if (((int)StreamHelper.eIDarMsgFieldType.eType_string) == type)
+								if (StreamHelper.eIDarMsgFieldType.eType_string == type)
 								{
 									int length;
 									if (!StreamHelper.Load(stream, out length, bRequareByteOrder))

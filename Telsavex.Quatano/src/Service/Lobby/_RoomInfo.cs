@@ -111,11 +111,11 @@ namespace Telsavex.Quatano.Service.Lobby
 			{	UInt16 typeId; bType = StreamHelper.Load(stream, out typeId, bRequareByteOrder);
 				if (!bType) return false;
 				UInt16 dataTypeGroup = (UInt16)(typeId & (UInt16)0x7);
-				if ((int)StreamHelper.eIDarMsgFieldType.eType_bool == dataTypeGroup) StreamHelper.Skip(stream, 1);
-				else if ((int)StreamHelper.eIDarMsgFieldType.eType_byte == dataTypeGroup) StreamHelper.Skip(stream, 2);
-				else if ((int)StreamHelper.eIDarMsgFieldType.eType_uint == dataTypeGroup) StreamHelper.Skip(stream, 4);
-				else if ((int)StreamHelper.eIDarMsgFieldType.eType_ulong == dataTypeGroup) StreamHelper.Skip(stream, 8);
-				else if ((int)StreamHelper.eIDarMsgFieldType.eType_string == dataTypeGroup)
+				if (StreamHelper.eIDarMsgFieldType.eType_bool == dataTypeGroup) StreamHelper.Skip(stream, 1);
+				else if (StreamHelper.eIDarMsgFieldType.eType_byte == dataTypeGroup) StreamHelper.Skip(stream, 2);
+				else if (StreamHelper.eIDarMsgFieldType.eType_uint == dataTypeGroup) StreamHelper.Skip(stream, 4);
+				else if (StreamHelper.eIDarMsgFieldType.eType_ulong == dataTypeGroup) StreamHelper.Skip(stream, 8);
+				else if (StreamHelper.eIDarMsgFieldType.eType_string == dataTypeGroup)
 				{	int length; bType = StreamHelper.Load(stream, out length, bRequareByteOrder);
 					if (!bType) return false;
 					StreamHelper.Skip(stream, length);

@@ -130,23 +130,23 @@ namespace Telsavex.Quatano.Service.Room
                 // The upper bits of optionKey are ignored here. For example, key 0x0013 gives type
                 // 3.
                 UInt16 valueType = (UInt16)(optionKey & 0x07);     
-                if (valueType == (int)StreamHelper.eIDarMsgFieldType.eType_bool)
+                if (valueType == StreamHelper.eIDarMsgFieldType.eType_bool)
                 {
                     StreamHelper.Skip(stream, 1);
                 }
-                else if (valueType == (int)StreamHelper.eIDarMsgFieldType.eType_byte)
+                else if (valueType == StreamHelper.eIDarMsgFieldType.eType_byte)
                 {
                     StreamHelper.Skip(stream, 2);
                 }
-                else if (valueType == (int)StreamHelper.eIDarMsgFieldType.eType_uint)
+                else if (valueType == StreamHelper.eIDarMsgFieldType.eType_uint)
                 {
                     StreamHelper.Skip(stream, 4);
                 }
-                else if (valueType == (int)StreamHelper.eIDarMsgFieldType.eType_ulong)
+                else if (valueType == StreamHelper.eIDarMsgFieldType.eType_ulong)
                 {
                     StreamHelper.Skip(stream, 8);
                 }
-                else if (valueType == (int)StreamHelper.eIDarMsgFieldType.eType_string)
+                else if (valueType == StreamHelper.eIDarMsgFieldType.eType_string)
                 {
                     // A string value is an Int32 length followed by that many bytes, so the skip
                     // needs the length read first.
@@ -312,23 +312,23 @@ namespace Telsavex.Quatano.Service.Room
                     return false;
                 }
                 UInt16 valueType = (UInt16)(optionKey & 0x07);     
-                if (valueType == (int)StreamHelper.eIDarMsgFieldType.eType_bool)
+                if (valueType == StreamHelper.eIDarMsgFieldType.eType_bool)
                 {
                     StreamHelper.Skip(stream, 1);
                 }
-                else if (valueType == (int)StreamHelper.eIDarMsgFieldType.eType_byte)
+                else if (valueType == StreamHelper.eIDarMsgFieldType.eType_byte)
                 {
                     StreamHelper.Skip(stream, 2);
                 }
-                else if (valueType == (int)StreamHelper.eIDarMsgFieldType.eType_uint)
+                else if (valueType == StreamHelper.eIDarMsgFieldType.eType_uint)
                 {
                     StreamHelper.Skip(stream, 4);
                 }
-                else if (valueType == (int)StreamHelper.eIDarMsgFieldType.eType_ulong)
+                else if (valueType == StreamHelper.eIDarMsgFieldType.eType_ulong)
                 {
                     StreamHelper.Skip(stream, 8);
                 }
-                else if (valueType == (int)StreamHelper.eIDarMsgFieldType.eType_string)
+                else if (valueType == StreamHelper.eIDarMsgFieldType.eType_string)
                 {
                     int valueLength = 0;
                     if (false == StreamHelper.Load(stream, out valueLength, bRequareByteOrder))
@@ -524,23 +524,23 @@ namespace Telsavex.Quatano.Service.Room
                     return false;
                 }
                 UInt16 valueType = (UInt16)(optionKey & 0x07);     
-                if (valueType == (int)StreamHelper.eIDarMsgFieldType.eType_bool)
+                if (valueType == StreamHelper.eIDarMsgFieldType.eType_bool)
                 {
                     StreamHelper.Skip(stream, 1);
                 }
-                else if (valueType == (int)StreamHelper.eIDarMsgFieldType.eType_byte)
+                else if (valueType == StreamHelper.eIDarMsgFieldType.eType_byte)
                 {
                     StreamHelper.Skip(stream, 2);
                 }
-                else if (valueType == (int)StreamHelper.eIDarMsgFieldType.eType_uint)
+                else if (valueType == StreamHelper.eIDarMsgFieldType.eType_uint)
                 {
                     StreamHelper.Skip(stream, 4);
                 }
-                else if (valueType == (int)StreamHelper.eIDarMsgFieldType.eType_ulong)
+                else if (valueType == StreamHelper.eIDarMsgFieldType.eType_ulong)
                 {
                     StreamHelper.Skip(stream, 8);
                 }
-                else if (valueType == (int)StreamHelper.eIDarMsgFieldType.eType_string)
+                else if (valueType == StreamHelper.eIDarMsgFieldType.eType_string)
                 {
                     int valueLength = 0;
                     if (false == StreamHelper.Load(stream, out valueLength, bRequareByteOrder))
@@ -715,23 +715,23 @@ namespace Telsavex.Quatano.Service.Room
                     return false;
                 }
                 UInt16 valueType = (UInt16)(optionKey & 0x07);     
-                if (valueType == (int)StreamHelper.eIDarMsgFieldType.eType_bool)
+                if (valueType == StreamHelper.eIDarMsgFieldType.eType_bool)
                 {
                     StreamHelper.Skip(stream, 1);
                 }
-                else if (valueType == (int)StreamHelper.eIDarMsgFieldType.eType_byte)
+                else if (valueType == StreamHelper.eIDarMsgFieldType.eType_byte)
                 {
                     StreamHelper.Skip(stream, 2);
                 }
-                else if (valueType == (int)StreamHelper.eIDarMsgFieldType.eType_uint)
+                else if (valueType == StreamHelper.eIDarMsgFieldType.eType_uint)
                 {
                     StreamHelper.Skip(stream, 4);
                 }
-                else if (valueType == (int)StreamHelper.eIDarMsgFieldType.eType_ulong)
+                else if (valueType == StreamHelper.eIDarMsgFieldType.eType_ulong)
                 {
                     StreamHelper.Skip(stream, 8);
                 }
-                else if (valueType == (int)StreamHelper.eIDarMsgFieldType.eType_string)
+                else if (valueType == StreamHelper.eIDarMsgFieldType.eType_string)
                 {
                     int valueLength = 0;
                     if (false == StreamHelper.Load(stream, out valueLength, bRequareByteOrder))
@@ -882,23 +882,23 @@ namespace Telsavex.Quatano.Service.Room
                     return false;
                 }
                 UInt16 valueType = (UInt16)(optionKey & 0x07);     
-                if (valueType == (int)StreamHelper.eIDarMsgFieldType.eType_bool)
+                if (valueType == StreamHelper.eIDarMsgFieldType.eType_bool)
                 {
                     StreamHelper.Skip(stream, 1);
                 }
-                else if (valueType == (int)StreamHelper.eIDarMsgFieldType.eType_byte)
+                else if (valueType == StreamHelper.eIDarMsgFieldType.eType_byte)
                 {
                     StreamHelper.Skip(stream, 2);
                 }
-                else if (valueType == (int)StreamHelper.eIDarMsgFieldType.eType_uint)
+                else if (valueType == StreamHelper.eIDarMsgFieldType.eType_uint)
                 {
                     StreamHelper.Skip(stream, 4);
                 }
-                else if (valueType == (int)StreamHelper.eIDarMsgFieldType.eType_ulong)
+                else if (valueType == StreamHelper.eIDarMsgFieldType.eType_ulong)
                 {
                     StreamHelper.Skip(stream, 8);
                 }
-                else if (valueType == (int)StreamHelper.eIDarMsgFieldType.eType_string)
+                else if (valueType == StreamHelper.eIDarMsgFieldType.eType_string)
                 {
                     int valueLength = 0;
                     if (false == StreamHelper.Load(stream, out valueLength, bRequareByteOrder))
@@ -1064,23 +1064,23 @@ namespace Telsavex.Quatano.Service.Room
                     return false;
                 }
                 UInt16 valueType = (UInt16)(optionKey & 0x07);     
-                if (valueType == (int)StreamHelper.eIDarMsgFieldType.eType_bool)
+                if (valueType == StreamHelper.eIDarMsgFieldType.eType_bool)
                 {
                     StreamHelper.Skip(stream, 1);
                 }
-                else if (valueType == (int)StreamHelper.eIDarMsgFieldType.eType_byte)
+                else if (valueType == StreamHelper.eIDarMsgFieldType.eType_byte)
                 {
                     StreamHelper.Skip(stream, 2);
                 }
-                else if (valueType == (int)StreamHelper.eIDarMsgFieldType.eType_uint)
+                else if (valueType == StreamHelper.eIDarMsgFieldType.eType_uint)
                 {
                     StreamHelper.Skip(stream, 4);
                 }
-                else if (valueType == (int)StreamHelper.eIDarMsgFieldType.eType_ulong)
+                else if (valueType == StreamHelper.eIDarMsgFieldType.eType_ulong)
                 {
                     StreamHelper.Skip(stream, 8);
                 }
-                else if (valueType == (int)StreamHelper.eIDarMsgFieldType.eType_string)
+                else if (valueType == StreamHelper.eIDarMsgFieldType.eType_string)
                 {
                     int valueLength = 0;
                     if (false == StreamHelper.Load(stream, out valueLength, bRequareByteOrder))
