@@ -97,12 +97,12 @@ public bool Save(BinaryWriter stream)
 	StreamHelper.Save(stream,(byte)optionalNum );
 	// The low 3 bits of a tag give the type and the rest give the member. 45810 = 5726 << 3 | 2,
 	// so a reader that does not know member 5726 skips 4 bytes.
-	ushort bonusType48334 = (ushort)45810;
-	StreamHelper.Save(stream,(ushort)bonusType48334 );
+	ushort bonusTypeTag = (ushort)45810;
+	StreamHelper.Save(stream,(ushort)bonusTypeTag );
 	StreamHelper.Save(stream,bonusType);
 
-	ushort bonusKey35385 = (ushort)12388;
-	StreamHelper.Save(stream,(ushort)bonusKey35385 );
+	ushort bonusKeyTag = (ushort)12388;
+	StreamHelper.Save(stream,(ushort)bonusKeyTag );
 	// The size covers the string's 4-byte prefix plus its bytes, so a reader skipping this entry
 	// as type 4 lands just past the string. For "abc" in a one-byte-per-character encoding the
 	// size is 7.
@@ -110,15 +110,15 @@ public bool Save(BinaryWriter stream)
 	StreamHelper.Save(stream,(uint)bonusKeySize);
 		StreamHelper.Save(stream,bonusKey);
 
-	ushort fbShareObjectId51596 = (ushort)58588;
-	StreamHelper.Save(stream,(ushort)fbShareObjectId51596 );
+	ushort fbShareObjectIdTag = (ushort)58588;
+	StreamHelper.Save(stream,(ushort)fbShareObjectIdTag );
 	uint fbShareObjectIdSize = (uint)StreamHelper.defaultEncoder_.GetByteCount(fbShareObjectId) + 4;
 	StreamHelper.Save(stream,(uint)fbShareObjectIdSize);
 		StreamHelper.Save(stream,fbShareObjectId);
 
 	// 50595 = 6324 << 3 | 3, an 8-byte value matching the long.
-	ushort starLeagueRewardMoney61241 = (ushort)50595;
-	StreamHelper.Save(stream,(ushort)starLeagueRewardMoney61241 );
+	ushort starLeagueRewardMoneyTag = (ushort)50595;
+	StreamHelper.Save(stream,(ushort)starLeagueRewardMoneyTag );
 	StreamHelper.Save(stream,starLeagueRewardMoney);
 
 /* optional field and fill finish */

@@ -95,8 +95,8 @@ public bool Save(BinaryWriter stream)
 	// This count must match the entries written below, because readers loop this many times.
 	StreamHelper.Save(stream,(byte)optionalNum );
 	// This is the same tag as in LinkPrizeInfo: 58588 = 7323 << 3 | 4, a size-prefixed blob.
-	ushort fbShareObjectId51596 = (ushort)58588;
-	StreamHelper.Save(stream,(ushort)fbShareObjectId51596 );
+	ushort fbShareObjectIdTag = (ushort)58588;
+	StreamHelper.Save(stream,(ushort)fbShareObjectIdTag );
 	// The size counts the string's 4-byte prefix and its bytes, so a reader skipping the entry
 	// lands just past the string.
 	uint fbShareObjectIdSize = (uint)StreamHelper.defaultEncoder_.GetByteCount(fbShareObjectId) + 4;

@@ -117,8 +117,8 @@ namespace Telsavex.Quatano.PatiBase.Lobby
 				// the size of what follows.
 				for (uint uin = (uint)0; uin < (uint)optionalCount; ++uin)
 				{
-					ushort stxof = 0;
-					result = StreamHelper.Load(stream, out stxof, bRequareByteOrder);
+					ushort optionalTag = 0;
+					result = StreamHelper.Load(stream, out optionalTag, bRequareByteOrder);
 					if (!result)
 					{
 						return false;
@@ -126,36 +126,36 @@ namespace Telsavex.Quatano.PatiBase.Lobby
 					// The values 0, 1, 2 and 3 mean fixed sizes of 1, 2, 4 and 8 bytes. The value
 					// 4 means a 32-bit length followed by that many bytes. The values 5 to 7 match
 					// no branch, so nothing past the tag is skipped for them.
-					ushort exofexo = (ushort)(stxof & 7);
-					if (exofexo == 0)
+					ushort wireType = (ushort)(optionalTag & 7);
+					if (wireType == 0)
 					{
 						StreamHelper.Skip(stream, 1);
 					}
 					else
-					if (exofexo == 1)
+					if (wireType == 1)
 					{
 						StreamHelper.Skip(stream, 2);
 					}
 					else
-					if (exofexo == 2)
+					if (wireType == 2)
 					{
 						StreamHelper.Skip(stream, 4);
 					}
 					else
-					if (exofexo == 3)
+					if (wireType == 3)
 					{
 						StreamHelper.Skip(stream, 8);
 					}
 					else
-					if (exofexo == 4)
+					if (wireType == 4)
 					{
-						int dotfolen = 0;
-						result = StreamHelper.Load(stream, out dotfolen, bRequareByteOrder);
+						int skipLength = 0;
+						result = StreamHelper.Load(stream, out skipLength, bRequareByteOrder);
 						if (!result)
 						{
 							return false;
 						}
-						StreamHelper.Skip(stream, dotfolen);
+						StreamHelper.Skip(stream, skipLength);
 					}
 				}
 			}
@@ -310,42 +310,42 @@ namespace Telsavex.Quatano.PatiBase.Lobby
 			{
 				for (uint uin = (uint)0; uin < (uint)optionalCount; ++uin)
 				{
-					ushort stxof = 0;
-					result = StreamHelper.Load(stream, out stxof, bRequareByteOrder);
+					ushort optionalTag = 0;
+					result = StreamHelper.Load(stream, out optionalTag, bRequareByteOrder);
 					if (!result)
 					{
 						return false;
 					}
-					ushort exofexo = (ushort)(stxof & 7);
-					if (exofexo == 0)
+					ushort wireType = (ushort)(optionalTag & 7);
+					if (wireType == 0)
 					{
 						StreamHelper.Skip(stream, 1);
 					}
 					else
-					if (exofexo == 1)
+					if (wireType == 1)
 					{
 						StreamHelper.Skip(stream, 2);
 					}
 					else
-					if (exofexo == 2)
+					if (wireType == 2)
 					{
 						StreamHelper.Skip(stream, 4);
 					}
 					else
-					if (exofexo == 3)
+					if (wireType == 3)
 					{
 						StreamHelper.Skip(stream, 8);
 					}
 					else
-					if (exofexo == 4)
+					if (wireType == 4)
 					{
-						int dotfolen = 0;
-						result = StreamHelper.Load(stream, out dotfolen, bRequareByteOrder);
+						int skipLength = 0;
+						result = StreamHelper.Load(stream, out skipLength, bRequareByteOrder);
 						if (!result)
 						{
 							return false;
 						}
-						StreamHelper.Skip(stream, dotfolen);
+						StreamHelper.Skip(stream, skipLength);
 					}
 				}
 			}
@@ -502,42 +502,42 @@ namespace Telsavex.Quatano.PatiBase.Lobby
 			{
 				for (uint uin = (uint)0; uin < (uint)optionalCount; ++uin)
 				{
-					ushort stxof = 0;
-					result = StreamHelper.Load(stream, out stxof, bRequareByteOrder);
+					ushort optionalTag = 0;
+					result = StreamHelper.Load(stream, out optionalTag, bRequareByteOrder);
 					if (!result)
 					{
 						return false;
 					}
-					ushort exofexo = (ushort)(stxof & 7);
-					if (exofexo == 0)
+					ushort wireType = (ushort)(optionalTag & 7);
+					if (wireType == 0)
 					{
 						StreamHelper.Skip(stream, 1);
 					}
 					else
-					if (exofexo == 1)
+					if (wireType == 1)
 					{
 						StreamHelper.Skip(stream, 2);
 					}
 					else
-					if (exofexo == 2)
+					if (wireType == 2)
 					{
 						StreamHelper.Skip(stream, 4);
 					}
 					else
-					if (exofexo == 3)
+					if (wireType == 3)
 					{
 						StreamHelper.Skip(stream, 8);
 					}
 					else
-					if (exofexo == 4)
+					if (wireType == 4)
 					{
-						int dotfolen = 0;
-						result = StreamHelper.Load(stream, out dotfolen, bRequareByteOrder);
+						int skipLength = 0;
+						result = StreamHelper.Load(stream, out skipLength, bRequareByteOrder);
 						if (!result)
 						{
 							return false;
 						}
-						StreamHelper.Skip(stream, dotfolen);
+						StreamHelper.Skip(stream, skipLength);
 					}
 				}
 			}
@@ -697,42 +697,42 @@ namespace Telsavex.Quatano.PatiBase.Lobby
 			{
 				for (uint uin = (uint)0; uin < (uint)optionalCount; ++uin)
 				{
-					ushort stxof = 0;
-					result = StreamHelper.Load(stream, out stxof, bRequareByteOrder);
+					ushort optionalTag = 0;
+					result = StreamHelper.Load(stream, out optionalTag, bRequareByteOrder);
 					if (!result)
 					{
 						return false;
 					}
-					ushort exofexo = (ushort)(stxof & 7);
-					if (exofexo == 0)
+					ushort wireType = (ushort)(optionalTag & 7);
+					if (wireType == 0)
 					{
 						StreamHelper.Skip(stream, 1);
 					}
 					else
-					if (exofexo == 1)
+					if (wireType == 1)
 					{
 						StreamHelper.Skip(stream, 2);
 					}
 					else
-					if (exofexo == 2)
+					if (wireType == 2)
 					{
 						StreamHelper.Skip(stream, 4);
 					}
 					else
-					if (exofexo == 3)
+					if (wireType == 3)
 					{
 						StreamHelper.Skip(stream, 8);
 					}
 					else
-					if (exofexo == 4)
+					if (wireType == 4)
 					{
-						int dotfolen = 0;
-						result = StreamHelper.Load(stream, out dotfolen, bRequareByteOrder);
+						int skipLength = 0;
+						result = StreamHelper.Load(stream, out skipLength, bRequareByteOrder);
 						if (!result)
 						{
 							return false;
 						}
-						StreamHelper.Skip(stream, dotfolen);
+						StreamHelper.Skip(stream, skipLength);
 					}
 				}
 			}
@@ -873,42 +873,42 @@ namespace Telsavex.Quatano.PatiBase.Lobby
 			{
 				for (uint uin = (uint)0; uin < (uint)optionalCount; ++uin)
 				{
-					ushort stxof = 0;
-					result = StreamHelper.Load(stream, out stxof, bRequareByteOrder);
+					ushort optionalTag = 0;
+					result = StreamHelper.Load(stream, out optionalTag, bRequareByteOrder);
 					if (!result)
 					{
 						return false;
 					}
-					ushort exofexo = (ushort)(stxof & 7);
-					if (exofexo == 0)
+					ushort wireType = (ushort)(optionalTag & 7);
+					if (wireType == 0)
 					{
 						StreamHelper.Skip(stream, 1);
 					}
 					else
-					if (exofexo == 1)
+					if (wireType == 1)
 					{
 						StreamHelper.Skip(stream, 2);
 					}
 					else
-					if (exofexo == 2)
+					if (wireType == 2)
 					{
 						StreamHelper.Skip(stream, 4);
 					}
 					else
-					if (exofexo == 3)
+					if (wireType == 3)
 					{
 						StreamHelper.Skip(stream, 8);
 					}
 					else
-					if (exofexo == 4)
+					if (wireType == 4)
 					{
-						int dotfolen = 0;
-						result = StreamHelper.Load(stream, out dotfolen, bRequareByteOrder);
+						int skipLength = 0;
+						result = StreamHelper.Load(stream, out skipLength, bRequareByteOrder);
 						if (!result)
 						{
 							return false;
 						}
-						StreamHelper.Skip(stream, dotfolen);
+						StreamHelper.Skip(stream, skipLength);
 					}
 				}
 			}

@@ -95,8 +95,8 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
                 return false;
             // This message has no optional fields, so the count is 0. Load still expects this byte
             // to be present.
-            byte optionalFieldMapCount2421 = 0;
-            StreamHelper.Save (stream, optionalFieldMapCount2421);
+            byte optionalFieldMapCount = 0;
+            StreamHelper.Save (stream, optionalFieldMapCount);
             return true;
         }
         

@@ -73,8 +73,8 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
                 return false;
             // No optional fields are defined, so the count written is 0. Load still reads this
             // byte.
-            byte optionalFieldMapCount2437 = 0;
-            StreamHelper.Save (stream, optionalFieldMapCount2437);
+            byte optionalFieldMapCount = 0;
+            StreamHelper.Save (stream, optionalFieldMapCount);
             return true;
         }
         

@@ -79,8 +79,8 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
                 return false;
             // A count of 0 is written because this reply defines no optional fields, but the byte
             // is still required by Load.
-            byte optionalFieldMapCount6568 = 0;
-            StreamHelper.Save (stream, optionalFieldMapCount6568);
+            byte optionalFieldMapCount = 0;
+            StreamHelper.Save (stream, optionalFieldMapCount);
             return true;
         }
         

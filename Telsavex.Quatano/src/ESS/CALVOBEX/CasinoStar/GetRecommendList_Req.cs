@@ -72,8 +72,8 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
                 return false;
             // The count is 0 because this request has no optional fields, but Load still reads
             // this byte.
-            byte optionalFieldMapCount8689 = 0;
-            StreamHelper.Save (stream, optionalFieldMapCount8689);
+            byte optionalFieldMapCount = 0;
+            StreamHelper.Save (stream, optionalFieldMapCount);
             return true;
         }
         

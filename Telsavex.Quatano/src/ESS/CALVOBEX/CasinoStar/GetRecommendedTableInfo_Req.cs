@@ -97,8 +97,8 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
             StreamHelper.Save (stream, subGameId);
             StreamHelper.Save (stream, channelCode);
             // recommandType is the one optional field, so the count is 1.
-            byte optionalFieldMapCount1289 = 1;
-            StreamHelper.Save (stream, optionalFieldMapCount1289);
+            byte optionalFieldMapCount = 1;
+            StreamHelper.Save (stream, optionalFieldMapCount);
             // The tag packs field number 141 with width code 2 (4 bytes): 141 << 3 | 2 = 1128 + 2
             // = 1130. Load splits it back the same way, so both parts must stay in step.
             ushort recommandType_fieldid = 1130;

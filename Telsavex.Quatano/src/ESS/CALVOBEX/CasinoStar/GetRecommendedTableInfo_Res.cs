@@ -81,8 +81,8 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
                 return false;
             StreamHelper.Save (stream, tableUid);
             // There are no optional fields, so the count is 0. The byte is still required by Load.
-            byte optionalFieldMapCount2271 = 0;
-            StreamHelper.Save (stream, optionalFieldMapCount2271);
+            byte optionalFieldMapCount = 0;
+            StreamHelper.Save (stream, optionalFieldMapCount);
             return true;
         }
         
