@@ -111,82 +111,82 @@ namespace Telsavex.Quatano.Gostop.Room
 		/// </summary>
 		public int GetLength()
 		{
-			int num = 0;
-			num += clRoomInfo.GetLength();
-			num += 4;
-			int num2 = 0;
-			while (num2 < lstGamePlayerInfo.Count)
+			int length = 0;
+			length += clRoomInfo.GetLength();
+			length += 4;
+			int index = 0;
+			while (index < lstGamePlayerInfo.Count)
 			{
-				num += lstGamePlayerInfo[num2].GetLength();
-				num2++;
+				length += lstGamePlayerInfo[index].GetLength();
+				index++;
 			}
-			num += 4;
-			num2 = 0;
-			while (num2 < lstReserveOrderInfo.Count)
+			length += 4;
+			index = 0;
+			while (index < lstReserveOrderInfo.Count)
 			{
-				num += lstReserveOrderInfo[num2].GetLength();
-				num2++;
+				length += lstReserveOrderInfo[index].GetLength();
+				index++;
 			}
-			num += clGostopRoomInfo.GetLength();
-			num += 4;
-			num2 = 0;
-			while (num2 < lstGostopGamePlayerInfo.Count)
+			length += clGostopRoomInfo.GetLength();
+			length += 4;
+			index = 0;
+			while (index < lstGostopGamePlayerInfo.Count)
 			{
-				num += lstGostopGamePlayerInfo[num2].GetLength();
-				num2++;
+				length += lstGostopGamePlayerInfo[index].GetLength();
+				index++;
 			}
-			num += 4;
-			num2 = 0;
-			while (num2 < lstPracticePlayerInfo.Count)
+			length += 4;
+			index = 0;
+			while (index < lstPracticePlayerInfo.Count)
 			{
-				num += lstPracticePlayerInfo[num2].GetLength();
-				num2++;
+				length += lstPracticePlayerInfo[index].GetLength();
+				index++;
 			}
-			num += 4;
-			num2 = 0;
-			while (num2 < lstGostopPracticePlayerInfo.Count)
+			length += 4;
+			index = 0;
+			while (index < lstGostopPracticePlayerInfo.Count)
 			{
-				num += lstGostopPracticePlayerInfo[num2].GetLength();
-				num2++;
+				length += lstGostopPracticePlayerInfo[index].GetLength();
+				index++;
 			}
-			num += 4;
-			num2 = 0;
-			while (num2 < lstViewerInfo.Count)
+			length += 4;
+			index = 0;
+			while (index < lstViewerInfo.Count)
 			{
-				num += lstViewerInfo[num2].GetLength();
-				num2++;
+				length += lstViewerInfo[index].GetLength();
+				index++;
 			}
-			num += 4;
-			num2 = 0;
-			while (num2 < lstGostopViewerInfo.Count)
+			length += 4;
+			index = 0;
+			while (index < lstGostopViewerInfo.Count)
 			{
-				num += lstGostopViewerInfo[num2].GetLength();
-				num2++;
+				length += lstGostopViewerInfo[index].GetLength();
+				index++;
 			}
-			num += 4;
-			num2 = 0;
-			while (num2 < PracticePlayerId.Count)
+			length += 4;
+			index = 0;
+			while (index < PracticePlayerId.Count)
 			{
-				num += 4;
+				length += 4;
 				// Each string costs a 4-byte prefix plus its encoded byte count, not its character
 				// count. Characters that encode to several bytes therefore add more than one each.
-				num += StreamHelper.defaultEncoder_.GetByteCount(PracticePlayerId[num2]);
-				num2++;
+				length += StreamHelper.defaultEncoder_.GetByteCount(PracticePlayerId[index]);
+				index++;
 			}
-			num += 4;
+			length += 4;
 			// Board cards are fixed at 4 bytes each, so 7 cards add 28 bytes after the 4-byte
 			// count.
-			num += BoardCard.Count * 4;
-			num += 4;
-			num += 4;
-			num2 = 0;
-			while (num2 < msinfo.Count)
+			length += BoardCard.Count * 4;
+			length += 4;
+			length += 4;
+			index = 0;
+			while (index < msinfo.Count)
 			{
-				num += msinfo[num2].GetLength();
-				num2++;
+				length += msinfo[index].GetLength();
+				index++;
 			}
-			num++;
-			return num;
+			length++;
+			return length;
 		}
 
 		/// <summary>
@@ -480,25 +480,25 @@ namespace Telsavex.Quatano.Gostop.Room
 		public bool Load(BinaryReader stream, bool bRequareByteOrder)
 		{
 			bool flag = clRoomInfo.Load(stream, bRequareByteOrder);
-			int num;
+			int count;
 			if (!flag)
 			{
 				flag = false;
 			}
 			else
 			{
-				num = 0;
-				flag = StreamHelper.Load(stream, out num, bRequareByteOrder);
+				count = 0;
+				flag = StreamHelper.Load(stream, out count, bRequareByteOrder);
 				if (!flag)
 				{
 					flag = false;
 				}
 				else
 				{
-					int num2 = 0;
+					int index = 0;
 					// A negative count read from the stream fails this test at once and loads as
 					// an empty list.
-					while (num2 < num)
+					while (index < count)
 					{
 						Telsavex.Quatano.Service.Room._GamePlayerInfo item = new Telsavex.Quatano.Service.Room._GamePlayerInfo();
 						flag = item.Load(stream, bRequareByteOrder);
@@ -507,18 +507,18 @@ namespace Telsavex.Quatano.Gostop.Room
 							return false;
 						}
 						lstGamePlayerInfo.Add(item);
-						num2++;
+						index++;
 					}
-					num = 0;
-					flag = StreamHelper.Load(stream, out num, bRequareByteOrder);
+					count = 0;
+					flag = StreamHelper.Load(stream, out count, bRequareByteOrder);
 					if (!flag)
 					{
 						flag = false;
 					}
 					else
 					{
-						num2 = 0;
-						while (num2 < num)
+						index = 0;
+						while (index < count)
 						{
 							Telsavex.Quatano.Service.Room._ReserveSitdownOrder item2 = new Telsavex.Quatano.Service.Room._ReserveSitdownOrder();
 							flag = item2.Load(stream, bRequareByteOrder);
@@ -527,7 +527,7 @@ namespace Telsavex.Quatano.Gostop.Room
 								return false;
 							}
 							lstReserveOrderInfo.Add(item2);
-							num2++;
+							index++;
 						}
 						flag = clGostopRoomInfo.Load(stream, bRequareByteOrder);
 						if (!flag)
@@ -536,16 +536,16 @@ namespace Telsavex.Quatano.Gostop.Room
 						}
 						else
 						{
-							num = 0;
-							flag = StreamHelper.Load(stream, out num, bRequareByteOrder);
+							count = 0;
+							flag = StreamHelper.Load(stream, out count, bRequareByteOrder);
 							if (!flag)
 							{
 								flag = false;
 							}
 							else
 							{
-								num2 = 0;
-								while (num2 < num)
+								index = 0;
+								while (index < count)
 								{
 									_GamePlayerInfo item3 = new _GamePlayerInfo();
 									flag = item3.Load(stream, bRequareByteOrder);
@@ -554,18 +554,18 @@ namespace Telsavex.Quatano.Gostop.Room
 										return false;
 									}
 									lstGostopGamePlayerInfo.Add(item3);
-									num2++;
+									index++;
 								}
-								num = 0;
-								flag = StreamHelper.Load(stream, out num, bRequareByteOrder);
+								count = 0;
+								flag = StreamHelper.Load(stream, out count, bRequareByteOrder);
 								if (!flag)
 								{
 									flag = false;
 								}
 								else
 								{
-									num2 = 0;
-									while (num2 < num)
+									index = 0;
+									while (index < count)
 									{
 										Telsavex.Quatano.Service.Room._GamePlayerInfo item4 = new Telsavex.Quatano.Service.Room._GamePlayerInfo();
 										flag = item4.Load(stream, bRequareByteOrder);
@@ -574,18 +574,18 @@ namespace Telsavex.Quatano.Gostop.Room
 											return false;
 										}
 										lstPracticePlayerInfo.Add(item4);
-										num2++;
+										index++;
 									}
-									num = 0;
-									flag = StreamHelper.Load(stream, out num, bRequareByteOrder);
+									count = 0;
+									flag = StreamHelper.Load(stream, out count, bRequareByteOrder);
 									if (!flag)
 									{
 										flag = false;
 									}
 									else
 									{
-										num2 = 0;
-										while (num2 < num)
+										index = 0;
+										while (index < count)
 										{
 											_GamePlayerInfo item5 = new _GamePlayerInfo();
 											flag = item5.Load(stream, bRequareByteOrder);
@@ -594,18 +594,18 @@ namespace Telsavex.Quatano.Gostop.Room
 												return false;
 											}
 											lstGostopPracticePlayerInfo.Add(item5);
-											num2++;
+											index++;
 										}
-										num = 0;
-										flag = StreamHelper.Load(stream, out num, bRequareByteOrder);
+										count = 0;
+										flag = StreamHelper.Load(stream, out count, bRequareByteOrder);
 										if (!flag)
 										{
 											flag = false;
 										}
 										else
 										{
-											num2 = 0;
-											while (num2 < num)
+											index = 0;
+											while (index < count)
 											{
 												Telsavex.Quatano.Service.Room._GamePlayerInfo item6 = new Telsavex.Quatano.Service.Room._GamePlayerInfo();
 												flag = item6.Load(stream, bRequareByteOrder);
@@ -614,18 +614,18 @@ namespace Telsavex.Quatano.Gostop.Room
 													return false;
 												}
 												lstViewerInfo.Add(item6);
-												num2++;
+												index++;
 											}
-											num = 0;
-											flag = StreamHelper.Load(stream, out num, bRequareByteOrder);
+											count = 0;
+											flag = StreamHelper.Load(stream, out count, bRequareByteOrder);
 											if (!flag)
 											{
 												flag = false;
 											}
 											else
 											{
-												num2 = 0;
-												while (num2 < num)
+												index = 0;
+												while (index < count)
 												{
 													_GamePlayerInfo item7 = new _GamePlayerInfo();
 													flag = item7.Load(stream, bRequareByteOrder);
@@ -634,18 +634,18 @@ namespace Telsavex.Quatano.Gostop.Room
 														return false;
 													}
 													lstGostopViewerInfo.Add(item7);
-													num2++;
+													index++;
 												}
-												num = 0;
-												flag = StreamHelper.Load(stream, out num, bRequareByteOrder);
+												count = 0;
+												flag = StreamHelper.Load(stream, out count, bRequareByteOrder);
 												if (!flag)
 												{
 													flag = false;
 												}
 												else
 												{
-													num2 = 0;
-													while (num2 < num)
+													index = 0;
+													while (index < count)
 													{
 														// A new string is created for each element, so a
 														// failed read never adds a partial entry to the
@@ -657,18 +657,18 @@ namespace Telsavex.Quatano.Gostop.Room
 															return false;
 														}
 														PracticePlayerId.Add(item8);
-														num2++;
+														index++;
 													}
-													num = 0;
-													flag = StreamHelper.Load(stream, out num, bRequareByteOrder);
+													count = 0;
+													flag = StreamHelper.Load(stream, out count, bRequareByteOrder);
 													if (!flag)
 													{
 														flag = false;
 													}
 													else
 													{
-														num2 = 0;
-														while (num2 < num)
+														index = 0;
+														while (index < count)
 														{
 															uint item9 = 0u;
 															flag = StreamHelper.Load(stream, out item9, bRequareByteOrder);
@@ -677,7 +677,7 @@ namespace Telsavex.Quatano.Gostop.Room
 																return false;
 															}
 															BoardCard.Add(item9);
-															num2++;
+															index++;
 														}
 														// DeckCardNum is loaded directly into the field, so
 														// a failed read here can leave it changed even
@@ -689,16 +689,16 @@ namespace Telsavex.Quatano.Gostop.Room
 														}
 														else
 														{
-															num = 0;
-															flag = StreamHelper.Load(stream, out num, bRequareByteOrder);
+															count = 0;
+															flag = StreamHelper.Load(stream, out count, bRequareByteOrder);
 															if (!flag)
 															{
 																flag = false;
 															}
 															else
 															{
-																num2 = 0;
-																while (num2 < num)
+																index = 0;
+																while (index < count)
 																{
 																	MissionInfo missionInfo = new MissionInfo();
 																	flag = missionInfo.Load(stream, bRequareByteOrder);
@@ -707,14 +707,14 @@ namespace Telsavex.Quatano.Gostop.Room
 																		return false;
 																	}
 																	msinfo.Add(missionInfo);
-																	num2++;
+																	index++;
 																}
 																// This count byte is the zero that Save writes last.
 																// A peer may send up to 255 tagged optional fields
 																// after it, and they are skipped so that unknown
 																// additions do not break reading.
-																byte b = 0;
-																flag = StreamHelper.Load(stream, out b, bRequareByteOrder);
+																byte optionalCount = 0;
+																flag = StreamHelper.Load(stream, out optionalCount, bRequareByteOrder);
 																if (!flag)
 																{
 																	flag = false;
@@ -729,40 +729,40 @@ namespace Telsavex.Quatano.Gostop.Room
 																	// skipped. The upper tag bits are not looked at, so
 																	// every optional field is discarded rather than
 																	// stored.
-																	for (uint num3 = 0u; num3 < b; num3++)
+																	for (uint optionalIndex = 0u; optionalIndex < optionalCount; optionalIndex++)
 																	{
-																		ushort num4 = 0;
-																		flag = StreamHelper.Load(stream, out num4, bRequareByteOrder);
+																		ushort tag = 0;
+																		flag = StreamHelper.Load(stream, out tag, bRequareByteOrder);
 																		if (!flag)
 																		{
 																			return false;
 																		}
-																		int num5;
-																		if ((num4 & 7) == 0)
+																		int length;
+																		if ((tag & 7) == 0)
 																		{
 																			StreamHelper.Skip(stream, 1);
 																		}
-																		else if ((num4 & 7) == 1)
+																		else if ((tag & 7) == 1)
 																		{
 																			StreamHelper.Skip(stream, 2);
 																		}
-																		else if ((num4 & 7) == 2)
+																		else if ((tag & 7) == 2)
 																		{
 																			StreamHelper.Skip(stream, 4);
 																		}
-																		else if ((num4 & 7) == 3)
+																		else if ((tag & 7) == 3)
 																		{
 																			StreamHelper.Skip(stream, 8);
 																		}
-																		else if ((num4 & 7) == 4)
+																		else if ((tag & 7) == 4)
 																		{
-																			num5 = 0;
-																			flag = StreamHelper.Load(stream, out num5, bRequareByteOrder);
+																			length = 0;
+																			flag = StreamHelper.Load(stream, out length, bRequareByteOrder);
 																			if (!flag)
 																			{
 																				return false;
 																			}
-																			StreamHelper.Skip(stream, num5);
+																			StreamHelper.Skip(stream, length);
 																		}
 																	}
 																	flag = true;

@@ -53,63 +53,63 @@ namespace Telsavex.Quatano.Gostop.Room
         }
         public bool Load(BinaryReader stream, bool bRequareByteOrder)
         {
-            byte b = 0;
+            byte optionalCount = 0;
             if (!StreamHelper.Load(stream, out this.PlayerId, bRequareByteOrder))
             {
                 return false;
             }
-            b = 0;
-            if (!StreamHelper.Load(stream, out b, bRequareByteOrder))
+            optionalCount = 0;
+            if (!StreamHelper.Load(stream, out optionalCount, bRequareByteOrder))
             {
                 return false;
             }
-            uint num = 0u;
-            while (num < (uint)b)
+            uint i = 0u;
+            while (i < (uint)optionalCount)
             {
-                ushort num2;
-                if (!StreamHelper.Load(stream, out num2, bRequareByteOrder))
+                ushort tag;
+                if (!StreamHelper.Load(stream, out tag, bRequareByteOrder))
                 {
                     return false;
                 }
-                ushort num3 = (ushort)(num2 & 7);
-                if (0 == num3)
+                ushort wireType = (ushort)(tag & 7);
+                if (0 == wireType)
                 {
                     StreamHelper.Skip(stream, 1);
                 }
                 else
                 {
-                    if (1 == num3)
+                    if (1 == wireType)
                     {
                         StreamHelper.Skip(stream, 2);
                     }
                     else
                     {
-                        if (2 == num3)
+                        if (2 == wireType)
                         {
                             StreamHelper.Skip(stream, 4);
                         }
                         else
                         {
-                            if (3 == num3)
+                            if (3 == wireType)
                             {
                                 StreamHelper.Skip(stream, 8);
                             }
                             else
                             {
-                                if (4 == num3)
+                                if (4 == wireType)
                                 {
-                                    int num4 = 0;
-                                    if (!StreamHelper.Load(stream, out num4, bRequareByteOrder))
+                                    int length = 0;
+                                    if (!StreamHelper.Load(stream, out length, bRequareByteOrder))
                                     {
                                         return false;
                                     }
-                                    StreamHelper.Skip(stream, num4);
+                                    StreamHelper.Skip(stream, length);
                                 }
                             }
                         }
                     }
                 }
-                num += 1u;
+                i += 1u;
             }
             return true;
         }
