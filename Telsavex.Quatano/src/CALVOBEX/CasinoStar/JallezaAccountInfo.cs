@@ -91,12 +91,12 @@ public  bool Load(System.IO.BinaryReader stream,bool bRequareByteOrder){
 			// Entries of types 0 to 4 have fixed or length-prefixed payloads; each is skipped
 			// without being stored.
 			UInt16 itemType=(UInt16)(userdef_save_tid_E2AF49BD_6412_45C1_8F37_A58A5537CCE5&0x0007);
-			const UInt16 NopTypeId=0;
-			if(NopTypeId==itemType) {
+			const UInt16 Int8TypeId=0;
+			if(Int8TypeId==itemType) {
 				StreamHelper.Skip(stream,1);
 			} else {
-				const UInt16 Int8TypeId=1;
-				if(Int8TypeId==itemType) {
+				const UInt16 Int16TypeId=1;
+				if(Int16TypeId==itemType) {
 					StreamHelper.Skip(stream,2);
 				} else {
 					const UInt16 Int32TypeId=2;

@@ -172,12 +172,12 @@ public  bool Load(System.IO.BinaryReader stream,bool bRequareByteOrder){
 			}
 			// Example: tag 0x0012 has low bits 2, so 4 bytes are skipped.
 			UInt16 itemType=(UInt16)(userdef_save_tid_1A07D690_5105_4E3F_9DB9_C89660EFE322&0x0007);
-			const UInt16 NopTypeId=0;
-			if(NopTypeId==itemType) {
+			const UInt16 Int8TypeId=0;
+			if(Int8TypeId==itemType) {
 				StreamHelper.Skip(stream,1);
 			} else {
-				const UInt16 Int8TypeId=1;
-				if(Int8TypeId==itemType) {
+				const UInt16 Int16TypeId=1;
+				if(Int16TypeId==itemType) {
 					StreamHelper.Skip(stream,2);
 				} else {
 					const UInt16 Int32TypeId=2;

@@ -90,12 +90,12 @@ public  bool Load(System.IO.BinaryReader stream,bool bRequareByteOrder){
 			// The low three bits of the tag pick the payload width; e.g. tag 0x000B gives type 3,
 			// so 8 bytes are skipped.
 			UInt16 itemType=(UInt16)(userdef_save_tid_9DEA42FC_8D23_4751_8045_8BC89C22A84C&0x0007);
-			const UInt16 NopTypeId=0;
-			if(NopTypeId==itemType) {
+			const UInt16 Int8TypeId=0;
+			if(Int8TypeId==itemType) {
 				StreamHelper.Skip(stream,1);
 			} else {
-				const UInt16 Int8TypeId=1;
-				if(Int8TypeId==itemType) {
+				const UInt16 Int16TypeId=1;
+				if(Int16TypeId==itemType) {
 					StreamHelper.Skip(stream,2);
 				} else {
 					const UInt16 Int32TypeId=2;

@@ -97,12 +97,12 @@ public  bool Load(System.IO.BinaryReader stream,bool bRequareByteOrder){
 				return false;
 			}
 			UInt16 itemType=(UInt16)(userdef_save_tid_B7B0BA4C_AF74_4048_9186_16CC129232F5&0x0007);
-			const UInt16 NopTypeId=0;
-			if(NopTypeId==itemType) {
+			const UInt16 Int8TypeId=0;
+			if(Int8TypeId==itemType) {
 				StreamHelper.Skip(stream,1);
 			} else {
-				const UInt16 Int8TypeId=1;
-				if(Int8TypeId==itemType) {
+				const UInt16 Int16TypeId=1;
+				if(Int16TypeId==itemType) {
 					StreamHelper.Skip(stream,2);
 				} else {
 					const UInt16 Int32TypeId=2;

@@ -110,12 +110,12 @@ public  bool Load(System.IO.BinaryReader stream,bool bRequareByteOrder){
 			// Only bits 0 to 2 of the tag choose the skip width; the upper 13 bits are not used
 			// here.
 			UInt16 itemType=(UInt16)(userdef_save_tid_C6032F36_C055_474B_8DFF_EB19EDB9C4A9&0x0007);
-			const UInt16 NopTypeId=0;
-			if(NopTypeId==itemType) {
+			const UInt16 Int8TypeId=0;
+			if(Int8TypeId==itemType) {
 				StreamHelper.Skip(stream,1);
 			} else {
-				const UInt16 Int8TypeId=1;
-				if(Int8TypeId==itemType) {
+				const UInt16 Int16TypeId=1;
+				if(Int16TypeId==itemType) {
 					StreamHelper.Skip(stream,2);
 				} else {
 					const UInt16 Int32TypeId=2;

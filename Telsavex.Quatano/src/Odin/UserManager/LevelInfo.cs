@@ -67,8 +67,8 @@ public class LevelInfo : IDarMsg
 		StreamHelper.Save( stream, maxLevel );
 		StreamHelper.Save( stream, updateDate );
 		// Zero optional fields are written, so Load stops after reading this count.
-		byte owner1 = (byte)0;
-		StreamHelper.Save( stream, owner1 );
+		byte optional = (byte)0;
+		StreamHelper.Save( stream, optional );
 		return true;
 	}
 	

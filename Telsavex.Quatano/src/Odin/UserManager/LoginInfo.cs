@@ -81,8 +81,8 @@ public class LoginInfo : IDarMsg
 		StreamHelper.Save( stream, location );
 		// Zero optional fields are written, which matches the single count byte included in
 		// GetLength.
-		byte owner1 = (byte)0;
-		StreamHelper.Save( stream, owner1 );
+		byte optional = (byte)0;
+		StreamHelper.Save( stream, optional );
 		return true;
 	}
 	

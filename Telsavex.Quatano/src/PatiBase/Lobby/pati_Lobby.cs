@@ -79,8 +79,8 @@ namespace	Telsavex.Quatano.PatiBase.Lobby
 			}
 			// Load reads this byte back as the number of optional fields that follow, so writing 0
 			// tells the reader there are none.
-			byte check_sum = 0;
-			StreamHelper.Save(stream,check_sum);
+			byte optional_packet_num = 0;
+			StreamHelper.Save(stream,optional_packet_num);
 			return true;
 		}
 		/// <summary>
@@ -255,8 +255,8 @@ namespace	Telsavex.Quatano.PatiBase.Lobby
 		{
 			StreamHelper.Save(stream,strPlayerId);
 			StreamHelper.Save(stream,strGameId);
-			byte check_sum = 0;
-			StreamHelper.Save(stream,check_sum);
+			byte optional_packet_num = 0;
+			StreamHelper.Save(stream,optional_packet_num);
 			return true;
 		}
 		public bool SaveWithoutOptional(BinaryWriter stream)
@@ -386,8 +386,8 @@ namespace	Telsavex.Quatano.PatiBase.Lobby
 				if(!lstChannelInfo[i].Save(stream))
 					return false;
 			}
-			byte check_sum = 0;
-			StreamHelper.Save(stream,check_sum);
+			byte optional_packet_num = 0;
+			StreamHelper.Save(stream,optional_packet_num);
 			return true;
 		}
 		public bool SaveWithoutOptional(BinaryWriter stream)
@@ -544,8 +544,8 @@ namespace	Telsavex.Quatano.PatiBase.Lobby
 			StreamHelper.Save(stream,strPlayerId);
 			StreamHelper.Save(stream,strGameId);
 			StreamHelper.Save(stream,Req_ArenaId);
-			byte check_sum = 0;
-			StreamHelper.Save(stream,check_sum);
+			byte optional_packet_num = 0;
+			StreamHelper.Save(stream,optional_packet_num);
 			return true;
 		}
 		public bool SaveWithoutOptional(BinaryWriter stream)
@@ -672,8 +672,8 @@ namespace	Telsavex.Quatano.PatiBase.Lobby
 				if(!lstChannelInfo[i].Save(stream))
 					return false;
 			}
-			byte check_sum = 0;
-			StreamHelper.Save(stream,check_sum);
+			byte optional_packet_num = 0;
+			StreamHelper.Save(stream,optional_packet_num);
 			return true;
 		}
 		public bool SaveWithoutOptional(BinaryWriter stream)

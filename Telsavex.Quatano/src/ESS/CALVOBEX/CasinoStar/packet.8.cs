@@ -73,8 +73,8 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 			// This is always zero, because this side never emits trailing parameters. The count
 			// byte must still be written, since Load on the receiving side reads it
 			// unconditionally.
-			byte requiredParamNum = 0;
-			StreamHelper.Save(stream, requiredParamNum);
+			byte optionalParamNum = 0;
+			StreamHelper.Save(stream, optionalParamNum);
 			return true;
 		}
 		/// <summary>
@@ -108,13 +108,13 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 			if( ret == false) return false;
 			ret = StreamHelper.Load(stream, out sendMoney, bRequareByteOrder);
 			if( ret == false) return false;
-			byte requiredParamNum;
-			ret = StreamHelper.Load(stream, out requiredParamNum, bRequareByteOrder);
+			byte optionalParamNum;
+			ret = StreamHelper.Load(stream, out optionalParamNum, bRequareByteOrder);
 			if( ret == false) return false;
 			// Each trailing parameter is skipped rather than stored. A sender may append
 			// parameters this class has no fields for, and the fixed fields still load. The count
 			// is a single byte, so at most 255 parameters follow.
-			for(uint i=0; i < requiredParamNum; ++i)
+			for(uint i=0; i < optionalParamNum; ++i)
 			{
 				ushort paramHeader;
 				ret = StreamHelper.Load(stream, out paramHeader, bRequareByteOrder);
@@ -271,8 +271,8 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 			// two orders must change together.
 			ret = info.Save(stream);
 			if( ret == false) return false;
-			byte requiredParamNum = 0;
-			StreamHelper.Save(stream, requiredParamNum);
+			byte optionalParamNum = 0;
+			StreamHelper.Save(stream, optionalParamNum);
 			return true;
 		}
 		public bool SaveWithoutOptional(System.IO.BinaryWriter stream)
@@ -304,10 +304,10 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 			if( ret == false) return false;
 			ret = info.Load(stream, bRequareByteOrder);
 			if( ret == false) return false;
-			byte requiredParamNum;
-			ret = StreamHelper.Load(stream, out requiredParamNum, bRequareByteOrder);
+			byte optionalParamNum;
+			ret = StreamHelper.Load(stream, out optionalParamNum, bRequareByteOrder);
 			if( ret == false) return false;
-			for(uint i=0; i < requiredParamNum; ++i)
+			for(uint i=0; i < optionalParamNum; ++i)
 			{
 				ushort paramHeader;
 				ret = StreamHelper.Load(stream, out paramHeader, bRequareByteOrder);
@@ -446,8 +446,8 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 			ret = userKey.Save(stream);
 			if( ret == false) return false;
 			StreamHelper.Save(stream, targetUid);
-			byte requiredParamNum = 0;
-			StreamHelper.Save(stream, requiredParamNum);
+			byte optionalParamNum = 0;
+			StreamHelper.Save(stream, optionalParamNum);
 			return true;
 		}
 		public bool SaveWithoutOptional(System.IO.BinaryWriter stream)
@@ -468,10 +468,10 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 			if( ret == false) return false;
 			ret = StreamHelper.Load(stream, out targetUid, bRequareByteOrder);
 			if( ret == false) return false;
-			byte requiredParamNum;
-			ret = StreamHelper.Load(stream, out requiredParamNum, bRequareByteOrder);
+			byte optionalParamNum;
+			ret = StreamHelper.Load(stream, out optionalParamNum, bRequareByteOrder);
 			if( ret == false) return false;
-			for(uint i=0; i < requiredParamNum; ++i)
+			for(uint i=0; i < optionalParamNum; ++i)
 			{
 				ushort paramHeader;
 				ret = StreamHelper.Load(stream, out paramHeader, bRequareByteOrder);
@@ -598,8 +598,8 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 			if( ret == false) return false;
 			ret = sendTallInfo.Save(stream);
 			if( ret == false) return false;
-			byte requiredParamNum = 0;
-			StreamHelper.Save(stream, requiredParamNum);
+			byte optionalParamNum = 0;
+			StreamHelper.Save(stream, optionalParamNum);
 			return true;
 		}
 		public bool SaveWithoutOptional(System.IO.BinaryWriter stream)
@@ -624,10 +624,10 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 			if( ret == false) return false;
 			ret = sendTallInfo.Load(stream, bRequareByteOrder);
 			if( ret == false) return false;
-			byte requiredParamNum;
-			ret = StreamHelper.Load(stream, out requiredParamNum, bRequareByteOrder);
+			byte optionalParamNum;
+			ret = StreamHelper.Load(stream, out optionalParamNum, bRequareByteOrder);
 			if( ret == false) return false;
-			for(uint i=0; i < requiredParamNum; ++i)
+			for(uint i=0; i < optionalParamNum; ++i)
 			{
 				ushort paramHeader;
 				ret = StreamHelper.Load(stream, out paramHeader, bRequareByteOrder);
@@ -760,8 +760,8 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 			// This writes the length prefix and bytes that GetLength counts with defaultEncoder_.
 			// Both must use the same encoding for the computed length to match the bytes written.
 			StreamHelper.Save(stream, area);
-			byte requiredParamNum = 0;
-			StreamHelper.Save(stream, requiredParamNum);
+			byte optionalParamNum = 0;
+			StreamHelper.Save(stream, optionalParamNum);
 			return true;
 		}
 		public bool SaveWithoutOptional(System.IO.BinaryWriter stream)
@@ -784,10 +784,10 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 			// stream returns false with seqKey and userKey already replaced.
 			ret = StreamHelper.Load(stream, out area, bRequareByteOrder);
 			if( ret == false) return false;
-			byte requiredParamNum;
-			ret = StreamHelper.Load(stream, out requiredParamNum, bRequareByteOrder);
+			byte optionalParamNum;
+			ret = StreamHelper.Load(stream, out optionalParamNum, bRequareByteOrder);
 			if( ret == false) return false;
-			for(uint i=0; i < requiredParamNum; ++i)
+			for(uint i=0; i < optionalParamNum; ++i)
 			{
 				ushort paramHeader;
 				ret = StreamHelper.Load(stream, out paramHeader, bRequareByteOrder);
