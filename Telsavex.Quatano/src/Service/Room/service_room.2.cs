@@ -1,6 +1,6 @@
 using System.IO;
 using Telsavex.Quatano;
-using JsonConfig = System.Net.Json;
+using Json = System.Net.Json;
 
 
 namespace Telsavex.Quatano.Service.Room
@@ -145,17 +145,17 @@ namespace Telsavex.Quatano.Service.Room
 		/// </summary>
 		public override string ToString()
 		{
-			JsonConfig.JsonObjectCollection Json_root = new JsonConfig.JsonObjectCollection();
+			Json.JsonObjectCollection Json_root = new Json.JsonObjectCollection();
 			if (!SaveJSON(Json_root))
 				return "{}";
 			return Json_root.ToString();
 		}
 
-		public bool SaveJSON(JsonConfig.JsonObjectCollection Json_root)
+		public bool SaveJSON(Json.JsonObjectCollection Json_root)
 		{
 
-			Json_root.Add(new JsonConfig.JsonStringValue("strPlayerId", strPlayerId));
-			Json_root.Add(new JsonConfig.JsonNumericValue("nReserveSitDownOrder", nReserveSitDownOrder));
+			Json_root.Add(new Json.JsonStringValue("strPlayerId", strPlayerId));
+			Json_root.Add(new Json.JsonNumericValue("nReserveSitDownOrder", nReserveSitDownOrder));
 			return true;
 		}
 
@@ -359,25 +359,25 @@ namespace Telsavex.Quatano.Service.Room
 
 		public override string ToString()
 		{
-			JsonConfig.JsonObjectCollection Json_root = new JsonConfig.JsonObjectCollection();
+			Json.JsonObjectCollection Json_root = new Json.JsonObjectCollection();
 			if (!SaveJSON(Json_root))
 				return "{}";
 			return Json_root.ToString();
 		}
 
-		public bool SaveJSON(JsonConfig.JsonObjectCollection Json_root)
+		public bool SaveJSON(Json.JsonObjectCollection Json_root)
 		{
 
 			// Unsigned values are written as long so that values above int.MaxValue stay positive
 			// in the JSON.
-			Json_root.Add(new JsonConfig.JsonNumericValue("nRoomId", (long)nRoomId));
-			Json_root.Add(new JsonConfig.JsonStringValue("strRoomTitle", strRoomTitle));
-			Json_root.Add(new JsonConfig.JsonStringValue("strRoomHost", strRoomHost));
-			Json_root.Add(new JsonConfig.JsonBooleanValue("bIsLockRoom", bIsLockRoom));
-			Json_root.Add(new JsonConfig.JsonNumericValue("nMaxPlayerCount", (long)nMaxPlayerCount));
-			Json_root.Add(new JsonConfig.JsonNumericValue("nMaxViewerCount", (long)nMaxViewerCount));
-			Json_root.Add(new JsonConfig.JsonNumericValue("nPlayState", nPlayState));
-			Json_root.Add(new JsonConfig.JsonNumericValue("nCurPlayerSeatId", (long)nCurPlayerSeatId));
+			Json_root.Add(new Json.JsonNumericValue("nRoomId", (long)nRoomId));
+			Json_root.Add(new Json.JsonStringValue("strRoomTitle", strRoomTitle));
+			Json_root.Add(new Json.JsonStringValue("strRoomHost", strRoomHost));
+			Json_root.Add(new Json.JsonBooleanValue("bIsLockRoom", bIsLockRoom));
+			Json_root.Add(new Json.JsonNumericValue("nMaxPlayerCount", (long)nMaxPlayerCount));
+			Json_root.Add(new Json.JsonNumericValue("nMaxViewerCount", (long)nMaxViewerCount));
+			Json_root.Add(new Json.JsonNumericValue("nPlayState", nPlayState));
+			Json_root.Add(new Json.JsonNumericValue("nCurPlayerSeatId", (long)nCurPlayerSeatId));
 			return true;
 		}
 

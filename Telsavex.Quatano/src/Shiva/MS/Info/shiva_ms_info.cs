@@ -1,7 +1,7 @@
 using System.IO;
 using System.Collections.Generic;
 using Telsavex.Quatano;
-using JsonConfig = System.Net.Json;
+using Json = System.Net.Json;
 
 
 namespace Telsavex.Quatano.Shiva.MS.Info
@@ -163,19 +163,19 @@ namespace Telsavex.Quatano.Shiva.MS.Info
 
 			public override string ToString()
 			{
-				JsonConfig.JsonObjectCollection Json_root = new JsonConfig.JsonObjectCollection();
+				Json.JsonObjectCollection Json_root = new Json.JsonObjectCollection();
 				if (!SaveJSON(Json_root))
 					return "{}";
 				return Json_root.ToString();
 			}
 
-			public bool SaveJSON(JsonConfig.JsonObjectCollection Json_root)
+			public bool SaveJSON(Json.JsonObjectCollection Json_root)
 			{
 
 				// Enums appear in the JSON as numbers, not names.
-				Json_root.Add(new JsonConfig.JsonNumericValue("key", (int)key));
-				Json_root.Add(new JsonConfig.JsonNumericValue("type", (int)type));
-				Json_root.Add(new JsonConfig.JsonStringValue("value", value));
+				Json_root.Add(new Json.JsonNumericValue("key", (int)key));
+				Json_root.Add(new Json.JsonNumericValue("type", (int)type));
+				Json_root.Add(new Json.JsonStringValue("value", value));
 				return true;
 			}
 
@@ -304,17 +304,17 @@ namespace Telsavex.Quatano.Shiva.MS.Info
 
 		public override string ToString()
 		{
-			JsonConfig.JsonObjectCollection Json_root = new JsonConfig.JsonObjectCollection();
+			Json.JsonObjectCollection Json_root = new Json.JsonObjectCollection();
 			if (!SaveJSON(Json_root))
 				return "{}";
 			return Json_root.ToString();
 		}
 
-		public bool SaveJSON(JsonConfig.JsonObjectCollection Json_root)
+		public bool SaveJSON(Json.JsonObjectCollection Json_root)
 		{
 
-			Json_root.Add(new JsonConfig.JsonStringValue("userJID", userJID));
-			Json_root.Add(new JsonConfig.JsonStringValue("userNickname", userNickname));
+			Json_root.Add(new Json.JsonStringValue("userJID", userJID));
+			Json_root.Add(new Json.JsonStringValue("userNickname", userNickname));
 			return true;
 		}
 
@@ -521,27 +521,27 @@ namespace Telsavex.Quatano.Shiva.MS.Info
 
 		public override string ToString()
 		{
-			JsonConfig.JsonObjectCollection Json_root = new JsonConfig.JsonObjectCollection();
+			Json.JsonObjectCollection Json_root = new Json.JsonObjectCollection();
 			if (!SaveJSON(Json_root))
 				return "{}";
 			return Json_root.ToString();
 		}
 
-		public bool SaveJSON(JsonConfig.JsonObjectCollection Json_root)
+		public bool SaveJSON(Json.JsonObjectCollection Json_root)
 		{
 
-			Json_root.Add(new JsonConfig.JsonStringValue("bareJID", bareJID));
-			Json_root.Add(new JsonConfig.JsonStringValue("suid", suid));
+			Json_root.Add(new Json.JsonStringValue("bareJID", bareJID));
+			Json_root.Add(new Json.JsonStringValue("suid", suid));
 			// profile becomes a named nested object, and gameInfos a named array of unnamed
 			// objects. If any child fails, this returns false and ToString yields "{}".
-			JsonConfig.JsonObjectCollection Json_profile = new JsonConfig.JsonObjectCollection("profile");
+			Json.JsonObjectCollection Json_profile = new Json.JsonObjectCollection("profile");
 			if (!profile.SaveJSON(Json_profile))
 				return false;
 			Json_root.Add(Json_profile);
-			JsonConfig.JsonArrayCollection Json_gameInfos = new JsonConfig.JsonArrayCollection("gameInfos");
+			Json.JsonArrayCollection Json_gameInfos = new Json.JsonArrayCollection("gameInfos");
 			for (int i = 0; i < gameInfos.Count; i++)
 			{
-				JsonConfig.JsonObjectCollection Json_gameInfos_ = new JsonConfig.JsonObjectCollection();
+				Json.JsonObjectCollection Json_gameInfos_ = new Json.JsonObjectCollection();
 				if (!gameInfos[i].SaveJSON(Json_gameInfos_))
 					return false;
 				Json_gameInfos.Add(Json_gameInfos_);
