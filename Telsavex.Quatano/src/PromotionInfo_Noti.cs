@@ -95,8 +95,8 @@ Telsavex.Quatano.PatiBase.Lobby
 					return false;
 				}
 			}
-			byte byPromotionRecordFlag = 0;
-			StreamHelper.Save(stream, byPromotionRecordFlag);
+			byte optionalCount = 0;
+			StreamHelper.Save(stream, optionalCount);
 
 			return true;
 		}
@@ -152,14 +152,14 @@ Telsavex.Quatano.PatiBase.Lobby
 				// instance first. A zero or negative count reads no records.
 				PromotionRecord.Add(PromotionRecord_inst);
 			}
-			byte byPromotionRecordFlag = 0;
-			if (false == StreamHelper.Load(stream, out byPromotionRecordFlag, bRequareByteOrder))
+			byte optionalCount = 0;
+			if (false == StreamHelper.Load(stream, out optionalCount, bRequareByteOrder))
 			{
 				return false;
 			}
 			// Skips each optional field this message does not define. Every field starts with a
 			// ushort tag whose low three bits give the size of its payload.
-			for(uint j1 = 0;j1 < byPromotionRecordFlag;++j1)
+			for(uint j1 = 0;j1 < optionalCount;++j1)
 			{
 				ushort Type = 0;
 				if ( false == StreamHelper.Load(stream, out Type, bRequareByteOrder) )

@@ -82,8 +82,8 @@ Telsavex.Quatano.PatiBase.Lobby
 			
 
 
-			byte byRequest_PromotionInfo_ReqFlag = 0;
-			StreamHelper.Save(stream, byRequest_PromotionInfo_ReqFlag);
+			byte optionalCount = 0;
+			StreamHelper.Save(stream, optionalCount);
 
 			return true;
 		}
@@ -121,14 +121,14 @@ Telsavex.Quatano.PatiBase.Lobby
 				return false;
 			}
 			
-			byte byRequest_PromotionInfo_ReqFlag = 0;
-			if (false == StreamHelper.Load(stream, out byRequest_PromotionInfo_ReqFlag, bRequareByteOrder))
+			byte optionalCount = 0;
+			if (false == StreamHelper.Load(stream, out optionalCount, bRequareByteOrder))
 			{
 				return false;
 			}
 			// Discards optional fields this message does not define. Each field is a ushort tag
 			// followed by a payload whose size the tag selects.
-			for(uint i1 = 0;i1 < byRequest_PromotionInfo_ReqFlag;++i1)
+			for(uint i1 = 0;i1 < optionalCount;++i1)
 			{
 				ushort Type = 0;
 				if ( false == StreamHelper.Load(stream, out Type, bRequareByteOrder) )

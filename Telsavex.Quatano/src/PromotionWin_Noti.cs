@@ -96,8 +96,8 @@ Telsavex.Quatano.PatiBase.Lobby
 					return false;
 				}
 			}
-			byte byPromotionRecordFlag = 0;
-			StreamHelper.Save(stream, byPromotionRecordFlag);
+			byte optionalCount = 0;
+			StreamHelper.Save(stream, optionalCount);
 
 			return true;
 		}
@@ -153,14 +153,14 @@ Telsavex.Quatano.PatiBase.Lobby
 				// used instance. A zero or negative count adds none.
 				PromotionRecord.Add(PromotionRecord_inst);
 			}
-			byte byPromotionRecordFlag = 0;
-			if (false == StreamHelper.Load(stream, out byPromotionRecordFlag, bRequareByteOrder))
+			byte optionalCount = 0;
+			if (false == StreamHelper.Load(stream, out optionalCount, bRequareByteOrder))
 			{
 				return false;
 			}
 			// Skips each optional field this message does not define. The tag's low three bits
 			// decide how many bytes follow.
-			for(uint j1 = 0;j1 < byPromotionRecordFlag;++j1)
+			for(uint j1 = 0;j1 < optionalCount;++j1)
 			{
 				ushort Type = 0;
 				if ( false == StreamHelper.Load(stream, out Type, bRequareByteOrder) )

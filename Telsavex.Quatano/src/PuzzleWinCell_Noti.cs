@@ -81,8 +81,8 @@ Telsavex.Quatano.PatiBase.Lobby
 					return false;
 				}
 			}
-			byte bym_CellsFlag = 0;
-			StreamHelper.Save(stream, bym_CellsFlag);
+			byte optionalCount = 0;
+			StreamHelper.Save(stream, optionalCount);
 
 			return true;
 		}
@@ -125,14 +125,14 @@ Telsavex.Quatano.PatiBase.Lobby
 				// zero or negative count adds none.
 				m_Cells.Add(m_Cells_inst);
 			}
-			byte bym_CellsFlag = 0;
-			if (false == StreamHelper.Load(stream, out bym_CellsFlag, bRequareByteOrder))
+			byte optionalCount = 0;
+			if (false == StreamHelper.Load(stream, out optionalCount, bRequareByteOrder))
 			{
 				return false;
 			}
 			// Skips each optional field this message does not define, sized by the low three bits
 			// of its ushort tag.
-			for(uint j1 = 0;j1 < bym_CellsFlag;++j1)
+			for(uint j1 = 0;j1 < optionalCount;++j1)
 			{
 				ushort Type = 0;
 				if ( false == StreamHelper.Load(stream, out Type, bRequareByteOrder) )

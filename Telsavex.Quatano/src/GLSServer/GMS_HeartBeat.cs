@@ -53,8 +53,8 @@ public class GMS_HeartBeat : IDarMsg
     /// </summary>
     public bool	Save(BinaryWriter stream)
     {
-        Byte _o_bitvalue_ = 0;
-        StreamHelper.Save(stream, _o_bitvalue_);
+        Byte optionalCount = 0;
+        StreamHelper.Save(stream, optionalCount);
         return true;
     }
 
@@ -72,16 +72,16 @@ public class GMS_HeartBeat : IDarMsg
     /// </summary>
     public bool Load(BinaryReader stream, bool bRequareByteOrder)
     {
-        Byte _o_bitvalue_ = 0;
+        Byte optionalCount = 0;
         UInt32 _o_i_ = 0;
         UInt16 _o_bitkey_ = 0;
         UInt16 _o_type_ = 0;
         int _o_skip_ = 0;
     
-        if(!StreamHelper.Load(stream, out _o_bitvalue_, bRequareByteOrder))
+        if(!StreamHelper.Load(stream, out optionalCount, bRequareByteOrder))
             return false;
     
-        for(_o_i_=0; _o_i_ < _o_bitvalue_; _o_i_++)
+        for(_o_i_=0; _o_i_ < optionalCount; _o_i_++)
         {
             _o_bitkey_ = 0;
             if(!StreamHelper.Load(stream, out _o_bitkey_, bRequareByteOrder))
@@ -208,8 +208,8 @@ public class GMS_Notify_Server_Status : IDarMsg
     {
         if(!sv_status.Save(stream))
             return false;
-        Byte _o_bitvalue_ = 0;
-        StreamHelper.Save(stream, _o_bitvalue_);
+        Byte optionalCount = 0;
+        StreamHelper.Save(stream, optionalCount);
         return true;
     }
 
@@ -226,7 +226,7 @@ public class GMS_Notify_Server_Status : IDarMsg
     /// </summary>
     public bool Load(BinaryReader stream, bool bRequareByteOrder)
     {
-        Byte _o_bitvalue_ = 0;
+        Byte optionalCount = 0;
         UInt32 _o_i_ = 0;
         UInt16 _o_bitkey_ = 0;
         UInt16 _o_type_ = 0;
@@ -234,10 +234,10 @@ public class GMS_Notify_Server_Status : IDarMsg
     
         if(!sv_status.Load(stream, bRequareByteOrder))
             return false;
-        if(!StreamHelper.Load(stream, out _o_bitvalue_, bRequareByteOrder))
+        if(!StreamHelper.Load(stream, out optionalCount, bRequareByteOrder))
             return false;
     
-        for(_o_i_=0; _o_i_ < _o_bitvalue_; _o_i_++)
+        for(_o_i_=0; _o_i_ < optionalCount; _o_i_++)
         {
             _o_bitkey_ = 0;
             if(!StreamHelper.Load(stream, out _o_bitkey_, bRequareByteOrder))
@@ -362,8 +362,8 @@ public class GMS_Notify_Server_StatusEx : IDarMsg
     {
         if(!sv_status.Save(stream))
             return false;
-        Byte _o_bitvalue_ = 0;
-        StreamHelper.Save(stream, _o_bitvalue_);
+        Byte optionalCount = 0;
+        StreamHelper.Save(stream, optionalCount);
         return true;
     }
 
@@ -380,7 +380,7 @@ public class GMS_Notify_Server_StatusEx : IDarMsg
     /// </summary>
     public bool Load(BinaryReader stream, bool bRequareByteOrder)
     {
-        Byte _o_bitvalue_ = 0;
+        Byte optionalCount = 0;
         UInt32 _o_i_ = 0;
         UInt16 _o_bitkey_ = 0;
         UInt16 _o_type_ = 0;
@@ -388,10 +388,10 @@ public class GMS_Notify_Server_StatusEx : IDarMsg
     
         if(!sv_status.Load(stream, bRequareByteOrder))
             return false;
-        if(!StreamHelper.Load(stream, out _o_bitvalue_, bRequareByteOrder))
+        if(!StreamHelper.Load(stream, out optionalCount, bRequareByteOrder))
             return false;
     
-        for(_o_i_=0; _o_i_ < _o_bitvalue_; _o_i_++)
+        for(_o_i_=0; _o_i_ < optionalCount; _o_i_++)
         {
             _o_bitkey_ = 0;
             if(!StreamHelper.Load(stream, out _o_bitkey_, bRequareByteOrder))
@@ -519,8 +519,8 @@ public class GMS_Register_ServerEx_Req : IDarMsg
         StreamHelper.Save(stream, seqKey);
         if(!sv_status.Save(stream))
             return false;
-        Byte _o_bitvalue_ = 0;
-        StreamHelper.Save(stream, _o_bitvalue_);
+        Byte optionalCount = 0;
+        StreamHelper.Save(stream, optionalCount);
         return true;
     }
 
@@ -537,7 +537,7 @@ public class GMS_Register_ServerEx_Req : IDarMsg
     /// </summary>
     public bool Load(BinaryReader stream, bool bRequareByteOrder)
     {
-        Byte _o_bitvalue_ = 0;
+        Byte optionalCount = 0;
         UInt32 _o_i_ = 0;
         UInt16 _o_bitkey_ = 0;
         UInt16 _o_type_ = 0;
@@ -547,10 +547,10 @@ public class GMS_Register_ServerEx_Req : IDarMsg
             return false;
         if(!sv_status.Load(stream, bRequareByteOrder))
             return false;
-        if(!StreamHelper.Load(stream, out _o_bitvalue_, bRequareByteOrder))
+        if(!StreamHelper.Load(stream, out optionalCount, bRequareByteOrder))
             return false;
     
-        for(_o_i_=0; _o_i_ < _o_bitvalue_; _o_i_++)
+        for(_o_i_=0; _o_i_ < optionalCount; _o_i_++)
         {
             _o_bitkey_ = 0;
             if(!StreamHelper.Load(stream, out _o_bitkey_, bRequareByteOrder))
@@ -683,8 +683,8 @@ public class GMS_Register_Server_Ans : IDarMsg
     {
         StreamHelper.Save(stream, seqKey);
         StreamHelper.Save(stream, nLastError);
-        Byte _o_bitvalue_ = 0;
-        StreamHelper.Save(stream, _o_bitvalue_);
+        Byte optionalCount = 0;
+        StreamHelper.Save(stream, optionalCount);
         return true;
     }
 
@@ -701,7 +701,7 @@ public class GMS_Register_Server_Ans : IDarMsg
     /// </summary>
     public bool Load(BinaryReader stream, bool bRequareByteOrder)
     {
-        Byte _o_bitvalue_ = 0;
+        Byte optionalCount = 0;
         UInt32 _o_i_ = 0;
         UInt16 _o_bitkey_ = 0;
         UInt16 _o_type_ = 0;
@@ -711,10 +711,10 @@ public class GMS_Register_Server_Ans : IDarMsg
             return false;
         if(!StreamHelper.Load(stream, out nLastError, bRequareByteOrder))
             return false;
-        if(!StreamHelper.Load(stream, out _o_bitvalue_, bRequareByteOrder))
+        if(!StreamHelper.Load(stream, out optionalCount, bRequareByteOrder))
             return false;
     
-        for(_o_i_=0; _o_i_ < _o_bitvalue_; _o_i_++)
+        for(_o_i_=0; _o_i_ < optionalCount; _o_i_++)
         {
             _o_bitkey_ = 0;
             if(!StreamHelper.Load(stream, out _o_bitkey_, bRequareByteOrder))

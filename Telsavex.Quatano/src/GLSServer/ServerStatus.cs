@@ -73,11 +73,11 @@ public class ServerStatus :IDarMsg{
 			return false;
 		}
 		// load with ignore unknown optional
-		byte lastOption=0;
-		if( !StreamHelper.Load( stream, out lastOption, bRequareByteOrder) ) {
+		byte optionalCount=0;
+		if( !StreamHelper.Load( stream, out optionalCount, bRequareByteOrder) ) {
 			return false;
 		}
-		for( uint i=0; i<lastOption ; ++i ) {
+		for( uint i=0; i<optionalCount ; ++i ) {
 			// option body type ;3bit
 			// option tag       ;13bit 
 			ushort tagdata = 0;

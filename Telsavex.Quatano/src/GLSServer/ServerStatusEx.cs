@@ -213,14 +213,14 @@ public class ServerStatusEx :IDarMsg{
 			return false;
 		}
 		// load with ignore unknown optional
-		byte lastOption=0;
+		byte optionalCount=0;
 		// This byte is the number of optional fields that follow, at most 255; each one is read
 		// past, not stored.
-		bLoaded = StreamHelper.Load( stream, out lastOption, bRequareByteOrder);
+		bLoaded = StreamHelper.Load( stream, out optionalCount, bRequareByteOrder);
 		if( !bLoaded ) {
 			return false;
 		}
-		for( uint i=0; i<lastOption ; ++i ) {
+		for( uint i=0; i<optionalCount ; ++i ) {
 			// option body type ;3bit
 			// option tag       ;13bit 
 			ushort tagdata = 0;

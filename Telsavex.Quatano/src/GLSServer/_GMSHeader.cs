@@ -55,14 +55,14 @@ public class _GMSHeader :IDarMsg{
 			return false;
 		}
 		// load with ignore unknown optional
-		byte lastOption=0;
-		bLoaded = StreamHelper.Load( stream, out lastOption, bRequareByteOrder);
+		byte optionalCount=0;
+		bLoaded = StreamHelper.Load( stream, out optionalCount, bRequareByteOrder);
 		if( !bLoaded ) {
 			return false;
 		}
 		// Optional fields are read past with the same type rules as the other messages; nothing
 		// from them is kept.
-		for( uint i=0; i<lastOption ; ++i ) {
+		for( uint i=0; i<optionalCount ; ++i ) {
 			// option body type ;3bit
 			// option tag       ;13bit 
 			ushort tagdata = 0;

@@ -79,8 +79,8 @@ namespace HostManager
 			{
 				if (false == info.Save(stream)) { return false; }
 				// A count of zero marks an empty trailer. GetLength reserves this one byte.
-				byte len = 0; // length
-				StreamHelper.Save(stream, len);
+				byte optionalCount = 0; // count
+				StreamHelper.Save(stream, optionalCount);
 			}
 			return true;
 		}
@@ -110,15 +110,15 @@ namespace HostManager
 
 				// Count of trailing entries after the fixed fields. Save always writes 0 here, so
 				// a message from Save has a one-byte trailer and the loop does not run.
-				byte len = 0; // length
-				if (false == StreamHelper.Load(stream, out len, bRequareByteOrder)) { return false; }
+				byte optionalCount = 0; // count
+				if (false == StreamHelper.Load(stream, out optionalCount, bRequareByteOrder)) { return false; }
 
 				// Each pass reads one trailing entry: a UInt16 whose low three bits give the size
 				// of the value that follows, which is skipped rather than read. Codes 0 to 3 skip
 				// 1, 2, 4 or 8 bytes, and code 4 reads an Int32 byte count and then skips that
 				// many bytes. For example, an entry of 0x0012 has low bits 2, so 4 bytes are
 				// skipped.
-				for (uint i=0; i<len; ++i)
+				for (uint i=0; i<optionalCount; ++i)
 				{
 					UInt16 entry = 0; // numeric_id
 					if (false == StreamHelper.Load(stream, out entry, bRequareByteOrder)) { return false; }
@@ -244,8 +244,8 @@ namespace HostManager
 		{
 			{
 				if (false == info.Save(stream)) { return false; }
-				byte len = 0; // length
-				StreamHelper.Save(stream, len);
+				byte optionalCount = 0; // count
+				StreamHelper.Save(stream, optionalCount);
 			}
 			return true;
 		}
@@ -266,12 +266,12 @@ namespace HostManager
 			{
 				if (false == info.Load(stream, bRequareByteOrder)) { return false; }
 
-				byte len = 0; // length
-				if (false == StreamHelper.Load(stream, out len, bRequareByteOrder)) { return false; }
+				byte optionalCount = 0; // count
+				if (false == StreamHelper.Load(stream, out optionalCount, bRequareByteOrder)) { return false; }
 
 				// The low three bits select the size of the value to skip: 1, 2, 4 or 8 bytes, or
 				// an Int32 byte count followed by that many bytes.
-				for (uint i=0; i<len; ++i)
+				for (uint i=0; i<optionalCount; ++i)
 				{
 					UInt16 entry = 0; // numeric_id
 					if (false == StreamHelper.Load(stream, out entry, bRequareByteOrder)) { return false; }
@@ -389,8 +389,8 @@ namespace HostManager
 		{
 			{
 				if (false == info.Save(stream)) { return false; }
-				byte len = 0; // length
-				StreamHelper.Save(stream, len);
+				byte optionalCount = 0; // count
+				StreamHelper.Save(stream, optionalCount);
 			}
 			return true;
 		}
@@ -408,12 +408,12 @@ namespace HostManager
 			{
 				if (false == info.Load(stream, bRequareByteOrder)) { return false; }
 
-				byte len = 0; // length
-				if (false == StreamHelper.Load(stream, out len, bRequareByteOrder)) { return false; }
+				byte optionalCount = 0; // count
+				if (false == StreamHelper.Load(stream, out optionalCount, bRequareByteOrder)) { return false; }
 
 				// Each entry's low three bits select how many bytes to skip, and code 4 reads an
 				// Int32 length first.
-				for (uint i=0; i<len; ++i)
+				for (uint i=0; i<optionalCount; ++i)
 				{
 					UInt16 entry = 0; // numeric_id
 					if (false == StreamHelper.Load(stream, out entry, bRequareByteOrder)) { return false; }
@@ -531,8 +531,8 @@ namespace HostManager
 		{
 			{
 				if (false == info.Save(stream)) { return false; }
-				byte len = 0; // length
-				StreamHelper.Save(stream, len);
+				byte optionalCount = 0; // count
+				StreamHelper.Save(stream, optionalCount);
 			}
 			return true;
 		}
@@ -550,12 +550,12 @@ namespace HostManager
 			{
 				if (false == info.Load(stream, bRequareByteOrder)) { return false; }
 
-				byte len = 0; // length
-				if (false == StreamHelper.Load(stream, out len, bRequareByteOrder)) { return false; }
+				byte optionalCount = 0; // count
+				if (false == StreamHelper.Load(stream, out optionalCount, bRequareByteOrder)) { return false; }
 
 				// Each entry's low three bits select how many bytes to skip, and code 4 reads an
 				// Int32 length first.
-				for (uint i=0; i<len; ++i)
+				for (uint i=0; i<optionalCount; ++i)
 				{
 					UInt16 entry = 0; // numeric_id
 					if (false == StreamHelper.Load(stream, out entry, bRequareByteOrder)) { return false; }
@@ -673,8 +673,8 @@ namespace HostManager
 		{
 			{
 				if (false == info.Save(stream)) { return false; }
-				byte len = 0; // length
-				StreamHelper.Save(stream, len);
+				byte optionalCount = 0; // count
+				StreamHelper.Save(stream, optionalCount);
 			}
 			return true;
 		}
@@ -692,12 +692,12 @@ namespace HostManager
 			{
 				if (false == info.Load(stream, bRequareByteOrder)) { return false; }
 
-				byte len = 0; // length
-				if (false == StreamHelper.Load(stream, out len, bRequareByteOrder)) { return false; }
+				byte optionalCount = 0; // count
+				if (false == StreamHelper.Load(stream, out optionalCount, bRequareByteOrder)) { return false; }
 
 				// Each entry's low three bits select how many bytes to skip, and code 4 reads an
 				// Int32 length first.
-				for (uint i=0; i<len; ++i)
+				for (uint i=0; i<optionalCount; ++i)
 				{
 					UInt16 entry = 0; // numeric_id
 					if (false == StreamHelper.Load(stream, out entry, bRequareByteOrder)) { return false; }
@@ -841,8 +841,8 @@ namespace HostManager
 			for (int i=0; i<tableUidList.Count; ++i) { StreamHelper.Save(stream, tableUidList[i]); }
 			StreamHelper.Save(stream, watchOption);
 			{
-				byte len = 0; // length
-				StreamHelper.Save(stream, len);
+				byte optionalCount = 0; // count
+				StreamHelper.Save(stream, optionalCount);
 			}
 			return true;
 		}
@@ -877,10 +877,10 @@ namespace HostManager
 			if (false == StreamHelper.Load(stream, out watchOption, bRequareByteOrder)) { return false; }
 
 			{
-				byte len = 0; // length
-				if (false == StreamHelper.Load(stream, out len, bRequareByteOrder)) { return false; }
+				byte optionalCount = 0; // count
+				if (false == StreamHelper.Load(stream, out optionalCount, bRequareByteOrder)) { return false; }
 
-				for (uint i=0; i<len; ++i)
+				for (uint i=0; i<optionalCount; ++i)
 				{
 					UInt16 entry = 0; // numeric_id
 					if (false == StreamHelper.Load(stream, out entry, bRequareByteOrder)) { return false; }
@@ -1017,8 +1017,8 @@ namespace HostManager
 			StreamHelper.Save(stream, seqKey);
 			StreamHelper.Save(stream, errorCode);
 			{
-				byte len = 0; // length
-				StreamHelper.Save(stream, len);
+				byte optionalCount = 0; // count
+				StreamHelper.Save(stream, optionalCount);
 			}
 			return true;
 		}
@@ -1039,12 +1039,12 @@ namespace HostManager
 			if (false == StreamHelper.Load(stream, out errorCode, bRequareByteOrder)) { return false; }
 
 			{
-				byte len = 0; // length
-				if (false == StreamHelper.Load(stream, out len, bRequareByteOrder)) { return false; }
+				byte optionalCount = 0; // count
+				if (false == StreamHelper.Load(stream, out optionalCount, bRequareByteOrder)) { return false; }
 
 				// Each entry's low three bits select how many bytes to skip, and code 4 reads an
 				// Int32 length first.
-				for (uint i=0; i<len; ++i)
+				for (uint i=0; i<optionalCount; ++i)
 				{
 					UInt16 entry = 0; // numeric_id
 					if (false == StreamHelper.Load(stream, out entry, bRequareByteOrder)) { return false; }

@@ -92,8 +92,8 @@ public class GetILGGameChannelInfo_Res : IDarMsg
 			if (false == serverListEx[i].Save(stream)) return false;	// 专服签列表
 		}
 		// 消息类型
-		byte type = 0;
-		StreamHelper.Save(stream, type);
+		byte optionalCount = 0;
+		StreamHelper.Save(stream, optionalCount);
 		return true;
 	}
 
@@ -131,13 +131,13 @@ public class GetILGGameChannelInfo_Res : IDarMsg
 			if (!tmp_serverListEx.Load(stream, bRequareByteOrder)) return false;
 			serverListEx.Add(tmp_serverListEx);
 		}
-		byte type;
+		byte optionalCount;
 		// The trailer byte counts optional fields that follow. None map to members, so each is
 		// skipped by the type in the low 3 bits of its 2-byte head. Type 4 carries a 4-byte length
 		// and then that many bytes.
-		if (false == StreamHelper.Load(stream, out type, bRequareByteOrder)) return false;	// 消息类型
+		if (false == StreamHelper.Load(stream, out optionalCount, bRequareByteOrder)) return false;	// 消息类型
 		uint cnt;
-		for (cnt = 0; cnt < type; cnt++)
+		for (cnt = 0; cnt < optionalCount; cnt++)
 		{
 			ushort param_head;
 			if (false == StreamHelper.Load(stream, out param_head, bRequareByteOrder)) return false;

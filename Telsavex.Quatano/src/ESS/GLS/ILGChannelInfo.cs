@@ -124,8 +124,8 @@ public class ILGChannelInfo : IDarMsg
 		StreamHelper.Save(stream, seedMoney);	// seedMoney
 		StreamHelper.Save(stream, state);	// state
 		// 消息类型
-		byte type = 0;
-		StreamHelper.Save(stream, type);
+		byte optionalCount = 0;
+		StreamHelper.Save(stream, optionalCount);
 		return true;
 	}
 
@@ -164,12 +164,12 @@ public class ILGChannelInfo : IDarMsg
 		if (false == StreamHelper.Load(stream, out curPlayerNum, bRequareByteOrder)) return false;	// curPlayerNum
 		if (false == StreamHelper.Load(stream, out seedMoney, bRequareByteOrder)) return false;	// seedMoney
 		if (false == StreamHelper.Load(stream, out state, bRequareByteOrder)) return false;	// state
-		byte type;
+		byte optionalCount;
 		// The trailer byte counts optional fields to skip. None are stored, and each is skipped by
 		// the type in the low 3 bits of its 2-byte head.
-		if (false == StreamHelper.Load(stream, out type, bRequareByteOrder)) return false;	// 消息类型
+		if (false == StreamHelper.Load(stream, out optionalCount, bRequareByteOrder)) return false;	// 消息类型
 		uint cnt;
-		for (cnt = 0; cnt < type; cnt++)
+		for (cnt = 0; cnt < optionalCount; cnt++)
 		{
 			ushort param_head;
 			if (false == StreamHelper.Load(stream, out param_head, bRequareByteOrder)) return false;

@@ -89,8 +89,8 @@ public class ILGGameChannelInfo_Ntf : IDarMsg
 			if (false == serverListEx[i].Save(stream)) return false;	// 专服签列表
 		}
 		// 消息类型
-		byte type = 0;
-		StreamHelper.Save(stream, type);
+		byte optionalCount = 0;
+		StreamHelper.Save(stream, optionalCount);
 		return true;
 	}
 
@@ -127,12 +127,12 @@ public class ILGGameChannelInfo_Ntf : IDarMsg
 			if (!tmp_serverListEx.Load(stream, bRequareByteOrder)) return false;
 			serverListEx.Add(tmp_serverListEx);
 		}
-		byte type;
+		byte optionalCount;
 		// The trailer byte counts optional fields. Each is skipped by the low 3 bits of its 2-byte
 		// head: 1, 2, 4 or 8 bytes, or a 4-byte length plus that many bytes.
-		if (false == StreamHelper.Load(stream, out type, bRequareByteOrder)) return false;	// 消息类型
+		if (false == StreamHelper.Load(stream, out optionalCount, bRequareByteOrder)) return false;	// 消息类型
 		uint cnt;
-		for (cnt = 0; cnt < type; cnt++)
+		for (cnt = 0; cnt < optionalCount; cnt++)
 		{
 			ushort param_head;
 			if (false == StreamHelper.Load(stream, out param_head, bRequareByteOrder)) return false;

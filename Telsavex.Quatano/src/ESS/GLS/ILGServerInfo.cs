@@ -90,9 +90,9 @@ public class ILGServerInfo : IDarMsg
 		StreamHelper.Save(stream, MajorVer);	// MajorVer
 		StreamHelper.Save(stream, MinorVer);	// MinorVer
 		// 消息类型
-		byte type = 0;
+		byte optionalCount = 0;
 		// No optional fields are written, so the trailer is a single zero count byte.
-		StreamHelper.Save(stream, type);
+		StreamHelper.Save(stream, optionalCount);
 		return true;
 	}
 
@@ -116,12 +116,12 @@ public class ILGServerInfo : IDarMsg
 		if (false == StreamHelper.Load(stream, out ServerId, bRequareByteOrder)) return false;	// ServerId
 		if (false == StreamHelper.Load(stream, out MajorVer, bRequareByteOrder)) return false;	// MajorVer
 		if (false == StreamHelper.Load(stream, out MinorVer, bRequareByteOrder)) return false;	// MinorVer
-		byte type;
+		byte optionalCount;
 		// The trailer byte counts optional fields. None are stored, and each is skipped by the
 		// type in the low 3 bits of its 2-byte head.
-		if (false == StreamHelper.Load(stream, out type, bRequareByteOrder)) return false;	// 消息类型
+		if (false == StreamHelper.Load(stream, out optionalCount, bRequareByteOrder)) return false;	// 消息类型
 		uint cnt;
-		for (cnt = 0; cnt < type; cnt++)
+		for (cnt = 0; cnt < optionalCount; cnt++)
 		{
 			ushort param_head;
 			if (false == StreamHelper.Load(stream, out param_head, bRequareByteOrder)) return false;

@@ -79,7 +79,7 @@ namespace Telsavex.Quatano.ESS.HostManager
 
             // The trailing byte counts the optional fields that follow; only Save writes it,
             // SaveWithoutOptional does not.
-            iLen += sizeof(byte); // optional version
+            iLen += sizeof(byte); // optional count
 
             return iLen;
         }
@@ -94,16 +94,16 @@ namespace Telsavex.Quatano.ESS.HostManager
 
             {
                 // Zero optional fields are written, so the trailer is always this single byte.
-                byte version = 0;
+                byte optionalCount = 0;
 
-                StreamHelper.Save(stream, version);
+                StreamHelper.Save(stream, optionalCount);
             }
 
             return true;
         }
 
         /// <summary>
-        /// Leaves out the version byte, so the output is one byte shorter than GetLength and only
+        /// Leaves out the count byte, so the output is one byte shorter than GetLength and only
         /// LoadWithoutOptional reads it.
         /// </summary>
         public bool SaveWithoutOptional(BinaryWriter stream)
@@ -128,14 +128,14 @@ namespace Telsavex.Quatano.ESS.HostManager
 
 
             {
-                byte version = 0;
+                byte optionalCount = 0;
 
-                if (!StreamHelper.Load(stream, out version, bRequareByteOrder))
+                if (!StreamHelper.Load(stream, out optionalCount, bRequareByteOrder))
                     return false;
 
                 // Unknown optional fields are skipped rather than parsed, so newer senders can
                 // append fields without breaking this reader.
-                for (uint i = 0; i < version; ++i)
+                for (uint i = 0; i < optionalCount; ++i)
                 {
                     ushort Data = 0;
                     if (!StreamHelper.Load(stream, out Data, bRequareByteOrder))

@@ -54,7 +54,7 @@ namespace Telsavex.Quatano.ESS.HostManager
             return new _Header();
         }
 	    /// <summary>
-	    /// One four-byte seqKey plus the version byte gives 5 bytes, matching Save.
+	    /// One four-byte seqKey plus the count byte gives 5 bytes, matching Save.
 	    /// </summary>
 	    public int GetLength()
         {
@@ -62,7 +62,7 @@ namespace Telsavex.Quatano.ESS.HostManager
 
             iLen += sizeof(uint); // seqKey
 
-            iLen += sizeof(byte); // optional version
+            iLen += sizeof(byte); // optional count
 
             return iLen;
         }
@@ -75,16 +75,16 @@ namespace Telsavex.Quatano.ESS.HostManager
 
             {
                 // No optional fields are written, so the count is zero.
-                byte version = 0;
+                byte optionalCount = 0;
 
-                StreamHelper.Save(stream, version);
+                StreamHelper.Save(stream, optionalCount);
             }
 
             return true;
         }
 
         /// <summary>
-        /// Writes 4 bytes, one fewer than GetLength, because the version byte is left out.
+        /// Writes 4 bytes, one fewer than GetLength, because the count byte is left out.
         /// </summary>
         public bool SaveWithoutOptional(BinaryWriter stream)
         {
@@ -102,14 +102,14 @@ namespace Telsavex.Quatano.ESS.HostManager
 
 
             {
-                byte version = 0;
+                byte optionalCount = 0;
 
-                if (!StreamHelper.Load(stream, out version, bRequareByteOrder))
+                if (!StreamHelper.Load(stream, out optionalCount, bRequareByteOrder))
                     return false;
 
                 // Skips each optional field by its size class, so a reader that knows no fields
                 // still stays aligned with the stream.
-                for (uint i = 0; i < version; ++i)
+                for (uint i = 0; i < optionalCount; ++i)
                 {
                     ushort Data = 0;
                     if (!StreamHelper.Load(stream, out Data, bRequareByteOrder))

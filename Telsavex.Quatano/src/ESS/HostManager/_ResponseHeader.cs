@@ -57,7 +57,7 @@ namespace Telsavex.Quatano.ESS.HostManager
             return new _ResponseHeader();
         }
 	    /// <summary>
-	    /// Two four-byte fields plus the version byte give 9 bytes.
+	    /// Two four-byte fields plus the count byte give 9 bytes.
 	    /// </summary>
 	    public int GetLength()
         {
@@ -66,7 +66,7 @@ namespace Telsavex.Quatano.ESS.HostManager
             iLen += sizeof(uint); // seqKey
             iLen += sizeof(uint); // errorCode
 
-            iLen += sizeof(byte); // optional version
+            iLen += sizeof(byte); // optional count
 
             return iLen;
         }
@@ -82,16 +82,16 @@ namespace Telsavex.Quatano.ESS.HostManager
 
             {
                 // No optional fields are written, so the count is zero.
-                byte version = 0;
+                byte optionalCount = 0;
 
-                StreamHelper.Save(stream, version);
+                StreamHelper.Save(stream, optionalCount);
             }
 
             return true;
         }
 
         /// <summary>
-        /// Omits the version byte, so only LoadWithoutOptional can read what this writes.
+        /// Omits the count byte, so only LoadWithoutOptional can read what this writes.
         /// </summary>
         public bool SaveWithoutOptional(BinaryWriter stream)
         {
@@ -112,14 +112,14 @@ namespace Telsavex.Quatano.ESS.HostManager
 
 
             {
-                byte version = 0;
+                byte optionalCount = 0;
 
-                if (!StreamHelper.Load(stream, out version, bRequareByteOrder))
+                if (!StreamHelper.Load(stream, out optionalCount, bRequareByteOrder))
                     return false;
 
                 // Skips each optional field by its size class so that fields added by later
                 // senders are tolerated.
-                for (uint i = 0; i < version; ++i)
+                for (uint i = 0; i < optionalCount; ++i)
                 {
                     ushort Data = 0;
                     if (!StreamHelper.Load(stream, out Data, bRequareByteOrder))

@@ -78,14 +78,14 @@ namespace Telsavex.Quatano.ESS.UserManager
             iLen += StreamHelper.defaultEncoder_.GetByteCount(key);
 
 
-            iLen += sizeof(byte); // optional version
+            iLen += sizeof(byte); // optional count
 
             return iLen;
         }
         public bool Save(BinaryWriter stream)
         {
             StreamHelper.Save(stream, seqKey);
-            // A failed nested write stops here, so the string key and version byte are not
+            // A failed nested write stops here, so the string key and count byte are not
             // written.
             if (!userKey.Save(stream)) 
                 return false;
@@ -95,17 +95,17 @@ namespace Telsavex.Quatano.ESS.UserManager
 
 
             {
-                byte version = 0;
+                byte optionalCount = 0;
 
                 // No optional fields are written, so the count is zero.
-                StreamHelper.Save(stream, version);
+                StreamHelper.Save(stream, optionalCount);
             }
 
             return true;
         }
 
         /// <summary>
-        /// Same fields as Save but without the version byte.
+        /// Same fields as Save but without the count byte.
         /// </summary>
         public bool SaveWithoutOptional(BinaryWriter stream)
         {
@@ -131,14 +131,14 @@ namespace Telsavex.Quatano.ESS.UserManager
 
 
             {
-                byte version = 0;
+                byte optionalCount = 0;
 
-                if (!StreamHelper.Load(stream, out version, bRequareByteOrder))
+                if (!StreamHelper.Load(stream, out optionalCount, bRequareByteOrder))
                     return false;
 
                 // Skips optional fields by size class so that fields added later by senders are
                 // tolerated.
-                for (uint i = 0; i < version; ++i)
+                for (uint i = 0; i < optionalCount; ++i)
                 {
                     ushort Data = 0;
                     if (!StreamHelper.Load(stream, out Data, bRequareByteOrder))

@@ -54,7 +54,7 @@ namespace Telsavex.Quatano.ESS.UserManager
             return new GetAchievementMasterList_Req();
         }
 	    /// <summary>
-	    /// A four-byte seqKey plus the version byte gives 5 bytes.
+	    /// A four-byte seqKey plus the count byte gives 5 bytes.
 	    /// </summary>
 	    public int GetLength()
         {
@@ -62,7 +62,7 @@ namespace Telsavex.Quatano.ESS.UserManager
 
             iLen += sizeof(uint); // seqKey
 
-            iLen += sizeof(byte); // optional version
+            iLen += sizeof(byte); // optional count
 
             return iLen;
         }
@@ -75,9 +75,9 @@ namespace Telsavex.Quatano.ESS.UserManager
 
             {
                 // No optional fields are written, so the count is zero.
-                byte version = 0;
+                byte optionalCount = 0;
 
-                StreamHelper.Save(stream, version);
+                StreamHelper.Save(stream, optionalCount);
             }
 
             return true;
@@ -102,14 +102,14 @@ namespace Telsavex.Quatano.ESS.UserManager
 
 
             {
-                byte version = 0;
+                byte optionalCount = 0;
 
-                if (!StreamHelper.Load(stream, out version, bRequareByteOrder))
+                if (!StreamHelper.Load(stream, out optionalCount, bRequareByteOrder))
                     return false;
 
                 // Skips optional fields by size class so that fields added later by senders are
                 // tolerated.
-                for (uint i = 0; i < version; ++i)
+                for (uint i = 0; i < optionalCount; ++i)
                 {
                     ushort Data = 0;
                     if (!StreamHelper.Load(stream, out Data, bRequareByteOrder))

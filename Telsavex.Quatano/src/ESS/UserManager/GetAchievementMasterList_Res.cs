@@ -76,7 +76,7 @@ namespace Telsavex.Quatano.ESS.UserManager
             iLen += sizeof(uint); // errorCode
             iLen += infoList.GetLength(); // AchievementMasterInfoList
 
-            iLen += sizeof(byte); // optional version
+            iLen += sizeof(byte); // optional count
 
             return iLen;
         }
@@ -84,7 +84,7 @@ namespace Telsavex.Quatano.ESS.UserManager
         {
             StreamHelper.Save(stream, seqKey);
             StreamHelper.Save(stream, errorCode);
-            // A failed list write returns false before the version byte, which leaves a partly
+            // A failed list write returns false before the count byte, which leaves a partly
             // written stream.
             if (!infoList.Save(stream)) 
                 return false;
@@ -93,10 +93,10 @@ namespace Telsavex.Quatano.ESS.UserManager
 
 
             {
-                byte version = 0;
+                byte optionalCount = 0;
 
                 // No optional fields are written, so the count is zero.
-                StreamHelper.Save(stream, version);
+                StreamHelper.Save(stream, optionalCount);
             }
 
             return true;
@@ -126,14 +126,14 @@ namespace Telsavex.Quatano.ESS.UserManager
 
 
             {
-                byte version = 0;
+                byte optionalCount = 0;
 
-                if (!StreamHelper.Load(stream, out version, bRequareByteOrder))
+                if (!StreamHelper.Load(stream, out optionalCount, bRequareByteOrder))
                     return false;
 
                 // Skips optional fields by size class so that fields added later by senders are
                 // tolerated.
-                for (uint i = 0; i < version; ++i)
+                for (uint i = 0; i < optionalCount; ++i)
                 {
                     ushort Data = 0;
                     if (!StreamHelper.Load(stream, out Data, bRequareByteOrder))

@@ -156,9 +156,9 @@ namespace Telsavex.Quatano.ESS.UserManager
 
 			// No optional members exist, so the count is always 0 and readers that know more
 			// fields find none.
-			byte bitmap = (byte)0;
+			byte optionalCount = (byte)0;
 			// make bitfield
-			StreamHelper.Save(stream, bitmap);
+			StreamHelper.Save(stream, optionalCount);
 			// write optional members
 			return true;
 		}
@@ -253,15 +253,15 @@ namespace Telsavex.Quatano.ESS.UserManager
 				gameUserAssetInfos.Add(tmpData);
 			}
 
-			byte bitmap = (byte)0;
-			ret = StreamHelper.Load(stream, out bitmap, bRequareByteOrder);
+			byte optionalCount = (byte)0;
+			ret = StreamHelper.Load(stream, out optionalCount, bRequareByteOrder);
 			if (ret == false)
 			{
 				return false;
 			}
 			// The byte is treated as the number of tagged optional fields that follow; none are
 			// known here, so each one is skipped by its wire type.
-			for (uint i = 0; i < bitmap; i++)
+			for (uint i = 0; i < optionalCount; i++)
 			{
 				ushort tag = 0;
 				ret = StreamHelper.Load(stream, out tag, bRequareByteOrder);

@@ -123,9 +123,9 @@ namespace Telsavex.Quatano.ESS.UserManager
 			}
 
 			// One optional field, assetKey, always follows, so the count is 1.
-			byte bitmap = (byte)1;
+			byte optionalCount = (byte)1;
 			// make bitfield
-			StreamHelper.Save(stream, bitmap);
+			StreamHelper.Save(stream, optionalCount);
 			// write optional members
 			
 			// (tag 8094 << 3) | wiretype 2
@@ -191,13 +191,13 @@ namespace Telsavex.Quatano.ESS.UserManager
 				return false;
 			}
 
-			byte bitmap = (byte)0;
-			ret = StreamHelper.Load(stream, out bitmap, bRequareByteOrder);
+			byte optionalCount = (byte)0;
+			ret = StreamHelper.Load(stream, out optionalCount, bRequareByteOrder);
 			if (ret == false)
 			{
 				return false;
 			}
-			for (uint i = 0; i < bitmap; i++)
+			for (uint i = 0; i < optionalCount; i++)
 			{
 				ushort tag = 0;
 				ret = StreamHelper.Load(stream, out tag, bRequareByteOrder);

@@ -113,9 +113,9 @@ namespace Telsavex.Quatano.ESS.UserManager
 			}
 
 			// This request has no optional members, so the count is always 0.
-			byte bitmap = (byte)0;
+			byte optionalCount = (byte)0;
 			// make bitfield
-			StreamHelper.Save(stream, bitmap);
+			StreamHelper.Save(stream, optionalCount);
 			// write optional members
 			return true;
 		}
@@ -173,15 +173,15 @@ namespace Telsavex.Quatano.ESS.UserManager
 				return false;
 			}
 
-			byte bitmap = (byte)0;
-			ret = StreamHelper.Load(stream, out bitmap, bRequareByteOrder);
+			byte optionalCount = (byte)0;
+			ret = StreamHelper.Load(stream, out optionalCount, bRequareByteOrder);
 			if (ret == false)
 			{
 				return false;
 			}
 			// Each optional field is a 2-byte tag followed by a value whose size comes from the
 			// tag's low 3 bits; all are skipped because this request defines none.
-			for (uint i = 0; i < bitmap; i++)
+			for (uint i = 0; i < optionalCount; i++)
 			{
 				ushort tag = 0;
 				ret = StreamHelper.Load(stream, out tag, bRequareByteOrder);

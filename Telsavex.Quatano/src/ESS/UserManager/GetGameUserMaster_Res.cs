@@ -138,9 +138,9 @@ namespace Telsavex.Quatano.ESS.UserManager
 			}
 
 			// No optional members exist, so the count is always 0.
-			byte bitmap = (byte)0;
+			byte optionalCount = (byte)0;
 			// make bitfield
-			StreamHelper.Save(stream, bitmap);
+			StreamHelper.Save(stream, optionalCount);
 			// write optional members
 			return true;
 		}
@@ -215,13 +215,13 @@ namespace Telsavex.Quatano.ESS.UserManager
 
 			// Optional fields are only skipped here; a sender that adds fields stays readable as
 			// long as it uses wire types 0-4.
-			byte bitmap = (byte)0;
-			ret = StreamHelper.Load(stream, out bitmap, bRequareByteOrder);
+			byte optionalCount = (byte)0;
+			ret = StreamHelper.Load(stream, out optionalCount, bRequareByteOrder);
 			if (ret == false)
 			{
 				return false;
 			}
-			for (uint i = 0; i < bitmap; i++)
+			for (uint i = 0; i < optionalCount; i++)
 			{
 				ushort tag = 0;
 				ret = StreamHelper.Load(stream, out tag, bRequareByteOrder);
