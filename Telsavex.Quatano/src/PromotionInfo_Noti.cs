@@ -161,15 +161,15 @@ Telsavex.Quatano.PatiBase.Lobby
 			// ushort tag whose low three bits give the size of its payload.
 			for(uint j1 = 0;j1 < optionalCount;++j1)
 			{
-				ushort Type = 0;
-				if ( false == StreamHelper.Load(stream, out Type, bRequareByteOrder) )
+				ushort optionalTag = 0;
+				if ( false == StreamHelper.Load(stream, out optionalTag, bRequareByteOrder) )
 				{
 					return false;
 				}
 				// Example: tag 0x0012 & 7 = 2, so 4 bytes are skipped. Values 0 to 3 mean 1, 2, 4
 				// or 8 bytes, and 4 means an int length followed by that many bytes. Values 5 to 7
 				// skip nothing.
-				ushort iValue = (ushort)(Type & 7);
+				ushort iValue = (ushort)(optionalTag & 7);
 				if( 0 == iValue )
 				{
 					StreamHelper.Skip(stream, 1);

@@ -130,14 +130,14 @@ Telsavex.Quatano.PatiBase.Lobby
 			// followed by a payload whose size the tag selects.
 			for(uint i1 = 0;i1 < optionalCount;++i1)
 			{
-				ushort Type = 0;
-				if ( false == StreamHelper.Load(stream, out Type, bRequareByteOrder) )
+				ushort optionalTag = 0;
+				if ( false == StreamHelper.Load(stream, out optionalTag, bRequareByteOrder) )
 				{
 					return false;
 				}
 				// Example: tag 0x0009 & 7 = 1 skips 2 bytes. A value of 4 first reads an int
 				// length and then skips that many bytes. Values 5 to 7 skip nothing.
-				ushort iValue = (ushort)(Type & 7);
+				ushort iValue = (ushort)(optionalTag & 7);
 				if( 0 == iValue )
 				{
 					StreamHelper.Skip(stream, 1);

@@ -162,15 +162,15 @@ Telsavex.Quatano.PatiBase.Lobby
 			// decide how many bytes follow.
 			for(uint j1 = 0;j1 < optionalCount;++j1)
 			{
-				ushort Type = 0;
-				if ( false == StreamHelper.Load(stream, out Type, bRequareByteOrder) )
+				ushort optionalTag = 0;
+				if ( false == StreamHelper.Load(stream, out optionalTag, bRequareByteOrder) )
 				{
 					return false;
 				}
 				// Values 0 to 3 skip 1, 2, 4 or 8 bytes, and 4 reads an int length and then skips
 				// that many. Example: tag 0x0024 & 7 = 4, so the length is read first. Values 5 to
 				// 7 skip nothing.
-				ushort iValue = (ushort)(Type & 7);
+				ushort iValue = (ushort)(optionalTag & 7);
 				if( 0 == iValue )
 				{
 					StreamHelper.Skip(stream, 1);

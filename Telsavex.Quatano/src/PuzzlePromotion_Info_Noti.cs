@@ -197,15 +197,15 @@ Telsavex.Quatano.PatiBase.Lobby
 			// whose low three bits give the payload size.
 			for(uint j1 = 0;j1 < optionalCount;++j1)
 			{
-				ushort Type = 0;
-				if ( false == StreamHelper.Load(stream, out Type, bRequareByteOrder) )
+				ushort optionalTag = 0;
+				if ( false == StreamHelper.Load(stream, out optionalTag, bRequareByteOrder) )
 				{
 					return false;
 				}
 				// Example: tag 0x000B & 7 = 3, so 8 bytes are skipped. Values 0 to 2 skip 1, 2 or
 				// 4 bytes, 4 reads an int length and then skips that many, and 5 to 7 skip
 				// nothing.
-				ushort iValue = (ushort)(Type & 7);
+				ushort iValue = (ushort)(optionalTag & 7);
 				if( 0 == iValue )
 				{
 					StreamHelper.Skip(stream, 1);

@@ -64,12 +64,12 @@ namespace Telsavex.Quatano.ESS.Common
             if (!StreamHelper.Load(stream, out __optionalCount, bRequareByteOrder)) return false;
             for (uint __i = 0; __i < __optionalCount; __i++)
             {
-                ushort __pointer = 0;
-                if (!StreamHelper.Load(stream, out __pointer, bRequareByteOrder)) return false;
+                ushort optionalTag = 0;
+                if (!StreamHelper.Load(stream, out optionalTag, bRequareByteOrder)) return false;
                 // The low 3 bits of each field's ushort prefix give its size class. For example,
                 // prefix 0x0012 gives type 2, so 4 bytes are skipped. Type 4 carries an int length
                 // ahead of its bytes.
-                ushort __type = (ushort)(__pointer & 0x7);
+                ushort __type = (ushort)(optionalTag & 0x7);
                 if (0 == __type) StreamHelper.Skip(stream, 1);
                 else if (1 == __type) StreamHelper.Skip(stream, 2);
                 else if (2 == __type) StreamHelper.Skip(stream, 4);

@@ -73,12 +73,12 @@ namespace Telsavex.Quatano.ESS.Common
             if (!StreamHelper.Load(stream, out __optionalCount, bRequareByteOrder)) return false;
             for (uint __i = 0; __i < __optionalCount; __i++)
             {
-                ushort __pointer = 0;
-                if (!StreamHelper.Load(stream, out __pointer, bRequareByteOrder)) return false;
+                ushort optionalTag = 0;
+                if (!StreamHelper.Load(stream, out optionalTag, bRequareByteOrder)) return false;
                 // The low 3 bits select a skip of 1, 2, 4 or 8 bytes. Type 4 instead reads an int
                 // length and skips that many bytes. For example, prefix 0x000B gives type 3, so 8
                 // bytes are skipped.
-                ushort __type = (ushort)(__pointer & 0x7);
+                ushort __type = (ushort)(optionalTag & 0x7);
                 if (0 == __type) StreamHelper.Skip(stream, 1);
                 else if (1 == __type) StreamHelper.Skip(stream, 2);
                 else if (2 == __type) StreamHelper.Skip(stream, 4);

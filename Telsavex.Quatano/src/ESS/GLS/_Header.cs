@@ -82,14 +82,14 @@ namespace Telsavex.Quatano.ESS.GLS
          {
             for(uint i = 0;i<count;i++)
             {
-               ushort byteAttr;
-               if( false==StreamHelper.Load( stream, out byteAttr, bRequareByteOrder ) )
+               ushort optionalTag;
+               if( false==StreamHelper.Load( stream, out optionalTag, bRequareByteOrder ) )
                {
                   return false;
                }
                // The low 3 bits pick the payload size: 1, 2, 4 or 8 bytes for types 0 to 3, an
                // Int32-prefixed block for type 4, and no skip for types 5 to 7.
-               ushort AttrLengthType = (ushort)(byteAttr&7);
+               ushort AttrLengthType = (ushort)(optionalTag&7);
                if( 0 == AttrLengthType )
                {
                   StreamHelper.Skip( stream, (int)1 );

@@ -93,14 +93,14 @@ namespace Telsavex.Quatano.ESS.GLS
          {
             for(uint i = 0;i<count;i++)
             {
-               ushort byteAttr;
-               if( false==StreamHelper.Load( stream, out byteAttr, bRequareByteOrder ) )
+               ushort optionalTag;
+               if( false==StreamHelper.Load( stream, out optionalTag, bRequareByteOrder ) )
                {
                   return false;
                }
                // Attribute size comes from the low 3 bits of the header. Types 5 to 7 consume no
                // payload bytes.
-               ushort AttrLengthType = (ushort)(byteAttr&7);
+               ushort AttrLengthType = (ushort)(optionalTag&7);
                if( 0 == AttrLengthType )
                {
                   StreamHelper.Skip( stream, (int)1 );

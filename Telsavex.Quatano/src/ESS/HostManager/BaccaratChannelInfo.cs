@@ -228,14 +228,14 @@ namespace Telsavex.Quatano.ESS.HostManager
             // attributes without breaking this reader.
             for(uint i = 0;i<count;i++)
             {
-               ushort byteAttr;
-               if( false==StreamHelper.Load( stream, out byteAttr, bRequareByteOrder ) )
+               ushort optionalTag;
+               if( false==StreamHelper.Load( stream, out optionalTag, bRequareByteOrder ) )
                {
                   return false;
                }
                // The low 3 bits of the 16-bit attribute header give the payload size. Types 0 to 3
                // mean 1, 2, 4 and 8 bytes. Types 5 to 7 skip no payload.
-               ushort AttrLengthType = (ushort)(byteAttr&7);
+               ushort AttrLengthType = (ushort)(optionalTag&7);
                if( 0 == AttrLengthType )
                {
                   StreamHelper.Skip( stream, (int)1 );

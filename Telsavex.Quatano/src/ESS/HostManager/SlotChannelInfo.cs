@@ -137,13 +137,13 @@ namespace Telsavex.Quatano.ESS.HostManager
                 // append fields without breaking this reader.
                 for (uint i = 0; i < optionalCount; ++i)
                 {
-                    ushort Data = 0;
-                    if (!StreamHelper.Load(stream, out Data, bRequareByteOrder))
+                    ushort optionalTag = 0;
+                    if (!StreamHelper.Load(stream, out optionalTag, bRequareByteOrder))
                         return false;
 
                     // The low three bits of each field tag give the size class of the value that
                     // follows.
-                    ushort value_len = (ushort)(Data & 0x0007/*0000000111*/);
+                    ushort value_len = (ushort)(optionalTag & 0x0007/*0000000111*/);
 
                     // Classes 0 to 3 are fixed sizes of 1, 2, 4 and 8 bytes. Class 4 is an int
                     // length followed by that many bytes.

@@ -111,13 +111,13 @@ namespace Telsavex.Quatano.ESS.HostManager
                 // still stays aligned with the stream.
                 for (uint i = 0; i < optionalCount; ++i)
                 {
-                    ushort Data = 0;
-                    if (!StreamHelper.Load(stream, out Data, bRequareByteOrder))
+                    ushort optionalTag = 0;
+                    if (!StreamHelper.Load(stream, out optionalTag, bRequareByteOrder))
                         return false;
 
                     // Only the low three bits choose the skip size; the other tag bits are ignored
                     // here.
-                    ushort value_len = (ushort)(Data & 0x0007/*0000000111*/);
+                    ushort value_len = (ushort)(optionalTag & 0x0007/*0000000111*/);
 
                     if (0 == value_len)
                         StreamHelper.Skip(stream, 1);

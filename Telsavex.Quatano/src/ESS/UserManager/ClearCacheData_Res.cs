@@ -146,13 +146,13 @@ namespace Telsavex.Quatano.ESS.UserManager
                 // tolerated.
                 for (uint i = 0; i < optionalCount; ++i)
                 {
-                    ushort Data = 0;
-                    if (!StreamHelper.Load(stream, out Data, bRequareByteOrder))
+                    ushort optionalTag = 0;
+                    if (!StreamHelper.Load(stream, out optionalTag, bRequareByteOrder))
                         return false;
 
                     // The low three bits give the size class: 0 to 3 are 1, 2, 4 and 8 bytes, and
                     // 4 is length-prefixed.
-                    ushort value_len = (ushort)(Data & 0x0007/*0000000111*/);
+                    ushort value_len = (ushort)(optionalTag & 0x0007/*0000000111*/);
 
                     if (0 == value_len)
                         StreamHelper.Skip(stream, 1);
