@@ -122,12 +122,12 @@ namespace HostManager
 				{
 					UInt16 entry = 0; // numeric_id
 					if (false == StreamHelper.Load(stream, out entry, bRequareByteOrder)) { return false; }
-					UInt16 reserved = (UInt16)(entry & 7 );
-					if (0 == reserved) { StreamHelper.Skip(stream, 1); }
-					else if (1 == reserved) { StreamHelper.Skip(stream, 2); }
-					else if (2 == reserved) { StreamHelper.Skip(stream, 4); }
-					else if (3 == reserved) { StreamHelper.Skip(stream, 8); }
-					else if (4 == reserved) { int skipSize = 0; if (false == StreamHelper.Load(stream, out skipSize, bRequareByteOrder)) { return false; } StreamHelper.Skip(stream, skipSize); }
+					UInt16 wireType = (UInt16)(entry & 7 );
+					if (0 == wireType) { StreamHelper.Skip(stream, 1); }
+					else if (1 == wireType) { StreamHelper.Skip(stream, 2); }
+					else if (2 == wireType) { StreamHelper.Skip(stream, 4); }
+					else if (3 == wireType) { StreamHelper.Skip(stream, 8); }
+					else if (4 == wireType) { int skipSize = 0; if (false == StreamHelper.Load(stream, out skipSize, bRequareByteOrder)) { return false; } StreamHelper.Skip(stream, skipSize); }
 				}
 
 			}
@@ -275,12 +275,12 @@ namespace HostManager
 				{
 					UInt16 entry = 0; // numeric_id
 					if (false == StreamHelper.Load(stream, out entry, bRequareByteOrder)) { return false; }
-					UInt16 reserved = (UInt16)(entry & 7 );
-					if (0 == reserved) { StreamHelper.Skip(stream, 1); }
-					else if (1 == reserved) { StreamHelper.Skip(stream, 2); }
-					else if (2 == reserved) { StreamHelper.Skip(stream, 4); }
-					else if (3 == reserved) { StreamHelper.Skip(stream, 8); }
-					else if (4 == reserved) { int skipSize = 0; if (false == StreamHelper.Load(stream, out skipSize, bRequareByteOrder)) { return false; } StreamHelper.Skip(stream, skipSize); }
+					UInt16 wireType = (UInt16)(entry & 7 );
+					if (0 == wireType) { StreamHelper.Skip(stream, 1); }
+					else if (1 == wireType) { StreamHelper.Skip(stream, 2); }
+					else if (2 == wireType) { StreamHelper.Skip(stream, 4); }
+					else if (3 == wireType) { StreamHelper.Skip(stream, 8); }
+					else if (4 == wireType) { int skipSize = 0; if (false == StreamHelper.Load(stream, out skipSize, bRequareByteOrder)) { return false; } StreamHelper.Skip(stream, skipSize); }
 				}
 
 			}
@@ -417,12 +417,12 @@ namespace HostManager
 				{
 					UInt16 entry = 0; // numeric_id
 					if (false == StreamHelper.Load(stream, out entry, bRequareByteOrder)) { return false; }
-					UInt16 reserved = (UInt16)(entry & 7 );
-					if (0 == reserved) { StreamHelper.Skip(stream, 1); }
-					else if (1 == reserved) { StreamHelper.Skip(stream, 2); }
-					else if (2 == reserved) { StreamHelper.Skip(stream, 4); }
-					else if (3 == reserved) { StreamHelper.Skip(stream, 8); }
-					else if (4 == reserved) { int skipSize = 0; if (false == StreamHelper.Load(stream, out skipSize, bRequareByteOrder)) { return false; } StreamHelper.Skip(stream, skipSize); }
+					UInt16 wireType = (UInt16)(entry & 7 );
+					if (0 == wireType) { StreamHelper.Skip(stream, 1); }
+					else if (1 == wireType) { StreamHelper.Skip(stream, 2); }
+					else if (2 == wireType) { StreamHelper.Skip(stream, 4); }
+					else if (3 == wireType) { StreamHelper.Skip(stream, 8); }
+					else if (4 == wireType) { int skipSize = 0; if (false == StreamHelper.Load(stream, out skipSize, bRequareByteOrder)) { return false; } StreamHelper.Skip(stream, skipSize); }
 				}
 
 			}
@@ -559,12 +559,12 @@ namespace HostManager
 				{
 					UInt16 entry = 0; // numeric_id
 					if (false == StreamHelper.Load(stream, out entry, bRequareByteOrder)) { return false; }
-					UInt16 reserved = (UInt16)(entry & 7 );
-					if (0 == reserved) { StreamHelper.Skip(stream, 1); }
-					else if (1 == reserved) { StreamHelper.Skip(stream, 2); }
-					else if (2 == reserved) { StreamHelper.Skip(stream, 4); }
-					else if (3 == reserved) { StreamHelper.Skip(stream, 8); }
-					else if (4 == reserved) { int skipSize = 0; if (false == StreamHelper.Load(stream, out skipSize, bRequareByteOrder)) { return false; } StreamHelper.Skip(stream, skipSize); }
+					UInt16 wireType = (UInt16)(entry & 7 );
+					if (0 == wireType) { StreamHelper.Skip(stream, 1); }
+					else if (1 == wireType) { StreamHelper.Skip(stream, 2); }
+					else if (2 == wireType) { StreamHelper.Skip(stream, 4); }
+					else if (3 == wireType) { StreamHelper.Skip(stream, 8); }
+					else if (4 == wireType) { int skipSize = 0; if (false == StreamHelper.Load(stream, out skipSize, bRequareByteOrder)) { return false; } StreamHelper.Skip(stream, skipSize); }
 				}
 
 			}
@@ -701,12 +701,12 @@ namespace HostManager
 				{
 					UInt16 entry = 0; // numeric_id
 					if (false == StreamHelper.Load(stream, out entry, bRequareByteOrder)) { return false; }
-					UInt16 reserved = (UInt16)(entry & 7 );
-					if (0 == reserved) { StreamHelper.Skip(stream, 1); }
-					else if (1 == reserved) { StreamHelper.Skip(stream, 2); }
-					else if (2 == reserved) { StreamHelper.Skip(stream, 4); }
-					else if (3 == reserved) { StreamHelper.Skip(stream, 8); }
-					else if (4 == reserved) { int skipSize = 0; if (false == StreamHelper.Load(stream, out skipSize, bRequareByteOrder)) { return false; } StreamHelper.Skip(stream, skipSize); }
+					UInt16 wireType = (UInt16)(entry & 7 );
+					if (0 == wireType) { StreamHelper.Skip(stream, 1); }
+					else if (1 == wireType) { StreamHelper.Skip(stream, 2); }
+					else if (2 == wireType) { StreamHelper.Skip(stream, 4); }
+					else if (3 == wireType) { StreamHelper.Skip(stream, 8); }
+					else if (4 == wireType) { int skipSize = 0; if (false == StreamHelper.Load(stream, out skipSize, bRequareByteOrder)) { return false; } StreamHelper.Skip(stream, skipSize); }
 				}
 
 			}
@@ -884,12 +884,12 @@ namespace HostManager
 				{
 					UInt16 entry = 0; // numeric_id
 					if (false == StreamHelper.Load(stream, out entry, bRequareByteOrder)) { return false; }
-					UInt16 reserved = (UInt16)(entry & 7 );
-					if (0 == reserved) { StreamHelper.Skip(stream, 1); }
-					else if (1 == reserved) { StreamHelper.Skip(stream, 2); }
-					else if (2 == reserved) { StreamHelper.Skip(stream, 4); }
-					else if (3 == reserved) { StreamHelper.Skip(stream, 8); }
-					else if (4 == reserved) { int skipSize = 0; if (false == StreamHelper.Load(stream, out skipSize, bRequareByteOrder)) { return false; } StreamHelper.Skip(stream, skipSize); }
+					UInt16 wireType = (UInt16)(entry & 7 );
+					if (0 == wireType) { StreamHelper.Skip(stream, 1); }
+					else if (1 == wireType) { StreamHelper.Skip(stream, 2); }
+					else if (2 == wireType) { StreamHelper.Skip(stream, 4); }
+					else if (3 == wireType) { StreamHelper.Skip(stream, 8); }
+					else if (4 == wireType) { int skipSize = 0; if (false == StreamHelper.Load(stream, out skipSize, bRequareByteOrder)) { return false; } StreamHelper.Skip(stream, skipSize); }
 				}
 
 			}
@@ -1048,12 +1048,12 @@ namespace HostManager
 				{
 					UInt16 entry = 0; // numeric_id
 					if (false == StreamHelper.Load(stream, out entry, bRequareByteOrder)) { return false; }
-					UInt16 reserved = (UInt16)(entry & 7 );
-					if (0 == reserved) { StreamHelper.Skip(stream, 1); }
-					else if (1 == reserved) { StreamHelper.Skip(stream, 2); }
-					else if (2 == reserved) { StreamHelper.Skip(stream, 4); }
-					else if (3 == reserved) { StreamHelper.Skip(stream, 8); }
-					else if (4 == reserved) { int skipSize = 0; if (false == StreamHelper.Load(stream, out skipSize, bRequareByteOrder)) { return false; } StreamHelper.Skip(stream, skipSize); }
+					UInt16 wireType = (UInt16)(entry & 7 );
+					if (0 == wireType) { StreamHelper.Skip(stream, 1); }
+					else if (1 == wireType) { StreamHelper.Skip(stream, 2); }
+					else if (2 == wireType) { StreamHelper.Skip(stream, 4); }
+					else if (3 == wireType) { StreamHelper.Skip(stream, 8); }
+					else if (4 == wireType) { int skipSize = 0; if (false == StreamHelper.Load(stream, out skipSize, bRequareByteOrder)) { return false; } StreamHelper.Skip(stream, skipSize); }
 				}
 
 			}

@@ -127,17 +127,17 @@ namespace Telsavex.Quatano.ESS.HostManager
 
                     // The low three bits give the size class: 0 to 3 are 1, 2, 4 and 8 bytes, and
                     // 4 is length-prefixed.
-                    ushort value_len = (ushort)(optionalTag & 0x0007/*0000000111*/);
+                    ushort wireType = (ushort)(optionalTag & 0x0007/*0000000111*/);
 
-                    if (0 == value_len)
+                    if (0 == wireType)
                         StreamHelper.Skip(stream, 1);
-                    else if (1 == value_len)
+                    else if (1 == wireType)
                         StreamHelper.Skip(stream, 2);
-                    else if (2 == value_len)
+                    else if (2 == wireType)
                         StreamHelper.Skip(stream, 4);
-                    else if (3 == value_len)
+                    else if (3 == wireType)
                         StreamHelper.Skip(stream, 8);
-                    else if (4 == value_len)
+                    else if (4 == wireType)
                     {
                         int len = 0;
                         if (!StreamHelper.Load(stream, out len, bRequareByteOrder))

@@ -96,28 +96,28 @@ namespace Telsavex.Quatano.ESS.UserManager
 
             // Only the low three bits of the key matter for skipping; the other bits are read and
             // dropped.
-            ushort optdatanum = (ushort)(keyid & 0x0007);
-            if (0 == optdatanum)
+            ushort wireType = (ushort)(keyid & 0x0007);
+            if (0 == wireType)
             {
                 StreamHelper.Skip(stream, 1);
             }
             else
-            if (1 == optdatanum)
+            if (1 == wireType)
             {
                 StreamHelper.Skip(stream, 2);
             }
             else
-            if (2 == optdatanum)
+            if (2 == wireType)
             {
                 StreamHelper.Skip(stream, 4);
             }
             else
-            if (3 == optdatanum)
+            if (3 == wireType)
             {
                 StreamHelper.Skip(stream, 8);
             }
             else
-            if (4 == optdatanum)
+            if (4 == wireType)
             {
                 // For a variable-length field the int prefix gives the number of bytes that
                 // follow.

@@ -125,28 +125,28 @@ namespace Telsavex.Quatano.ESS.UserManager
 
             // An optional field's low three key bits give its skip size: 1, 2, 4 or 8 bytes, or 4
             // for an int-prefixed block.
-            ushort optdatanum = (ushort)(keyid & 0x0007);
-            if (0 == optdatanum)
+            ushort wireType = (ushort)(keyid & 0x0007);
+            if (0 == wireType)
             {
                 StreamHelper.Skip(stream, 1);
             }
             else
-            if (1 == optdatanum)
+            if (1 == wireType)
             {
                 StreamHelper.Skip(stream, 2);
             }
             else
-            if (2 == optdatanum)
+            if (2 == wireType)
             {
                 StreamHelper.Skip(stream, 4);
             }
             else
-            if (3 == optdatanum)
+            if (3 == wireType)
             {
                 StreamHelper.Skip(stream, 8);
             }
             else
-            if (4 == optdatanum)
+            if (4 == wireType)
             {
                 int dynamiclength = 0;
                 rc = StreamHelper.Load(stream, out dynamiclength, bRequareByteOrder);

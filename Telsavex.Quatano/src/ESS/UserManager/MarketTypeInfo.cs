@@ -72,25 +72,25 @@ namespace Telsavex.Quatano.ESS.UserManager {
 			// block for tag 4.
 			for(nIndex = 0; nIndex < nOptionalCount; ++nIndex) {
 				ushort tTag;
-				ushort nTagNo;
+				ushort wireType;
 	
 				if (!StreamHelper.Load(stream, out tTag, bRequareByteOrder)) {
 					return false;
 				}
-				nTagNo = (ushort)(tTag & 7);
-				if (0 == nTagNo) {
+				wireType = (ushort)(tTag & 7);
+				if (0 == wireType) {
 					StreamHelper.Skip(stream, 1);
 				}
-				else if (1 == nTagNo) {
+				else if (1 == wireType) {
 					StreamHelper.Skip(stream,2);
 				}
-				else if (2 == nTagNo) {
+				else if (2 == wireType) {
 					StreamHelper.Skip(stream, 4);
 				}
-				else if (3 == nTagNo) {
+				else if (3 == wireType) {
 					StreamHelper.Skip(stream, 8);
 				}
-				else if (4 == nTagNo) {
+				else if (4 == wireType) {
 					Int32 nOptionSize;
 					if (!StreamHelper.Load(stream, out nOptionSize, bRequareByteOrder)) {
 						return false;

@@ -87,12 +87,12 @@ namespace Telsavex.Quatano.ESS.UserManager
 
 				// Only the size bits of the header matter here; the remaining header bits are
 				// ignored because no optional field is kept.
-				ushort usOptionalSize = (ushort)((usOptionalHeader & (ushort)0x7));
-				if (StreamHelper.eIDarMsgFieldType.eType_bool == usOptionalSize) StreamHelper.Skip(stream, 1);
-				else if (StreamHelper.eIDarMsgFieldType.eType_byte == usOptionalSize) StreamHelper.Skip(stream, 2);
-				else if (StreamHelper.eIDarMsgFieldType.eType_uint == usOptionalSize) StreamHelper.Skip(stream, 4);
-				else if (StreamHelper.eIDarMsgFieldType.eType_ulong == usOptionalSize) StreamHelper.Skip(stream, 8);
-				else if (StreamHelper.eIDarMsgFieldType.eType_string == usOptionalSize) {
+				ushort wireType = (ushort)((usOptionalHeader & (ushort)0x7));
+				if (StreamHelper.eIDarMsgFieldType.eType_bool == wireType) StreamHelper.Skip(stream, 1);
+				else if (StreamHelper.eIDarMsgFieldType.eType_byte == wireType) StreamHelper.Skip(stream, 2);
+				else if (StreamHelper.eIDarMsgFieldType.eType_uint == wireType) StreamHelper.Skip(stream, 4);
+				else if (StreamHelper.eIDarMsgFieldType.eType_ulong == wireType) StreamHelper.Skip(stream, 8);
+				else if (StreamHelper.eIDarMsgFieldType.eType_string == wireType) {
 					// A variable-size field carries its own int length after the header. For
 					// example, header then length 10 means the next 10 bytes are dropped.
 					int iVariableSize;
@@ -209,12 +209,12 @@ namespace Telsavex.Quatano.ESS.UserManager
 				ushort usOptionalHeader;
 				if (false == StreamHelper.Load(stream, out usOptionalHeader, bRequareByteOrder)) return false;
 
-				ushort usOptionalSize = (ushort)((usOptionalHeader & (ushort)0x7));
-				if (StreamHelper.eIDarMsgFieldType.eType_bool == usOptionalSize) StreamHelper.Skip(stream, 1);
-				else if (StreamHelper.eIDarMsgFieldType.eType_byte == usOptionalSize) StreamHelper.Skip(stream, 2);
-				else if (StreamHelper.eIDarMsgFieldType.eType_uint == usOptionalSize) StreamHelper.Skip(stream, 4);
-				else if (StreamHelper.eIDarMsgFieldType.eType_ulong == usOptionalSize) StreamHelper.Skip(stream, 8);
-				else if (StreamHelper.eIDarMsgFieldType.eType_string == usOptionalSize) {
+				ushort wireType = (ushort)((usOptionalHeader & (ushort)0x7));
+				if (StreamHelper.eIDarMsgFieldType.eType_bool == wireType) StreamHelper.Skip(stream, 1);
+				else if (StreamHelper.eIDarMsgFieldType.eType_byte == wireType) StreamHelper.Skip(stream, 2);
+				else if (StreamHelper.eIDarMsgFieldType.eType_uint == wireType) StreamHelper.Skip(stream, 4);
+				else if (StreamHelper.eIDarMsgFieldType.eType_ulong == wireType) StreamHelper.Skip(stream, 8);
+				else if (StreamHelper.eIDarMsgFieldType.eType_string == wireType) {
 					// The variable field length is read as an int, and then that many bytes are
 					// skipped.
 					int iVariableSize;
@@ -330,12 +330,12 @@ namespace Telsavex.Quatano.ESS.UserManager
 				ushort usOptionalHeader;
 				if (false == StreamHelper.Load(stream, out usOptionalHeader, bRequareByteOrder)) return false;
 
-				ushort usOptionalSize = (ushort)((usOptionalHeader & (ushort)0x7));
-				if (StreamHelper.eIDarMsgFieldType.eType_bool == usOptionalSize) StreamHelper.Skip(stream, 1);
-				else if (StreamHelper.eIDarMsgFieldType.eType_byte == usOptionalSize) StreamHelper.Skip(stream, 2);
-				else if (StreamHelper.eIDarMsgFieldType.eType_uint == usOptionalSize) StreamHelper.Skip(stream, 4);
-				else if (StreamHelper.eIDarMsgFieldType.eType_ulong == usOptionalSize) StreamHelper.Skip(stream, 8);
-				else if (StreamHelper.eIDarMsgFieldType.eType_string == usOptionalSize) {
+				ushort wireType = (ushort)((usOptionalHeader & (ushort)0x7));
+				if (StreamHelper.eIDarMsgFieldType.eType_bool == wireType) StreamHelper.Skip(stream, 1);
+				else if (StreamHelper.eIDarMsgFieldType.eType_byte == wireType) StreamHelper.Skip(stream, 2);
+				else if (StreamHelper.eIDarMsgFieldType.eType_uint == wireType) StreamHelper.Skip(stream, 4);
+				else if (StreamHelper.eIDarMsgFieldType.eType_ulong == wireType) StreamHelper.Skip(stream, 8);
+				else if (StreamHelper.eIDarMsgFieldType.eType_string == wireType) {
 					// This reads the explicit length of the variable-size field before skipping
 					// it.
 					int iVariableSize;
@@ -460,12 +460,12 @@ namespace Telsavex.Quatano.ESS.UserManager
 				ushort usOptionalHeader;
 				if (false == StreamHelper.Load(stream, out usOptionalHeader, bRequareByteOrder)) return false;
 
-				ushort usOptionalSize = (ushort)((usOptionalHeader & (ushort)0x7));
-				if (StreamHelper.eIDarMsgFieldType.eType_bool == usOptionalSize) StreamHelper.Skip(stream, 1);
-				else if (StreamHelper.eIDarMsgFieldType.eType_byte == usOptionalSize) StreamHelper.Skip(stream, 2);
-				else if (StreamHelper.eIDarMsgFieldType.eType_uint == usOptionalSize) StreamHelper.Skip(stream, 4);
-				else if (StreamHelper.eIDarMsgFieldType.eType_ulong == usOptionalSize) StreamHelper.Skip(stream, 8);
-				else if (StreamHelper.eIDarMsgFieldType.eType_string == usOptionalSize) {
+				ushort wireType = (ushort)((usOptionalHeader & (ushort)0x7));
+				if (StreamHelper.eIDarMsgFieldType.eType_bool == wireType) StreamHelper.Skip(stream, 1);
+				else if (StreamHelper.eIDarMsgFieldType.eType_byte == wireType) StreamHelper.Skip(stream, 2);
+				else if (StreamHelper.eIDarMsgFieldType.eType_uint == wireType) StreamHelper.Skip(stream, 4);
+				else if (StreamHelper.eIDarMsgFieldType.eType_ulong == wireType) StreamHelper.Skip(stream, 8);
+				else if (StreamHelper.eIDarMsgFieldType.eType_string == wireType) {
 					// The variable size comes before the field's bytes.
 					int iVariableSize;
 					if (false == StreamHelper.Load(stream, out iVariableSize, bRequareByteOrder)) return false;
@@ -594,12 +594,12 @@ namespace Telsavex.Quatano.ESS.UserManager
 				ushort usOptionalHeader;
 				if (false == StreamHelper.Load(stream, out usOptionalHeader, bRequareByteOrder)) return false;
 
-				ushort usOptionalSize = (ushort)((usOptionalHeader & (ushort)0x7));
-				if (StreamHelper.eIDarMsgFieldType.eType_bool == usOptionalSize) StreamHelper.Skip(stream, 1);
-				else if (StreamHelper.eIDarMsgFieldType.eType_byte == usOptionalSize) StreamHelper.Skip(stream, 2);
-				else if (StreamHelper.eIDarMsgFieldType.eType_uint == usOptionalSize) StreamHelper.Skip(stream, 4);
-				else if (StreamHelper.eIDarMsgFieldType.eType_ulong == usOptionalSize) StreamHelper.Skip(stream, 8);
-				else if (StreamHelper.eIDarMsgFieldType.eType_string == usOptionalSize) {
+				ushort wireType = (ushort)((usOptionalHeader & (ushort)0x7));
+				if (StreamHelper.eIDarMsgFieldType.eType_bool == wireType) StreamHelper.Skip(stream, 1);
+				else if (StreamHelper.eIDarMsgFieldType.eType_byte == wireType) StreamHelper.Skip(stream, 2);
+				else if (StreamHelper.eIDarMsgFieldType.eType_uint == wireType) StreamHelper.Skip(stream, 4);
+				else if (StreamHelper.eIDarMsgFieldType.eType_ulong == wireType) StreamHelper.Skip(stream, 8);
+				else if (StreamHelper.eIDarMsgFieldType.eType_string == wireType) {
 					// The variable size is read, then that many bytes are skipped.
 					int iVariableSize;
 					if (false == StreamHelper.Load(stream, out iVariableSize, bRequareByteOrder)) return false;
@@ -735,12 +735,12 @@ namespace Telsavex.Quatano.ESS.UserManager
 				ushort usOptionalHeader;
 				if (false == StreamHelper.Load(stream, out usOptionalHeader, bRequareByteOrder)) return false;
 
-				ushort usOptionalSize = (ushort)((usOptionalHeader & (ushort)0x7));
-				if (StreamHelper.eIDarMsgFieldType.eType_bool == usOptionalSize) StreamHelper.Skip(stream, 1);
-				else if (StreamHelper.eIDarMsgFieldType.eType_byte == usOptionalSize) StreamHelper.Skip(stream, 2);
-				else if (StreamHelper.eIDarMsgFieldType.eType_uint == usOptionalSize) StreamHelper.Skip(stream, 4);
-				else if (StreamHelper.eIDarMsgFieldType.eType_ulong == usOptionalSize) StreamHelper.Skip(stream, 8);
-				else if (StreamHelper.eIDarMsgFieldType.eType_string == usOptionalSize) {
+				ushort wireType = (ushort)((usOptionalHeader & (ushort)0x7));
+				if (StreamHelper.eIDarMsgFieldType.eType_bool == wireType) StreamHelper.Skip(stream, 1);
+				else if (StreamHelper.eIDarMsgFieldType.eType_byte == wireType) StreamHelper.Skip(stream, 2);
+				else if (StreamHelper.eIDarMsgFieldType.eType_uint == wireType) StreamHelper.Skip(stream, 4);
+				else if (StreamHelper.eIDarMsgFieldType.eType_ulong == wireType) StreamHelper.Skip(stream, 8);
+				else if (StreamHelper.eIDarMsgFieldType.eType_string == wireType) {
 					// This reads the length for the variable-size optional field.
 					int iVariableSize;
 					if (false == StreamHelper.Load(stream, out iVariableSize, bRequareByteOrder)) return false;
