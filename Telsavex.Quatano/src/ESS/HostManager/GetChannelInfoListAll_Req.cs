@@ -91,7 +91,7 @@ namespace Telsavex.Quatano.ESS.HostManager
       if ( ! StreamHelper.Load(stream, out optionalParameterCount, bRequareByteOrder)){ return false;}
       // Unknown optional fields are skipped rather than stored; the low three bits of each
       // two-byte header give the value size.
-      for (uint optionalCount = 0; optionalCount < optionalParameterCount; optionalCount++)
+      for (uint i = 0; i < optionalParameterCount; i++)
       {
         ushort optionalHeader = 0;
         if (!StreamHelper.Load(stream, out optionalHeader, bRequareByteOrder)){ return false; }

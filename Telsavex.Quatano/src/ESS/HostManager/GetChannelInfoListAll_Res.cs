@@ -108,7 +108,7 @@ namespace Telsavex.Quatano.ESS.HostManager
       if ( ! StreamHelper.Load(stream, out optionalParameterCount, bRequareByteOrder)){ return false;}
       // Optional fields sent by a newer peer are read past and dropped, keeping this side
       // compatible.
-      for (uint optionalCount = 0; optionalCount < optionalParameterCount; optionalCount++)
+      for (uint i = 0; i < optionalParameterCount; i++)
       {
         ushort optionalHeader = 0;
         if (!StreamHelper.Load(stream, out optionalHeader, bRequareByteOrder)){ return false; }

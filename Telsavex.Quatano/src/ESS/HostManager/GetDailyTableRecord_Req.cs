@@ -120,7 +120,7 @@ namespace Telsavex.Quatano.ESS.HostManager
       if ( ! endDate.Load(stream, bRequareByteOrder)){ return false; }
       byte optionalParameterCount = 0;
       if ( ! StreamHelper.Load(stream, out optionalParameterCount, bRequareByteOrder)){ return false;}
-      for (uint optionalCount = 0; optionalCount < optionalParameterCount; optionalCount++)
+      for (uint i = 0; i < optionalParameterCount; i++)
       {
         ushort optionalHeader = 0;
         if (!StreamHelper.Load(stream, out optionalHeader, bRequareByteOrder)){ return false; }

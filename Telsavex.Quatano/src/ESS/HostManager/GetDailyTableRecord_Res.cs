@@ -141,7 +141,7 @@ namespace Telsavex.Quatano.ESS.HostManager
       byte optionalParameterCount = 0;
       if ( ! StreamHelper.Load(stream, out optionalParameterCount, bRequareByteOrder)){ return false;}
       // The count is one byte, so at most 255 optional fields can be skipped.
-      for (uint optionalCount = 0; optionalCount < optionalParameterCount; optionalCount++)
+      for (uint i = 0; i < optionalParameterCount; i++)
       {
         ushort optionalHeader = 0;
         if (!StreamHelper.Load(stream, out optionalHeader, bRequareByteOrder)){ return false; }

@@ -121,7 +121,7 @@ namespace Telsavex.Quatano.ESS.HostManager
       if ( ! StreamHelper.Load(stream, out getCnt, bRequareByteOrder)){ return false; }
       byte optionalParameterCount = 0;
       if ( ! StreamHelper.Load(stream, out optionalParameterCount, bRequareByteOrder)){ return false;}
-      for (uint optionalCount = 0; optionalCount < optionalParameterCount; optionalCount++)
+      for (uint i = 0; i < optionalParameterCount; i++)
       {
         ushort optionalHeader = 0;
         if (!StreamHelper.Load(stream, out optionalHeader, bRequareByteOrder)){ return false; }
