@@ -75,11 +75,11 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar {
             // Fields this class does not know are skipped by wire type, so newer senders with
             // extra optional fields can still be read.
             for( uint field = 0; field < field_size; ++field ) {
-                ushort field_type = 0;
-                if( false == StreamHelper.Load( stream, out field_type, bRequareByteOrder ) ) { return false; }
+                ushort optionalTag = 0;
+                if( false == StreamHelper.Load( stream, out optionalTag, bRequareByteOrder ) ) { return false; }
                 // Only the low three bits select the wire type; types 5 to 7 skip nothing, which
                 // would leave the stream misaligned if a sender used them.
-                ushort type = (ushort)(field_type & 0x0007);
+                ushort type = (ushort)(optionalTag & 0x0007);
                 if( type == 0 ) {
                     StreamHelper.Skip( stream, 1 );
                 }

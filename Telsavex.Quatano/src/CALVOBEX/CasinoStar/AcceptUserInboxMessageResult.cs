@@ -82,11 +82,11 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar {
             byte field_size = 0;
             if( false == StreamHelper.Load( stream, out field_size, bRequareByteOrder ) ) { return false; }
             for( uint field = 0; field < field_size; ++field ) {
-                ushort field_type = 0;
-                if( false == StreamHelper.Load( stream, out field_type, bRequareByteOrder ) ) { return false; }
+                ushort optionalTag = 0;
+                if( false == StreamHelper.Load( stream, out optionalTag, bRequareByteOrder ) ) { return false; }
                 // Low three bits give the wire type: 0 to 3 are fixed widths of 1, 2, 4 and 8
                 // bytes; 4 is an int32 length followed by that many bytes.
-                ushort type = (ushort)(field_type & 0x0007);
+                ushort type = (ushort)(optionalTag & 0x0007);
                 if( type == 0 ) {
                     StreamHelper.Skip( stream, 1 );
                 }

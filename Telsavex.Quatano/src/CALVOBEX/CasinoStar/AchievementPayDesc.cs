@@ -82,10 +82,10 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar {
             if( false == StreamHelper.Load( stream, out field_size, bRequareByteOrder ) ) { return false; }
             // field_size is a byte, so at most 255 optional fields can be skipped.
             for( uint field = 0; field < field_size; ++field ) {
-                ushort field_type = 0;
-                if( false == StreamHelper.Load( stream, out field_type, bRequareByteOrder ) ) { return false; }
+                ushort optionalTag = 0;
+                if( false == StreamHelper.Load( stream, out optionalTag, bRequareByteOrder ) ) { return false; }
                 // Only the low three bits select the skip width; the upper bits are ignored here.
-                ushort type = (ushort)(field_type & 0x0007);
+                ushort type = (ushort)(optionalTag & 0x0007);
                 if( type == 0 ) {
                     StreamHelper.Skip( stream, 1 );
                 }

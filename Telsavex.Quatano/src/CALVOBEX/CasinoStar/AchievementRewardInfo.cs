@@ -97,10 +97,10 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar {
             if( false == StreamHelper.Load( stream, out field_size, bRequareByteOrder ) ) { return false; }
             // Unknown optional fields are skipped so that extensions do not break older readers.
             for( uint field = 0; field < field_size; ++field ) {
-                ushort field_type = 0;
-                if( false == StreamHelper.Load( stream, out field_type, bRequareByteOrder ) ) { return false; }
+                ushort optionalTag = 0;
+                if( false == StreamHelper.Load( stream, out optionalTag, bRequareByteOrder ) ) { return false; }
                 // Wire types 5 to 7 fall through with nothing skipped.
-                ushort type = (ushort)(field_type & 0x0007);
+                ushort type = (ushort)(optionalTag & 0x0007);
                 if( type == 0 ) {
                     StreamHelper.Skip( stream, 1 );
                 }

@@ -82,10 +82,10 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar {
             if( false == StreamHelper.Load( stream, out field_size, bRequareByteOrder ) ) { return false; }
             // Optional fields sent by a newer peer are skipped rather than rejected.
             for( uint field = 0; field < field_size; ++field ) {
-                ushort field_type = 0;
-                if( false == StreamHelper.Load( stream, out field_type, bRequareByteOrder ) ) { return false; }
+                ushort optionalTag = 0;
+                if( false == StreamHelper.Load( stream, out optionalTag, bRequareByteOrder ) ) { return false; }
                 // The low three bits choose among fixed widths 1, 2, 4, 8 or a length prefix.
-                ushort type = (ushort)(field_type & 0x0007);
+                ushort type = (ushort)(optionalTag & 0x0007);
                 if( type == 0 ) {
                     StreamHelper.Skip( stream, 1 );
                 }

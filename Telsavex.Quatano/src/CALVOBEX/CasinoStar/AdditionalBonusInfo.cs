@@ -83,10 +83,10 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar {
             byte field_size = 0;
             if( false == StreamHelper.Load( stream, out field_size, bRequareByteOrder ) ) { return false; }
             for( uint field = 0; field < field_size; ++field ) {
-                ushort field_type = 0;
-                if( false == StreamHelper.Load( stream, out field_type, bRequareByteOrder ) ) { return false; }
+                ushort optionalTag = 0;
+                if( false == StreamHelper.Load( stream, out optionalTag, bRequareByteOrder ) ) { return false; }
                 // The same skip rule as the other messages; wire types 5 to 7 skip nothing.
-                ushort type = (ushort)(field_type & 0x0007);
+                ushort type = (ushort)(optionalTag & 0x0007);
                 if( type == 0 ) {
                     StreamHelper.Skip( stream, 1 );
                 }

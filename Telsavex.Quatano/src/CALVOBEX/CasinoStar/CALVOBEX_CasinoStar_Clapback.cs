@@ -63,13 +63,13 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 			StreamHelper.Save(stream, jewelCnt);
 			// The end pad is always 0 here, so this writer never emits trailing fields. It must
 			// stay last, because Load reads it only after all the fixed fields.
-			byte end_pad = 0;
-			StreamHelper.Save(stream, end_pad);
+			byte optionalCount = 0;
+			StreamHelper.Save(stream, optionalCount);
 			return true;
 		}
 		/// <summary>
 		/// Writes the fields without the end pad byte. Only LoadWithoutOptional reads this layout.
-		/// Load would take the next byte in the stream as end_pad and misread everything after it.
+		/// Load would take the next byte in the stream as optionalCount and misread everything after it.
 		/// </summary>
 		public bool SaveWithoutOptional(BinaryWriter stream)
 		{
@@ -80,7 +80,7 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 		public bool Load(BinaryReader stream, bool bRequareByteOrder)
 		{
  			{
-				byte end_pad = 0;
+				byte optionalCount = 0;
 				// Fields are filled in stream order. A false return leaves the fields before the
 				// failing one already overwritten.
 				if (!StreamHelper.Load(stream,  out reserveState , bRequareByteOrder))
@@ -91,18 +91,18 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 				{
 					return false;
 				}
-				if (!StreamHelper.Load(stream,  out end_pad , bRequareByteOrder))
+				if (!StreamHelper.Load(stream,  out optionalCount , bRequareByteOrder))
 				{
 					return false;
 				}
-				// end_pad counts trailing fields that this reader does not know. Each one starts
+				// optionalCount counts trailing fields that this reader does not know. Each one starts
 				// with a ushort tag whose low three bits give its wire type, and the field is
-				// skipped so that whatever follows in the stream stays aligned. An end_pad of 0,
+				// skipped so that whatever follows in the stream stays aligned. An optionalCount of 0,
 				// which is what Save writes, reads no tags at all.
-				for(uint u = 0; u<end_pad; u++)
+				for(uint u = 0; u<optionalCount; u++)
 				{
-					ushort next, type;
-					if (!StreamHelper.Load(stream,  out next , bRequareByteOrder))
+					ushort optionalTag, type;
+					if (!StreamHelper.Load(stream,  out optionalTag , bRequareByteOrder))
 					{
 						return false;
 					}
@@ -110,7 +110,7 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 					// length prefix, read with the same byte order, followed by that many bytes.
 					// For example, tag 0x0013 has type 3 and skips 8 bytes. The upper bits of the
 					// tag are not used here.
-					type = (ushort)(next&0x07);
+					type = (ushort)(optionalTag&0x07);
 					if ( 0x00 == type ) StreamHelper.Skip(stream, 1);
 					else if ( 0x01 == type ) StreamHelper.Skip(stream, 2);
 					else if ( 0x02 == type ) StreamHelper.Skip(stream, 4);
@@ -215,8 +215,8 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 			StreamHelper.Save(stream, gameUserState);
 			StreamHelper.Save(stream, score);
 			StreamHelper.Save(stream, credits);
-			byte end_pad = 0;
-			StreamHelper.Save(stream, end_pad);
+			byte optionalCount = 0;
+			StreamHelper.Save(stream, optionalCount);
 			return true;
 		}
 		public bool SaveWithoutOptional(BinaryWriter stream)
@@ -230,7 +230,7 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 		public bool Load(BinaryReader stream, bool bRequareByteOrder)
 		{
  			{
-				byte end_pad = 0;
+				byte optionalCount = 0;
 				if (!StreamHelper.Load(stream,  out gameState , bRequareByteOrder))
 				{
 					return false;
@@ -247,18 +247,18 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 				{
 					return false;
 				}
-				if (!StreamHelper.Load(stream,  out end_pad , bRequareByteOrder))
+				if (!StreamHelper.Load(stream,  out optionalCount , bRequareByteOrder))
 				{
 					return false;
 				}
-				for(uint u = 0; u<end_pad; u++)
+				for(uint u = 0; u<optionalCount; u++)
 				{
-					ushort next, type;
-					if (!StreamHelper.Load(stream,  out next , bRequareByteOrder))
+					ushort optionalTag, type;
+					if (!StreamHelper.Load(stream,  out optionalTag , bRequareByteOrder))
 					{
 						return false;
 					}
-					type = (ushort)(next&0x07);
+					type = (ushort)(optionalTag&0x07);
 					if ( 0x00 == type ) StreamHelper.Skip(stream, 1);
 					else if ( 0x01 == type ) StreamHelper.Skip(stream, 2);
 					else if ( 0x02 == type ) StreamHelper.Skip(stream, 4);
@@ -381,8 +381,8 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 			StreamHelper.Save(stream, DeviceLang);
 			StreamHelper.Save(stream, DeviceName);
 			StreamHelper.Save(stream, AppVersion);
-			byte end_pad = 0;
-			StreamHelper.Save(stream, end_pad);
+			byte optionalCount = 0;
+			StreamHelper.Save(stream, optionalCount);
 			return true;
 		}
 		public bool SaveWithoutOptional(BinaryWriter stream)
@@ -396,7 +396,7 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 		public bool Load(BinaryReader stream, bool bRequareByteOrder)
 		{
  			{
-				byte end_pad = 0;
+				byte optionalCount = 0;
 				if (!StreamHelper.Load(stream,  out DeviceVersion , bRequareByteOrder))
 				{
 					return false;
@@ -413,18 +413,18 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 				{
 					return false;
 				}
-				if (!StreamHelper.Load(stream,  out end_pad , bRequareByteOrder))
+				if (!StreamHelper.Load(stream,  out optionalCount , bRequareByteOrder))
 				{
 					return false;
 				}
-				for(uint u = 0; u<end_pad; u++)
+				for(uint u = 0; u<optionalCount; u++)
 				{
-					ushort next, type;
-					if (!StreamHelper.Load(stream,  out next , bRequareByteOrder))
+					ushort optionalTag, type;
+					if (!StreamHelper.Load(stream,  out optionalTag , bRequareByteOrder))
 					{
 						return false;
 					}
-					type = (ushort)(next&0x07);
+					type = (ushort)(optionalTag&0x07);
 					if ( 0x00 == type ) StreamHelper.Skip(stream, 1);
 					else if ( 0x01 == type ) StreamHelper.Skip(stream, 2);
 					else if ( 0x02 == type ) StreamHelper.Skip(stream, 4);
@@ -533,8 +533,8 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 				return false;
 			}
 			StreamHelper.Save(stream, lastSentDateGiftInvateFriend);
-			byte end_pad = 0;
-			StreamHelper.Save(stream, end_pad);
+			byte optionalCount = 0;
+			StreamHelper.Save(stream, optionalCount);
 			return true;
 		}
 		/// <summary>
@@ -554,7 +554,7 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 		public bool Load(BinaryReader stream, bool bRequareByteOrder)
 		{
  			{
-				byte end_pad = 0;
+				byte optionalCount = 0;
 				if (!gameUser.Load(stream, bRequareByteOrder))
 				{
 					return false;
@@ -563,18 +563,18 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 				{
 					return false;
 				}
-				if (!StreamHelper.Load(stream,  out end_pad , bRequareByteOrder))
+				if (!StreamHelper.Load(stream,  out optionalCount , bRequareByteOrder))
 				{
 					return false;
 				}
-				for(uint u = 0; u<end_pad; u++)
+				for(uint u = 0; u<optionalCount; u++)
 				{
-					ushort next, type;
-					if (!StreamHelper.Load(stream,  out next , bRequareByteOrder))
+					ushort optionalTag, type;
+					if (!StreamHelper.Load(stream,  out optionalTag , bRequareByteOrder))
 					{
 						return false;
 					}
-					type = (ushort)(next&0x07);
+					type = (ushort)(optionalTag&0x07);
 					if ( 0x00 == type ) StreamHelper.Skip(stream, 1);
 					else if ( 0x01 == type ) StreamHelper.Skip(stream, 2);
 					else if ( 0x02 == type ) StreamHelper.Skip(stream, 4);
@@ -683,8 +683,8 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 					}
 				}
 			}
-			byte end_pad = 0;
-			StreamHelper.Save(stream, end_pad);
+			byte optionalCount = 0;
+			StreamHelper.Save(stream, optionalCount);
 			return true;
 		}
 		/// <summary>
@@ -729,19 +729,19 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 				}
 			}
 			{
-				byte end_pad = 0;
-				if (!StreamHelper.Load(stream,  out end_pad , bRequareByteOrder))
+				byte optionalCount = 0;
+				if (!StreamHelper.Load(stream,  out optionalCount , bRequareByteOrder))
 				{
 					return false;
 				}
-				for(uint u = 0; u<end_pad; u++)
+				for(uint u = 0; u<optionalCount; u++)
 				{
-					ushort next, type;
-					if (!StreamHelper.Load(stream,  out next , bRequareByteOrder))
+					ushort optionalTag, type;
+					if (!StreamHelper.Load(stream,  out optionalTag , bRequareByteOrder))
 					{
 						return false;
 					}
-					type = (ushort)(next&0x07);
+					type = (ushort)(optionalTag&0x07);
 					if ( 0x00 == type ) StreamHelper.Skip(stream, 1);
 					else if ( 0x01 == type ) StreamHelper.Skip(stream, 2);
 					else if ( 0x02 == type ) StreamHelper.Skip(stream, 4);
@@ -872,8 +872,8 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 			StreamHelper.Save(stream, receiveMoney);
 			StreamHelper.Save(stream, bFullPig);
 			StreamHelper.Save(stream, remainMoney);
-			byte end_pad = 0;
-			StreamHelper.Save(stream, end_pad);
+			byte optionalCount = 0;
+			StreamHelper.Save(stream, optionalCount);
 			return true;
 		}
 		public bool SaveWithoutOptional(BinaryWriter stream)
@@ -888,7 +888,7 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 		public bool Load(BinaryReader stream, bool bRequareByteOrder)
 		{
  			{
-				byte end_pad = 0;
+				byte optionalCount = 0;
 				if (!StreamHelper.Load(stream,  out addPercent , bRequareByteOrder))
 				{
 					return false;
@@ -909,18 +909,18 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 				{
 					return false;
 				}
-				if (!StreamHelper.Load(stream,  out end_pad , bRequareByteOrder))
+				if (!StreamHelper.Load(stream,  out optionalCount , bRequareByteOrder))
 				{
 					return false;
 				}
-				for(uint u = 0; u<end_pad; u++)
+				for(uint u = 0; u<optionalCount; u++)
 				{
-					ushort next, type;
-					if (!StreamHelper.Load(stream,  out next , bRequareByteOrder))
+					ushort optionalTag, type;
+					if (!StreamHelper.Load(stream,  out optionalTag , bRequareByteOrder))
 					{
 						return false;
 					}
-					type = (ushort)(next&0x07);
+					type = (ushort)(optionalTag&0x07);
 					if ( 0x00 == type ) StreamHelper.Skip(stream, 1);
 					else if ( 0x01 == type ) StreamHelper.Skip(stream, 2);
 					else if ( 0x02 == type ) StreamHelper.Skip(stream, 4);

@@ -40,8 +40,8 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar { public class WelcomeBonusInfo: 
 		StreamHelper.Save(stream, isWelcomebonusRecipient);
 		StreamHelper.Save(stream, welcomeBonusMoney);
 		{
-			byte temp_field_length = 0;
-			StreamHelper.Save(stream, temp_field_length);
+			byte optionalCount = 0;
+			StreamHelper.Save(stream, optionalCount);
 		}
 		return true;
 	}
@@ -168,8 +168,8 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar { public class WithdrawResult: ID
 		// written, leaving the stream partly written.
 		if (!tableInfo.Save(stream)) return false;
 		{
-			byte temp_field_length = 0;
-			StreamHelper.Save(stream, temp_field_length);
+			byte optionalCount = 0;
+			StreamHelper.Save(stream, optionalCount);
 		}
 		return true;
 	}

@@ -119,8 +119,8 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 
             // Zero optional fields follow. Readers still expect this byte, so it cannot be dropped
             // from Save.
-            byte tag_size = (byte)(0x00); // FieldNumber.Size
-            StreamHelper.Save(stream, tag_size);
+            byte optionalCount = (byte)(0x00); // FieldNumber.Size
+            StreamHelper.Save(stream, optionalCount);
 
             return true;
         }
@@ -405,8 +405,8 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 
 
             // No optional fields are written, but the count byte is still required by Load.
-            byte tag_size = (byte)(0x00); // FieldNumber.Size
-            StreamHelper.Save(stream, tag_size);
+            byte optionalCount = (byte)(0x00); // FieldNumber.Size
+            StreamHelper.Save(stream, optionalCount);
 
             return true;
         }
@@ -639,8 +639,8 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 
             // Must equal the number of tag/value pairs written below, or Load reads too few or too
             // many entries.
-            byte tag_size = (byte)(0x01); // OptionalField Size
-            StreamHelper.Save(stream, tag_size);
+            byte optionalCount = (byte)(0x01); // OptionalField Size
+            StreamHelper.Save(stream, optionalCount);
 
             // The field number goes in the upper 13 bits and the type in the low 3 bits: 1064 << 3
             // = 8512, plus type 2 (Int) = 8514. Field numbers above 8191 would not fit in a
@@ -891,8 +891,8 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
                 StreamHelper.Save(stream, lastSendKeyFbIdList[i]);
             }
 
-            byte tag_size = (byte)(0x00); // FieldNumber.Size
-            StreamHelper.Save(stream, tag_size);
+            byte optionalCount = (byte)(0x00); // FieldNumber.Size
+            StreamHelper.Save(stream, optionalCount);
 
             return true;
         }
@@ -1165,8 +1165,8 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 
             // The count byte has to be present even with no optional fields, because Load always
             // reads it.
-            byte tag_size = (byte)(0x00); // FieldNumber.Size
-            StreamHelper.Save(stream, tag_size);
+            byte optionalCount = (byte)(0x00); // FieldNumber.Size
+            StreamHelper.Save(stream, optionalCount);
 
             return true;
         }

@@ -48,8 +48,8 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 		public bool Save(BinaryWriter stream){
 
 			if( !tableInfo.Save(stream) ) return false;
-            const byte dummy = 0;
-			StreamHelper.Save( stream, dummy );
+            const byte optionalCount = 0;
+			StreamHelper.Save( stream, optionalCount );
 			return true;
 		}
 		public bool SaveWithoutOptional(BinaryWriter stream){
@@ -61,30 +61,30 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 		public bool Load(BinaryReader stream, bool bRequareByteOrder ){
 
 			if( !tableInfo.Load(stream, bRequareByteOrder) ) return false;
-			byte dummy1 = 0;
-			if( !StreamHelper.Load( stream, out dummy1, bRequareByteOrder ) ) return false;
-			for( byte i = 0; i < dummy1; i++ )
+			byte optionalCount = 0;
+			if( !StreamHelper.Load( stream, out optionalCount, bRequareByteOrder ) ) return false;
+			for( byte i = 0; i < optionalCount; i++ )
 			{
 				ushort tmp = 0;
 				if( !StreamHelper.Load(stream, out tmp, bRequareByteOrder)  ) return false;
-				ushort id = (ushort)(tmp & 0x07);
-				if( 0 == id )
+				ushort wireType = (ushort)(tmp & 0x07);
+				if( 0 == wireType )
 				{
 					StreamHelper.Skip( stream, 1 );
 				}
-				else if( 1 == id )
+				else if( 1 == wireType )
 				{
 					StreamHelper.Skip( stream, 2 );
 				}
-				else if( 2 == id )
+				else if( 2 == wireType )
 				{
 					StreamHelper.Skip( stream, 4 );
 				}
-				else if( 3 == id )
+				else if( 3 == wireType )
 				{
 					StreamHelper.Skip( stream, 8 );
 				}
-				else if( 4 == id )
+				else if( 4 == wireType )
 				{
 				    int length = 0;
 				    if( !StreamHelper.Load( stream, out length, bRequareByteOrder ) ) return false;

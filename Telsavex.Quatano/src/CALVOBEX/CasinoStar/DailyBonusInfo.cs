@@ -223,7 +223,7 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
         // Optional fields are matched by id, not by position, so their order on the wire does not
         // matter.
         ushort id = (ushort)(optfull >> 3);
-        ushort lenbyte = (ushort)(optfull & 7);
+        ushort wireType = (ushort)(optfull & 7);
         switch (id) {
         case (ushort)862 :
           if (!StreamHelper.Load(stream, out this.welcomebackMultiple, bRequareByteOrder)) {
@@ -233,7 +233,7 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
         default :
           // Unknown ids are skipped by length class. Classes 0, 1, 2 and 3 skip 1, 2, 4 and 8
           // bytes. Class 4 reads an Int32 byte count and skips that many bytes.
-          switch (lenbyte) {
+          switch (wireType) {
           case (ushort)0:
             StreamHelper.Skip(stream, 1);
             break;

@@ -96,8 +96,8 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 			{
 				// The count of optional entries that follow. Load loops this many times reading a
 				// header each time.
-				byte __DARPacketOptionFlag = 1;
-				StreamHelper.Save( stream, __DARPacketOptionFlag );
+				byte optionalCount = 1;
+				StreamHelper.Save( stream, optionalCount );
 				// Header packs the field index in the upper 13 bits and the value kind in the low
 				// 3 bits; kind 2 is a 4-byte value. 809 << 3 | 2 gives 6474.
 				ushort __DARPacketOptionHeader = (809 << 3) | 2;
@@ -159,14 +159,14 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 					return false;
 				players.Add( tempplayers );
 			}
-			byte __DARPacketOptionFlag = 0;
-			bldres = StreamHelper.Load( stream, out __DARPacketOptionFlag, bRequareByteOrder );
+			byte optionalCount = 0;
+			bldres = StreamHelper.Load( stream, out optionalCount, bRequareByteOrder );
 			if( false == bldres )
 				return false;
 			// Fields with an unknown index are skipped by their kind, so newer senders with extra
 			// options still parse. A kind of 5 to 7 skips nothing, and the following bytes are
 			// then read as the next header.
-			for( uint __DARPacketOptionIndex = 0; __DARPacketOptionIndex < __DARPacketOptionFlag; ++__DARPacketOptionIndex ) {
+			for( uint __DARPacketOptionIndex = 0; __DARPacketOptionIndex < optionalCount; ++__DARPacketOptionIndex ) {
 				ushort __DARPacketOptionHeader = 0;
 				bldres = StreamHelper.Load( stream, out __DARPacketOptionHeader, bRequareByteOrder );
 				if( false == bldres )

@@ -45,8 +45,8 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 		{
 			{
 				// Zero optional entries, so the message is a single 0 byte.
-				byte __DARPacketOptionFlag = 0;
-				StreamHelper.Save( stream, __DARPacketOptionFlag );
+				byte optionalCount = 0;
+				StreamHelper.Save( stream, optionalCount );
 			}
 
 			return true;
@@ -63,13 +63,13 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 
 		public bool Load( BinaryReader stream, bool bRequareByteOrder )
 		{
-			byte __DARPacketOptionFlag = 0;
-			bool bldres = StreamHelper.Load( stream, out __DARPacketOptionFlag, bRequareByteOrder );
+			byte optionalCount = 0;
+			bool bldres = StreamHelper.Load( stream, out optionalCount, bRequareByteOrder );
 			if( false == bldres )
 				return false;
 			// Every index is unknown here, so any entries a newer sender adds are skipped by their
 			// kind.
-			for( uint __DARPacketOptionIndex = 0; __DARPacketOptionIndex < __DARPacketOptionFlag; ++__DARPacketOptionIndex ) {
+			for( uint __DARPacketOptionIndex = 0; __DARPacketOptionIndex < optionalCount; ++__DARPacketOptionIndex ) {
 				ushort __DARPacketOptionHeader = 0;
 				bldres = StreamHelper.Load( stream, out __DARPacketOptionHeader, bRequareByteOrder );
 				if( false == bldres )

@@ -64,8 +64,8 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 			{
 				// Always writes zero optional entries; Load still skips any entries a sender
 				// includes.
-				byte __DARPacketOptionFlag = 0;
-				StreamHelper.Save( stream, __DARPacketOptionFlag );
+				byte optionalCount = 0;
+				StreamHelper.Save( stream, optionalCount );
 			}
 
 			return true;
@@ -88,12 +88,12 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 			bldres = StreamHelper.Load( stream, out id, bRequareByteOrder );
 			if( false == bldres )
 				return false;
-			byte __DARPacketOptionFlag = 0;
-			bldres = StreamHelper.Load( stream, out __DARPacketOptionFlag, bRequareByteOrder );
+			byte optionalCount = 0;
+			bldres = StreamHelper.Load( stream, out optionalCount, bRequareByteOrder );
 			if( false == bldres )
 				return false;
 			// There are no known optional indices, so every entry is skipped by its kind.
-			for( uint __DARPacketOptionIndex = 0; __DARPacketOptionIndex < __DARPacketOptionFlag; ++__DARPacketOptionIndex ) {
+			for( uint __DARPacketOptionIndex = 0; __DARPacketOptionIndex < optionalCount; ++__DARPacketOptionIndex ) {
 				ushort __DARPacketOptionHeader = 0;
 				bldres = StreamHelper.Load( stream, out __DARPacketOptionHeader, bRequareByteOrder );
 				if( false == bldres )

@@ -75,8 +75,8 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
             }
 
             // Save always writes a zero count, so no optional fields are ever sent.
-            byte optional_flag = 0;
-            StreamHelper.Save( stream , optional_flag );
+            byte optionalCount = 0;
+            StreamHelper.Save( stream , optionalCount );
             return true;
         }
         /// <summary>
@@ -124,15 +124,15 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
                 
             }
 
-            byte optional_flag = 0;
-            bLoadStreamResult = StreamHelper.Load( stream , out optional_flag , bRequareByteOrder );
+            byte optionalCount = 0;
+            bLoadStreamResult = StreamHelper.Load( stream , out optionalCount , bRequareByteOrder );
             if(!bLoadStreamResult) 
             {
                 return false;
             }
-            // optional_flag counts the optional fields that follow, so between 0 and 255 fields.
+            // optionalCount counts the optional fields that follow, so between 0 and 255 fields.
             // Each one is skipped, never read into this message.
-            for( uint optional_i = 0 ; optional_i < optional_flag ; optional_i++ )
+            for( uint optional_i = 0 ; optional_i < optionalCount ; optional_i++ )
             {
                 ushort optional_header = 0 ;
                 bLoadStreamResult = StreamHelper.Load( stream , out optional_header , bRequareByteOrder );
@@ -142,26 +142,26 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
                 }
 
                 // 2 byte integer field.
-                ushort length_flag = (ushort)(optional_header &        7);
+                ushort wireType = (ushort)(optional_header &        7);
                 // The low three bits of the header pick how many bytes to skip. Values 5 to 7
                 // match no branch and skip nothing.
-                if(  0 == length_flag  ) // OPTIONAL_FIELD_NO_DATA
+                if(  0 == wireType  ) // OPTIONAL_FIELD_NO_DATA
                 {
                     StreamHelper.Skip( stream , 1 );
                 }
-                else if (  1 == length_flag  ) // OPTIONAL_FIELD_1B_DATA
+                else if (  1 == wireType  ) // OPTIONAL_FIELD_1B_DATA
                 {
                     StreamHelper.Skip( stream , 2 );
                 }
-                else if (  2 == length_flag  ) // OPTIONAL_FIELD_2B_DATA
+                else if (  2 == wireType  ) // OPTIONAL_FIELD_2B_DATA
                 {
                     StreamHelper.Skip( stream , 4 );
                 }
-                else if (  3 == length_flag  ) // OPTIONAL_FIELD_4B_DATA
+                else if (  3 == wireType  ) // OPTIONAL_FIELD_4B_DATA
                 {
                     StreamHelper.Skip( stream , 8 );
                 }
-                else if (  4 == length_flag  ) // OPTIONAL_FIELD_SIZE_DATA
+                else if (  4 == wireType  ) // OPTIONAL_FIELD_SIZE_DATA
                 {
                     // A size-prefixed field gives its own byte count as an int, and that many
                     // bytes are skipped after it.

@@ -76,8 +76,8 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 			// it.
 			StreamHelper.Save( stream, isAccepted );
 			{
-				byte __DARPacketOptionFlag = 0;
-				StreamHelper.Save( stream, __DARPacketOptionFlag );
+				byte optionalCount = 0;
+				StreamHelper.Save( stream, optionalCount );
 			}
 
 			return true;
@@ -114,11 +114,11 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 			bldres = StreamHelper.Load( stream, out isAccepted, bRequareByteOrder );
 			if( false == bldres )
 				return false;
-			byte __DARPacketOptionFlag = 0;
-			bldres = StreamHelper.Load( stream, out __DARPacketOptionFlag, bRequareByteOrder );
+			byte optionalCount = 0;
+			bldres = StreamHelper.Load( stream, out optionalCount, bRequareByteOrder );
 			if( false == bldres )
 				return false;
-			for( uint __DARPacketOptionIndex = 0; __DARPacketOptionIndex < __DARPacketOptionFlag; ++__DARPacketOptionIndex ) {
+			for( uint __DARPacketOptionIndex = 0; __DARPacketOptionIndex < optionalCount; ++__DARPacketOptionIndex ) {
 				ushort __DARPacketOptionHeader = 0;
 				bldres = StreamHelper.Load( stream, out __DARPacketOptionHeader, bRequareByteOrder );
 				if( false == bldres )

@@ -88,7 +88,7 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 	    {
 		    bool success = true;
 		    byte _OptionalFieldEnd_;
-		    uint _OptionalFieldCount_;
+		    uint i;
 		    ushort _OptionalFieldEncodeInfo_, _Etype_;
 		    int _VariableDataSize_;				
 		    
@@ -105,7 +105,7 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 		    if(!success) return false;
 		    
 		    
-		    for(_OptionalFieldCount_ = 0; _OptionalFieldCount_ < _OptionalFieldEnd_; ++_OptionalFieldCount_)
+		    for(i = 0; i < _OptionalFieldEnd_; ++i)
 		    {
 			    
 			    // 옵션필드ID(2바이트)를 읽어온다.

@@ -95,8 +95,8 @@ public class IOS_ReceiptInfo : IDarMsg
 		StreamHelper.Save( stream, optionalblock_cnt );
 
 		// 옵션 블럭 //헤더 사이즈를일단 추가(가변형사이즈블럭의 차후 건넘을 지원하기 위해)
-		ushort optionalBlockHeaderSize = 43106;
-		StreamHelper.Save( stream, optionalBlockHeaderSize );
+		ushort optionalTag = 43106;
+		StreamHelper.Save( stream, optionalTag );
 		StreamHelper.Save( stream, tester );
 		return true;
 	}
@@ -147,15 +147,15 @@ public class IOS_ReceiptInfo : IDarMsg
 		// its low 3 bits give, so messages from newer writers still parse.
 		for( uint i = 0 ; i < unknown_option_datablock_cnt ; ++i )
 		{
-			ushort _optionBlockHeaderSize = 0;
-			if( !StreamHelper.Load(stream, out _optionBlockHeaderSize, bRequareByteOrder) )
+			ushort optionalTag = 0;
+			if( !StreamHelper.Load(stream, out optionalTag, bRequareByteOrder) )
 				return false;
 
 			// 구분값 추출(상위 13bit)
-			ushort _gabulUnique = (ushort)(_optionBlockHeaderSize >> 3) ;
+			ushort fieldId = (ushort)(optionalTag >> 3) ;
 			// 값타입 추출(하위 3bit)
-			ushort _optionBlockDataSize = (ushort)(_optionBlockHeaderSize & 7);
-			switch (_gabulUnique)
+			ushort wireType = (ushort)(optionalTag & 7);
+			switch (fieldId)
 			{
 				
 				// Reads tester straight away without checking the type bits. Writers must keep
@@ -169,15 +169,15 @@ public class IOS_ReceiptInfo : IDarMsg
 				
 				default:
 				{
-					if( _optionBlockDataSize == 0 )	//1바이트
+					if( wireType == 0 )	//1바이트
 						StreamHelper.Skip( stream, 1 );
-					else if( _optionBlockDataSize == 1 )	//2바이트
+					else if( wireType == 1 )	//2바이트
 						StreamHelper.Skip( stream, 2 );
-					else if( _optionBlockDataSize == 2 )	//4바이트
+					else if( wireType == 2 )	//4바이트
 						StreamHelper.Skip( stream, 4 );
-					else if( _optionBlockDataSize == 3 )	//8바이트
+					else if( wireType == 3 )	//8바이트
 						StreamHelper.Skip( stream, 8 );
-					else if( _optionBlockDataSize == 4 )	// 가변
+					else if( wireType == 4 )	// 가변
 					{
 						// Type 4 has a variable size. A 4-byte length comes first and that many
 						// bytes are skipped after it.

@@ -109,26 +109,26 @@ public class JackpotInfo : IDarMsg
 		// reads a 4-byte length first.
 		for( uint i = 0 ; i < unknown_option_datablock_cnt ; ++i )
 		{
-			ushort _optionBlockHeaderSize = 0;
-			if( !StreamHelper.Load(stream, out _optionBlockHeaderSize, bRequareByteOrder) )
+			ushort optionalTag = 0;
+			if( !StreamHelper.Load(stream, out optionalTag, bRequareByteOrder) )
 				return false;
 
 			// 값타입 추출(하위 3bit)
-			ushort _optionBlockDataSize = (ushort)(_optionBlockHeaderSize & 7);
+			ushort wireType = (ushort)(optionalTag & 7);
 			// The switch has only a default branch, so the full header value never selects a
 			// special case.
-			switch (_optionBlockHeaderSize)
+			switch (optionalTag)
 			{
 				default:
-				if( _optionBlockDataSize == 0 )	//1바이트
+				if( wireType == 0 )	//1바이트
 					StreamHelper.Skip( stream, 1 );
-				else if( _optionBlockDataSize == 1 )	//2바이트
+				else if( wireType == 1 )	//2바이트
 					StreamHelper.Skip( stream, 2 );
-				else if( _optionBlockDataSize == 2 )	//4바이트
+				else if( wireType == 2 )	//4바이트
 					StreamHelper.Skip( stream, 4 );
-				else if( _optionBlockDataSize == 3 )	//8바이트
+				else if( wireType == 3 )	//8바이트
 					StreamHelper.Skip( stream, 8 );
-				else if( _optionBlockDataSize == 4 )	// 가변
+				else if( wireType == 4 )	// 가변
 				{
 					int size = 0;
 					if( !StreamHelper.Load(stream, out size, bRequareByteOrder) )

@@ -61,8 +61,8 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 			}
 			// This trailer says no optional fields follow. Load reads it as the number of optional
 			// fields to skip.
-			byte v0 = 0;
-			StreamHelper.Save(stream, v0);
+			byte optionalCount = 0;
+			StreamHelper.Save(stream, optionalCount);
 			return true;
 		}
 		public bool SaveWithoutOptional(BinaryWriter stream)
@@ -91,11 +91,11 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 				if (!o.Load(stream, bRequareByteOrder)) return false;
 				infoList.Add(o);
 			}
-			byte isEnd = 0;
-			if (!StreamHelper.Load(stream, out isEnd, bRequareByteOrder)) return false;
+			byte optionalCount = 0;
+			if (!StreamHelper.Load(stream, out optionalCount, bRequareByteOrder)) return false;
 			// Each optional field starts with a 16-bit number whose low three bits give its size:
 			// 1, 2, 4 or 8 bytes, or an int length followed by that many bytes.
-			for (UInt32 optionalIndex = 0; optionalIndex < isEnd; optionalIndex++)
+			for (UInt32 optionalIndex = 0; optionalIndex < optionalCount; optionalIndex++)
 			{
 				UInt16 number = 0;
 				if (!StreamHelper.Load(stream, out number, bRequareByteOrder)) return false;

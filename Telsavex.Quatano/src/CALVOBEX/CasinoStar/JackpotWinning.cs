@@ -69,8 +69,8 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 			StreamHelper.Save(stream, jackpotMoney);
 			StreamHelper.Save(stream, regDate);
 			// This trailer says no optional fields follow.
-			byte v0 = 0;
-			StreamHelper.Save(stream, v0);
+			byte optionalCount = 0;
+			StreamHelper.Save(stream, optionalCount);
 			return true;
 		}
 		public bool SaveWithoutOptional(BinaryWriter stream)
@@ -89,11 +89,11 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 			if (!tableInfo.Load(stream, bRequareByteOrder)) return false;
 			if (!StreamHelper.Load(stream, out jackpotMoney, bRequareByteOrder)) return false;
 			if (!StreamHelper.Load(stream, out regDate, bRequareByteOrder)) return false;
-			byte isEnd = 0;
-			if (!StreamHelper.Load(stream, out isEnd, bRequareByteOrder)) return false;
+			byte optionalCount = 0;
+			if (!StreamHelper.Load(stream, out optionalCount, bRequareByteOrder)) return false;
 			// Unknown optional fields are skipped by the size coded in the low three bits of their
 			// number, so the stream stays aligned for whatever is read next.
-			for (UInt32 optionalIndex = 0; optionalIndex < isEnd; optionalIndex++)
+			for (UInt32 optionalIndex = 0; optionalIndex < optionalCount; optionalIndex++)
 			{
 				UInt16 number = 0;
 				if (!StreamHelper.Load(stream, out number, bRequareByteOrder)) return false;

@@ -54,8 +54,8 @@ public  bool Save(System.IO.BinaryWriter stream){
 	StreamHelper.Save(stream,jallezaSUID);
 	StreamHelper.Save(stream,jallezaSID);
 	// The trailing zero count marks no optional fields; it is the 1 byte GetLength adds.
-	byte userdef_code_E2AF49BD_6412_45C1_8F37_A58A5537CCE5=0;
-	StreamHelper.Save(stream,userdef_code_E2AF49BD_6412_45C1_8F37_A58A5537CCE5);
+	byte optionalCount=0;
+	StreamHelper.Save(stream,optionalCount);
 	return true;
 }
 
@@ -74,23 +74,23 @@ public  bool Load(System.IO.BinaryReader stream,bool bRequareByteOrder){
 	if(!bResult) {
 		return false;
 	}
-	byte userdef_N_E2AF49BD_6412_45C1_8F37_A58A5537CCE5=0;
+	byte optionalCount=0;
 	{
-		bResult=StreamHelper.Load(stream,out userdef_N_E2AF49BD_6412_45C1_8F37_A58A5537CCE5, bRequareByteOrder);
+		bResult=StreamHelper.Load(stream,out optionalCount, bRequareByteOrder);
 		if(!bResult) {
 			return false;
 		}
-		UInt32 userdef_i_E2AF49BD_6412_45C1_8F37_A58A5537CCE5=0;
-		for(;userdef_i_E2AF49BD_6412_45C1_8F37_A58A5537CCE5<userdef_N_E2AF49BD_6412_45C1_8F37_A58A5537CCE5;
-		++userdef_i_E2AF49BD_6412_45C1_8F37_A58A5537CCE5){
-			UInt16 userdef_save_tid_E2AF49BD_6412_45C1_8F37_A58A5537CCE5=0;
-			bResult=StreamHelper.Load(stream,out userdef_save_tid_E2AF49BD_6412_45C1_8F37_A58A5537CCE5, bRequareByteOrder);
+		UInt32 i=0;
+		for(;i<optionalCount;
+		++i){
+			UInt16 optionalTag=0;
+			bResult=StreamHelper.Load(stream,out optionalTag, bRequareByteOrder);
 			if(!bResult) {
 				return false;
 			}
 			// Entries of types 0 to 4 have fixed or length-prefixed payloads; each is skipped
 			// without being stored.
-			UInt16 itemType=(UInt16)(userdef_save_tid_E2AF49BD_6412_45C1_8F37_A58A5537CCE5&0x0007);
+			UInt16 itemType=(UInt16)(optionalTag&0x0007);
 			const UInt16 Int8TypeId=0;
 			if(Int8TypeId==itemType) {
 				StreamHelper.Skip(stream,1);

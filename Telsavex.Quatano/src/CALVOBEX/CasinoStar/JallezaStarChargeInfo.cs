@@ -95,8 +95,8 @@ public  bool Save(System.IO.BinaryWriter stream){
 	StreamHelper.Save(stream,channelCode);
 	// Zero optional fields; this byte is the only length difference between Save and
 	// SaveWithoutOptional.
-	byte userdef_code_1A07D690_5105_4E3F_9DB9_C89660EFE322=0;
-	StreamHelper.Save(stream,userdef_code_1A07D690_5105_4E3F_9DB9_C89660EFE322);
+	byte optionalCount=0;
+	StreamHelper.Save(stream,optionalCount);
 	return true;
 }
 
@@ -156,22 +156,22 @@ public  bool Load(System.IO.BinaryReader stream,bool bRequareByteOrder){
 	}
 	// Entries counted here are skipped, not kept, so optional fields sent to this class are
 	// dropped on load.
-	byte userdef_N_1A07D690_5105_4E3F_9DB9_C89660EFE322=0;
+	byte optionalCount=0;
 	{
-		bResult=StreamHelper.Load(stream,out userdef_N_1A07D690_5105_4E3F_9DB9_C89660EFE322, bRequareByteOrder);
+		bResult=StreamHelper.Load(stream,out optionalCount, bRequareByteOrder);
 		if(!bResult) {
 			return false;
 		}
-		UInt32 userdef_i_1A07D690_5105_4E3F_9DB9_C89660EFE322=0;
-		for(;userdef_i_1A07D690_5105_4E3F_9DB9_C89660EFE322<userdef_N_1A07D690_5105_4E3F_9DB9_C89660EFE322;
-		++userdef_i_1A07D690_5105_4E3F_9DB9_C89660EFE322){
-			UInt16 userdef_save_tid_1A07D690_5105_4E3F_9DB9_C89660EFE322=0;
-			bResult=StreamHelper.Load(stream,out userdef_save_tid_1A07D690_5105_4E3F_9DB9_C89660EFE322, bRequareByteOrder);
+		UInt32 i=0;
+		for(;i<optionalCount;
+		++i){
+			UInt16 optionalTag=0;
+			bResult=StreamHelper.Load(stream,out optionalTag, bRequareByteOrder);
 			if(!bResult) {
 				return false;
 			}
 			// Example: tag 0x0012 has low bits 2, so 4 bytes are skipped.
-			UInt16 itemType=(UInt16)(userdef_save_tid_1A07D690_5105_4E3F_9DB9_C89660EFE322&0x0007);
+			UInt16 itemType=(UInt16)(optionalTag&0x0007);
 			const UInt16 Int8TypeId=0;
 			if(Int8TypeId==itemType) {
 				StreamHelper.Skip(stream,1);

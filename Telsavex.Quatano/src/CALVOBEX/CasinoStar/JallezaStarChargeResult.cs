@@ -54,8 +54,8 @@ public  bool Save(System.IO.BinaryWriter stream){
 	if(!itemInfoListResult.Save(stream)) {
 		return false;
 	}
-	byte userdef_code_JallezaStarChargeResult=0;
-	StreamHelper.Save(stream,userdef_code_JallezaStarChargeResult);
+	byte optionalCount=0;
+	StreamHelper.Save(stream,optionalCount);
 	return true;
 }
 

@@ -125,32 +125,32 @@ public class LuckyPocketRewardInfoList : IDarMsg
 
     for(uint cur =0; cur < optcnt; cur++)
     {
-      ushort tagorder;
-      loadResult = StreamHelper.Load(stream, out tagorder, bRequareByteOrder);
+      ushort optionalTag;
+      loadResult = StreamHelper.Load(stream, out optionalTag, bRequareByteOrder);
       if(!loadResult)
       {
         return false;
       }
 
       // Same rule as the element type: the low three bits select the width, the rest is ignored.
-      ushort tag = (ushort)(tagorder & 0x7);
-      if(0 == tag)
+      ushort wireType = (ushort)(optionalTag & 0x7);
+      if(0 == wireType)
       {
         StreamHelper.Skip(stream, 1);    // skip Int8
       }
-      else if(1 == tag)
+      else if(1 == wireType)
       {
         StreamHelper.Skip(stream, 2);    // skip Int16
       }
-      else if(2 == tag)
+      else if(2 == wireType)
       {
         StreamHelper.Skip(stream, 4);    // skip Int32
       }
-      else if(3 == tag)
+      else if(3 == wireType)
       {
         StreamHelper.Skip(stream, 8);    // skip Int64
       }
-      else if(4 == tag)
+      else if(4 == wireType)
       {
         int tagLength;
         loadResult = StreamHelper.Load(stream, out tagLength, bRequareByteOrder);

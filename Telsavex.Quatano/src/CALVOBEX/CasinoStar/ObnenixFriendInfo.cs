@@ -69,8 +69,8 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 			StreamHelper.Save(stream, kaServiceUserId);
 			StreamHelper.Save(stream, kaNickName);
 			// This trailer says no optional fields follow.
-			byte v0 = 0;
-			StreamHelper.Save(stream, v0);
+			byte optionalCount = 0;
+			StreamHelper.Save(stream, optionalCount);
 			return true;
 		}
 		public bool SaveWithoutOptional(BinaryWriter stream)
@@ -87,11 +87,11 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 			if (!StreamHelper.Load(stream, out kaUuid, bRequareByteOrder)) return false;
 			if (!StreamHelper.Load(stream, out kaServiceUserId, bRequareByteOrder)) return false;
 			if (!StreamHelper.Load(stream, out kaNickName, bRequareByteOrder)) return false;
-			byte isEnd = 0;
-			if (!StreamHelper.Load(stream, out isEnd, bRequareByteOrder)) return false;
+			byte optionalCount = 0;
+			if (!StreamHelper.Load(stream, out optionalCount, bRequareByteOrder)) return false;
 			// Unknown optional fields are skipped by the size coded in their number's low three
 			// bits.
-			for (UInt32 optionalIndex = 0; optionalIndex < isEnd; optionalIndex++)
+			for (UInt32 optionalIndex = 0; optionalIndex < optionalCount; optionalIndex++)
 			{
 				UInt16 number = 0;
 				if (!StreamHelper.Load(stream, out number, bRequareByteOrder)) return false;

@@ -58,7 +58,7 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 
     /// <summary>
     /// The length is 4 bytes for count, 4 for the element count, each item's own length, and 1 for
-    /// the end tag. Two items of 53 bytes each give 4 + 4 + 106 + 1 = 115.
+    /// the optional count. Two items of 53 bytes each give 4 + 4 + 106 + 1 = 115.
     /// </summary>
     public int GetLength()
     {
@@ -68,7 +68,7 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
       length += 4;   // collection size
       for (int i = 0; i < infos.Count; i++)
         length += infos[i].GetLength();
-      length += 1;   // end tag
+      length += 1;   // optional count
       return length;
     }
 
@@ -92,15 +92,15 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
         }
       }
 
-      // The end tag is a zero optional count. Load reads it as optionalSize and so expects no
+      // The optional count is zero. Load reads it as optionalSize and so expects no
       // optional entries.
-      byte endTag = 0;    // end tag
-      StreamHelper.Save(stream, endTag);
+      byte optionalCount = 0;    // optional count
+      StreamHelper.Save(stream, optionalCount);
       return true;
     }
 
     /// <summary>
-    /// This leaves out only the end tag, and the items still carry their own optional blocks.
+    /// This leaves out only the optional count, and the items still carry their own optional blocks.
     /// </summary>
     public bool SaveWithoutOptional(BinaryWriter stream) // Required
     {

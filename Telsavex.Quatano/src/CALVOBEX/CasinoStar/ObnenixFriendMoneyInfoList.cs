@@ -49,7 +49,7 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
     }
 
     /// <summary>
-    /// The length is 4 bytes for the element count, each item's length, and 1 for the end tag.
+    /// The length is 4 bytes for the element count, each item's length, and 1 for the optional count.
     /// Three items with 10-byte service ids give 4 + 3 × 31 + 1 = 98.
     /// </summary>
     public int GetLength()
@@ -59,7 +59,7 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
       length += 4;   // collection size
       for (int i = 0; i < infos.Count; i++)
         length += infos[i].GetLength();
-      length += 1;   // end tag
+      length += 1;   // optional count
       return length;
     }
 
@@ -77,14 +77,14 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
         }
       }
 
-      // The end tag is a zero optional count, which Load reads as optionalSize.
-      byte endTag = 0;    // end tag
-      StreamHelper.Save(stream, endTag);
+      // The optional count is zero, which Load reads as optionalSize.
+      byte optionalCount = 0;    // optional count
+      StreamHelper.Save(stream, optionalCount);
       return true;
     }
 
     /// <summary>
-    /// This leaves out only the end tag, and each item still ends with its own optional count.
+    /// This leaves out only the optional count, and each item still ends with its own optional count.
     /// </summary>
     public bool SaveWithoutOptional(BinaryWriter stream) // Required
     {

@@ -49,8 +49,8 @@ public  bool Save(System.IO.BinaryWriter stream){
 	StreamHelper.Save(stream,todaySendCnt);
 	// This class has no optional fields, so the count written is always zero; Load reads this byte
 	// unconditionally.
-	byte userdef_code_9DEA42FC_8D23_4751_8045_8BC89C22A84C=0;
-	StreamHelper.Save(stream,userdef_code_9DEA42FC_8D23_4751_8045_8BC89C22A84C);
+	byte optionalCount=0;
+	StreamHelper.Save(stream,optionalCount);
 	return true;
 }
 
@@ -73,23 +73,23 @@ public  bool Load(System.IO.BinaryReader stream,bool bRequareByteOrder){
 	if(!bResult) {
 		return false;
 	}
-	byte userdef_N_9DEA42FC_8D23_4751_8045_8BC89C22A84C=0;
+	byte optionalCount=0;
 	{
-		bResult=StreamHelper.Load(stream,out userdef_N_9DEA42FC_8D23_4751_8045_8BC89C22A84C, bRequareByteOrder);
+		bResult=StreamHelper.Load(stream,out optionalCount, bRequareByteOrder);
 		if(!bResult) {
 			return false;
 		}
-		UInt32 userdef_i_9DEA42FC_8D23_4751_8045_8BC89C22A84C=0;
-		for(;userdef_i_9DEA42FC_8D23_4751_8045_8BC89C22A84C<userdef_N_9DEA42FC_8D23_4751_8045_8BC89C22A84C;
-		++userdef_i_9DEA42FC_8D23_4751_8045_8BC89C22A84C){
-			UInt16 userdef_save_tid_9DEA42FC_8D23_4751_8045_8BC89C22A84C=0;
-			bResult=StreamHelper.Load(stream,out userdef_save_tid_9DEA42FC_8D23_4751_8045_8BC89C22A84C, bRequareByteOrder);
+		UInt32 i=0;
+		for(;i<optionalCount;
+		++i){
+			UInt16 optionalTag=0;
+			bResult=StreamHelper.Load(stream,out optionalTag, bRequareByteOrder);
 			if(!bResult) {
 				return false;
 			}
 			// The low three bits of the tag pick the payload width; e.g. tag 0x000B gives type 3,
 			// so 8 bytes are skipped.
-			UInt16 itemType=(UInt16)(userdef_save_tid_9DEA42FC_8D23_4751_8045_8BC89C22A84C&0x0007);
+			UInt16 itemType=(UInt16)(optionalTag&0x0007);
 			const UInt16 Int8TypeId=0;
 			if(Int8TypeId==itemType) {
 				StreamHelper.Skip(stream,1);

@@ -54,8 +54,8 @@ public  bool Save(System.IO.BinaryWriter stream){
 	StreamHelper.Save(stream,regDate);
 	// No optional fields are defined, so a zero count ends the message; Save and GetLength must
 	// agree on this byte.
-	byte userdef_code_B7B0BA4C_AF74_4048_9186_16CC129232F5=0;
-	StreamHelper.Save(stream,userdef_code_B7B0BA4C_AF74_4048_9186_16CC129232F5);
+	byte optionalCount=0;
+	StreamHelper.Save(stream,optionalCount);
 	return true;
 }
 
@@ -80,23 +80,23 @@ public  bool Load(System.IO.BinaryReader stream,bool bRequareByteOrder){
 		return false;
 	}
 	// The count is a byte, so at most 255 entries are skipped before returning.
-	byte userdef_N_B7B0BA4C_AF74_4048_9186_16CC129232F5=0;
+	byte optionalCount=0;
 	{
-		bResult=StreamHelper.Load(stream,out userdef_N_B7B0BA4C_AF74_4048_9186_16CC129232F5, bRequareByteOrder);
+		bResult=StreamHelper.Load(stream,out optionalCount, bRequareByteOrder);
 		if(!bResult) {
 			return false;
 		}
 		// Example: count 2 with a type-2 tag and a type-4 tag of size 5 consumes 1 + (2 + 4) + (2
 		// + 4 + 5) = 18 bytes.
-		UInt32 userdef_i_B7B0BA4C_AF74_4048_9186_16CC129232F5=0;
-		for(;userdef_i_B7B0BA4C_AF74_4048_9186_16CC129232F5<userdef_N_B7B0BA4C_AF74_4048_9186_16CC129232F5;
-		++userdef_i_B7B0BA4C_AF74_4048_9186_16CC129232F5){
-			UInt16 userdef_save_tid_B7B0BA4C_AF74_4048_9186_16CC129232F5=0;
-			bResult=StreamHelper.Load(stream,out userdef_save_tid_B7B0BA4C_AF74_4048_9186_16CC129232F5, bRequareByteOrder);
+		UInt32 i=0;
+		for(;i<optionalCount;
+		++i){
+			UInt16 optionalTag=0;
+			bResult=StreamHelper.Load(stream,out optionalTag, bRequareByteOrder);
 			if(!bResult) {
 				return false;
 			}
-			UInt16 itemType=(UInt16)(userdef_save_tid_B7B0BA4C_AF74_4048_9186_16CC129232F5&0x0007);
+			UInt16 itemType=(UInt16)(optionalTag&0x0007);
 			const UInt16 Int8TypeId=0;
 			if(Int8TypeId==itemType) {
 				StreamHelper.Skip(stream,1);

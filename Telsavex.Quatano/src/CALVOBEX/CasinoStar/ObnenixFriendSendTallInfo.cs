@@ -59,8 +59,8 @@ public  bool Save(System.IO.BinaryWriter stream){
 	StreamHelper.Save(stream,todaySendCnt);
 	// Zero optional fields follow; Load still accepts a nonzero count and skips those entries, so
 	// a sender that appends optional fields does not stop this reader.
-	byte userdef_code_C6032F36_C055_474B_8DFF_EB19EDB9C4A9=0;
-	StreamHelper.Save(stream,userdef_code_C6032F36_C055_474B_8DFF_EB19EDB9C4A9);
+	byte optionalCount=0;
+	StreamHelper.Save(stream,optionalCount);
 	return true;
 }
 
@@ -93,23 +93,23 @@ public  bool Load(System.IO.BinaryReader stream,bool bRequareByteOrder){
 	if(!bResult) {
 		return false;
 	}
-	byte userdef_N_C6032F36_C055_474B_8DFF_EB19EDB9C4A9=0;
+	byte optionalCount=0;
 	{
-		bResult=StreamHelper.Load(stream,out userdef_N_C6032F36_C055_474B_8DFF_EB19EDB9C4A9, bRequareByteOrder);
+		bResult=StreamHelper.Load(stream,out optionalCount, bRequareByteOrder);
 		if(!bResult) {
 			return false;
 		}
-		UInt32 userdef_i_C6032F36_C055_474B_8DFF_EB19EDB9C4A9=0;
-		for(;userdef_i_C6032F36_C055_474B_8DFF_EB19EDB9C4A9<userdef_N_C6032F36_C055_474B_8DFF_EB19EDB9C4A9;
-		++userdef_i_C6032F36_C055_474B_8DFF_EB19EDB9C4A9){
-			UInt16 userdef_save_tid_C6032F36_C055_474B_8DFF_EB19EDB9C4A9=0;
-			bResult=StreamHelper.Load(stream,out userdef_save_tid_C6032F36_C055_474B_8DFF_EB19EDB9C4A9, bRequareByteOrder);
+		UInt32 i=0;
+		for(;i<optionalCount;
+		++i){
+			UInt16 optionalTag=0;
+			bResult=StreamHelper.Load(stream,out optionalTag, bRequareByteOrder);
 			if(!bResult) {
 				return false;
 			}
 			// Only bits 0 to 2 of the tag choose the skip width; the upper 13 bits are not used
 			// here.
-			UInt16 itemType=(UInt16)(userdef_save_tid_C6032F36_C055_474B_8DFF_EB19EDB9C4A9&0x0007);
+			UInt16 itemType=(UInt16)(optionalTag&0x0007);
 			const UInt16 Int8TypeId=0;
 			if(Int8TypeId==itemType) {
 				StreamHelper.Skip(stream,1);

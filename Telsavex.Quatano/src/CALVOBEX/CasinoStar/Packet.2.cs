@@ -113,8 +113,8 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 			StreamHelper.Save(stream, multiplier);
 			// This count byte is the one that GetLength adds. Save and Load must always agree on
 			// it, otherwise every message that follows in the stream shifts by one byte.
-			byte optional_field_Flag = 0;
-			StreamHelper.Save(stream, optional_field_Flag);
+			byte optionalCount = 0;
+			StreamHelper.Save(stream, optionalCount);
 
 			return true;
 		}
@@ -148,8 +148,8 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 			byte optional_count;
 			UInt32 i;
 			UInt16 optional_key;
-			UInt16 optional_index;
-			Int32 ns_; //only for backward compatible
+			UInt16 wireType;
+			Int32 skipLength; //only for backward compatible
 
 			ret = StreamHelper.Load(stream, out sUid, bRequareByteOrder);
 			if (!ret)
@@ -205,37 +205,37 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 				// Only the low three bits of the key give the field's wire type and so how many
 				// bytes to skip. The upper bits are never examined, so no optional field is ever
 				// stored, only stepped over.
-				optional_index = (UInt16)(optional_key & 0x0007);
-				if (0 == optional_index)// byte
+				wireType = (UInt16)(optional_key & 0x0007);
+				if (0 == wireType)// byte
 				{
 					StreamHelper.Skip(stream, 1);
 					continue;
 				}
-				else if (1 == optional_index)// uint16
+				else if (1 == wireType)// uint16
 				{
 					StreamHelper.Skip(stream, 2);
 					continue;
 				}
-				else if (2 == optional_index)// uint32
+				else if (2 == wireType)// uint32
 				{
 					StreamHelper.Skip(stream, 4);
 					continue;
 				}
-				else if (3 == optional_index)// long
+				else if (3 == wireType)// long
 				{
 					StreamHelper.Skip(stream, 8);
 					continue;
 				}
-				else if (4 == optional_index)// class
+				else if (4 == wireType)// class
 				{
 					// A type-4 optional field starts with a 32-bit byte count, and exactly that
 					// many bytes follow it.
-					ret = StreamHelper.Load(stream, out ns_, bRequareByteOrder);
+					ret = StreamHelper.Load(stream, out skipLength, bRequareByteOrder);
 					if (!ret)
 					{
 						return false;
 					}
-					StreamHelper.Skip(stream, ns_);
+					StreamHelper.Skip(stream, skipLength);
 					continue;
 				}
 			}
@@ -393,8 +393,8 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 			StreamHelper.Save(stream, spin);
 			StreamHelper.Save(stream, lastDate);
 			StreamHelper.Save(stream, winningPointCurStep);
-			byte optional_field_Flag = 0;
-			StreamHelper.Save(stream, optional_field_Flag);
+			byte optionalCount = 0;
+			StreamHelper.Save(stream, optionalCount);
 
 			return true;
 		}
@@ -415,8 +415,8 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 			byte optional_count;
 			UInt32 i;
 			UInt16 optional_key;
-			UInt16 optional_index;
-			Int32 ns_; //only for backward compatible
+			UInt16 wireType;
+			Int32 skipLength; //only for backward compatible
 
 			ret = StreamHelper.Load(stream, out subGameId, bRequareByteOrder);
 			if (!ret)
@@ -451,35 +451,35 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 				{
 					return false;
 				}
-				optional_index = (UInt16)(optional_key & 0x0007);
-				if (0 == optional_index)// byte
+				wireType = (UInt16)(optional_key & 0x0007);
+				if (0 == wireType)// byte
 				{
 					StreamHelper.Skip(stream, 1);
 					continue;
 				}
-				else if (1 == optional_index)// uint16
+				else if (1 == wireType)// uint16
 				{
 					StreamHelper.Skip(stream, 2);
 					continue;
 				}
-				else if (2 == optional_index)// uint32
+				else if (2 == wireType)// uint32
 				{
 					StreamHelper.Skip(stream, 4);
 					continue;
 				}
-				else if (3 == optional_index)// long
+				else if (3 == wireType)// long
 				{
 					StreamHelper.Skip(stream, 8);
 					continue;
 				}
-				else if (4 == optional_index)// class
+				else if (4 == wireType)// class
 				{
-					ret = StreamHelper.Load(stream, out ns_, bRequareByteOrder);
+					ret = StreamHelper.Load(stream, out skipLength, bRequareByteOrder);
 					if (!ret)
 					{
 						return false;
 					}
-					StreamHelper.Skip(stream, ns_);
+					StreamHelper.Skip(stream, skipLength);
 					continue;
 				}
 			}
@@ -641,8 +641,8 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 			StreamHelper.Save(stream, betMoney);
 			StreamHelper.Save(stream, type);
 			StreamHelper.Save(stream, reserve);
-			byte optional_field_Flag = 0;
-			StreamHelper.Save(stream, optional_field_Flag);
+			byte optionalCount = 0;
+			StreamHelper.Save(stream, optionalCount);
 
 			return true;
 		}
@@ -674,8 +674,8 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 			byte optional_count;
 			UInt32 i;
 			UInt16 optional_key;
-			UInt16 optional_index;
-			Int32 ns_; //only for backward compatible
+			UInt16 wireType;
+			Int32 skipLength; //only for backward compatible
 
 			ret = userId.Load(stream, bRequareByteOrder);
 			if (!ret)
@@ -725,35 +725,35 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 				{
 					return false;
 				}
-				optional_index = (UInt16)(optional_key & 0x0007);
-				if (0 == optional_index)// byte
+				wireType = (UInt16)(optional_key & 0x0007);
+				if (0 == wireType)// byte
 				{
 					StreamHelper.Skip(stream, 1);
 					continue;
 				}
-				else if (1 == optional_index)// uint16
+				else if (1 == wireType)// uint16
 				{
 					StreamHelper.Skip(stream, 2);
 					continue;
 				}
-				else if (2 == optional_index)// uint32
+				else if (2 == wireType)// uint32
 				{
 					StreamHelper.Skip(stream, 4);
 					continue;
 				}
-				else if (3 == optional_index)// long
+				else if (3 == wireType)// long
 				{
 					StreamHelper.Skip(stream, 8);
 					continue;
 				}
-				else if (4 == optional_index)// class
+				else if (4 == wireType)// class
 				{
-					ret = StreamHelper.Load(stream, out ns_, bRequareByteOrder);
+					ret = StreamHelper.Load(stream, out skipLength, bRequareByteOrder);
 					if (!ret)
 					{
 						return false;
 					}
-					StreamHelper.Skip(stream, ns_);
+					StreamHelper.Skip(stream, skipLength);
 					continue;
 				}
 			}
@@ -917,8 +917,8 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 			{
 				StreamHelper.Save(stream, exclusiveUidList[i]);
 			}
-			byte optional_field_Flag = 0;
-			StreamHelper.Save(stream, optional_field_Flag);
+			byte optionalCount = 0;
+			StreamHelper.Save(stream, optionalCount);
 
 			return true;
 		}
@@ -950,8 +950,8 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 			byte optional_count;
 			UInt32 j;
 			UInt16 optional_key;
-			UInt16 optional_index;
-			Int32 ns_; //only for backward compatible
+			UInt16 wireType;
+			Int32 skipLength; //only for backward compatible
 
 			// If the nested message fails to load, the list is left untouched.
 			ret = slotJackpotPrizeInfo.Load(stream, bRequareByteOrder);
@@ -989,35 +989,35 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 				{
 					return false;
 				}
-				optional_index = (UInt16)(optional_key & 0x0007);
-				if (0 == optional_index)// byte
+				wireType = (UInt16)(optional_key & 0x0007);
+				if (0 == wireType)// byte
 				{
 					StreamHelper.Skip(stream, 1);
 					continue;
 				}
-				else if (1 == optional_index)// uint16
+				else if (1 == wireType)// uint16
 				{
 					StreamHelper.Skip(stream, 2);
 					continue;
 				}
-				else if (2 == optional_index)// uint32
+				else if (2 == wireType)// uint32
 				{
 					StreamHelper.Skip(stream, 4);
 					continue;
 				}
-				else if (3 == optional_index)// long
+				else if (3 == wireType)// long
 				{
 					StreamHelper.Skip(stream, 8);
 					continue;
 				}
-				else if (4 == optional_index)// class
+				else if (4 == wireType)// class
 				{
-					ret = StreamHelper.Load(stream, out ns_, bRequareByteOrder);
+					ret = StreamHelper.Load(stream, out skipLength, bRequareByteOrder);
 					if (!ret)
 					{
 						return false;
 					}
-					StreamHelper.Skip(stream, ns_);
+					StreamHelper.Skip(stream, skipLength);
 					continue;
 				}
 			}
@@ -1153,8 +1153,8 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 			StreamHelper.Save(stream, subGameId);
 			StreamHelper.Save(stream, jackpotType);
 			StreamHelper.Save(stream, reserveMoney);
-			byte optional_field_Flag = 0;
-			StreamHelper.Save(stream, optional_field_Flag);
+			byte optionalCount = 0;
+			StreamHelper.Save(stream, optionalCount);
 
 			return true;
 		}
@@ -1174,8 +1174,8 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 			byte optional_count;
 			UInt32 i;
 			UInt16 optional_key;
-			UInt16 optional_index;
-			Int32 ns_; //only for backward compatible
+			UInt16 wireType;
+			Int32 skipLength; //only for backward compatible
 
 			ret = StreamHelper.Load(stream, out subGameId, bRequareByteOrder);
 			if (!ret)
@@ -1205,35 +1205,35 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 				{
 					return false;
 				}
-				optional_index = (UInt16)(optional_key & 0x0007);
-				if (0 == optional_index)// byte
+				wireType = (UInt16)(optional_key & 0x0007);
+				if (0 == wireType)// byte
 				{
 					StreamHelper.Skip(stream, 1);
 					continue;
 				}
-				else if (1 == optional_index)// uint16
+				else if (1 == wireType)// uint16
 				{
 					StreamHelper.Skip(stream, 2);
 					continue;
 				}
-				else if (2 == optional_index)// uint32
+				else if (2 == wireType)// uint32
 				{
 					StreamHelper.Skip(stream, 4);
 					continue;
 				}
-				else if (3 == optional_index)// long
+				else if (3 == wireType)// long
 				{
 					StreamHelper.Skip(stream, 8);
 					continue;
 				}
-				else if (4 == optional_index)// class
+				else if (4 == wireType)// class
 				{
-					ret = StreamHelper.Load(stream, out ns_, bRequareByteOrder);
+					ret = StreamHelper.Load(stream, out skipLength, bRequareByteOrder);
 					if (!ret)
 					{
 						return false;
 					}
-					StreamHelper.Skip(stream, ns_);
+					StreamHelper.Skip(stream, skipLength);
 					continue;
 				}
 			}

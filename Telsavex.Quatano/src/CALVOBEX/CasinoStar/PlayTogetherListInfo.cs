@@ -60,8 +60,8 @@ public class PlayTogetherListInfo : IDarMsg
             return false;
         }
 
-        byte _param_flag_ = 0;
-        StreamHelper.Save(stream, _param_flag_);
+        byte optionalCount = 0;
+        StreamHelper.Save(stream, optionalCount);
 
         return true;
     }
@@ -94,12 +94,12 @@ public class PlayTogetherListInfo : IDarMsg
             return false;
         }
 
-        byte _param_flag_ = 0;
-        if(false == StreamHelper.Load(stream, out _param_flag_, bRequareByteOrder))
+        byte optionalCount = 0;
+        if(false == StreamHelper.Load(stream, out optionalCount, bRequareByteOrder))
         {
             return false;
         }
-        for(uint i=0; i < _param_flag_; ++i)
+        for(uint i=0; i < optionalCount; ++i)
         {
             ushort _optional_head_ = 0;
             if(false == StreamHelper.Load(stream, out _optional_head_, bRequareByteOrder))
@@ -107,35 +107,35 @@ public class PlayTogetherListInfo : IDarMsg
                 return false;
             }
 
-            ushort _optional_len_ = (ushort)(_optional_head_ &0x7);//获取低3位的值
-            if(0==_optional_len_)
+            ushort wireType = (ushort)(_optional_head_ &0x7);//获取低3位的值
+            if(0==wireType)
             {
                 StreamHelper.Skip(stream, 1);
                 continue;
             }
-            else if(1==_optional_len_)
+            else if(1==wireType)
             {
                 StreamHelper.Skip(stream, 2);
                 continue;
             }
-            else if(2==_optional_len_)
+            else if(2==wireType)
             {
                 StreamHelper.Skip(stream, 4);
                 continue;
             }
-            else if(3==_optional_len_)
+            else if(3==wireType)
             {
                 StreamHelper.Skip(stream, 8);
                 continue;
             }
-            else if(4==_optional_len_)
+            else if(4==wireType)
             {
-                int _align_len_ = 0;
-                if(false == StreamHelper.Load(stream, out _align_len_, bRequareByteOrder))
+                int skipLength = 0;
+                if(false == StreamHelper.Load(stream, out skipLength, bRequareByteOrder))
                 {
                     return false;
                 }
-                StreamHelper.Skip(stream, (int)_align_len_);
+                StreamHelper.Skip(stream, (int)skipLength);
                 continue;
             }
         }

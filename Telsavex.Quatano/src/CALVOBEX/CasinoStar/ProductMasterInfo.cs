@@ -123,7 +123,7 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 		{
 			// This must mirror Save. Each string counts as a 4-byte length prefix plus its encoded
 			// bytes. The three doubles use sizeof(Int64), which is also 8 bytes. Fixed part: 7
-			// prefixes (28) + 4 eight-byte values (32) + isDefault (4) + terminator (1) = 65
+			// prefixes (28) + 4 eight-byte values (32) + isDefault (4) + optionalCount (1) = 65
 			// bytes.
 			int size = 0;
 			size += sizeof(UInt32);
@@ -145,7 +145,7 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 			size += sizeof(UInt32);
 			size += StreamHelper.defaultEncoder_.GetByteCount(fbDisplayDescription);
 			size += sizeof(Int32);
-			// This is the terminator byte. SaveWithoutOptional does not write it, so its output is
+			// This is the optionalCount byte. SaveWithoutOptional does not write it, so its output is
 			// one byte shorter than this length.
 			size += sizeof(byte);
 			return size;
@@ -171,10 +171,10 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 			StreamHelper.Save(stream, fbDisplayDescription);
 			StreamHelper.Save(stream, isDefault);
 			//ターミネータ書き込み
-			byte terminator = (byte)0;
+			byte optionalCount = (byte)0;
 			// Load reads this zero byte back as the optional-entry count, so it means no optional
 			// entries follow.
-			StreamHelper.Save(stream, terminator);
+			StreamHelper.Save(stream, optionalCount);
 			return true;
 		}
 

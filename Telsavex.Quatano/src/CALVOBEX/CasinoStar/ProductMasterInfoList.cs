@@ -55,7 +55,7 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 		{
 			int size = 0;
 			// Layout is a 4-byte child count, each child's full length including its own
-			// terminator, then this list's terminator. Example: two children of 65 bytes give 4 +
+			// optionalCount, then this list's optionalCount. Example: two children of 65 bytes give 4 +
 			// 130 + 1 = 135.
 			size += sizeof(Int32);
 			for (int cnt = 0; cnt < infoList.Count; cnt++)
@@ -84,8 +84,8 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 			}
 
 			//ターミネータ書き込み
-			byte terminator = (byte)0;
-			StreamHelper.Save(stream, terminator);
+			byte optionalCount = (byte)0;
+			StreamHelper.Save(stream, optionalCount);
 			return true;
 		}
 
@@ -96,7 +96,7 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 			StreamHelper.Save(stream, cnt);
 			for (int childCount = 0; childCount < cnt; childCount++)
 			{
-				// Children are written with Save, terminator included, even here.
+				// Children are written with Save, optionalCount included, even here.
 				// LoadWithoutOptional reads them with child.Load, which expects that byte.
 				if (infoList[childCount].Save(stream) == false)
 				{

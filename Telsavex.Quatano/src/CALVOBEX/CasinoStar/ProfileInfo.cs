@@ -61,7 +61,7 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 		{
 			int size = 0;
 			// The nested GameUserEx length is added whole. Then come the string's 4-byte prefix
-			// and bytes, one byte for the bool and one for the terminator.
+			// and bytes, one byte for the bool and one for the optionalCount.
 			size += gameUserEx.GetLength();
 			size += sizeof(UInt32);
 			size += StreamHelper.defaultEncoder_.GetByteCount(onlyReceiveFreeGiftsByFriendsOption);
@@ -77,7 +77,7 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 		public bool Save(System.IO.BinaryWriter stream)
 		{
 			// gameUserEx comes first on the wire. If it fails, neither field below nor the
-			// terminator is written.
+			// optionalCount is written.
 			if (gameUserEx.Save(stream) == false)
 			{
 				return false;
@@ -85,8 +85,8 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 			StreamHelper.Save(stream, onlyReceiveFreeGiftsByFriendsOption);
 			StreamHelper.Save(stream, bSendAbleFreeGift);
 			//ターミネータ書き込み
-			byte terminator = (byte)0;
-			StreamHelper.Save(stream, terminator);
+			byte optionalCount = (byte)0;
+			StreamHelper.Save(stream, optionalCount);
 			return true;
 		}
 

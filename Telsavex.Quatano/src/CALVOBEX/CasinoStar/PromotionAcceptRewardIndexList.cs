@@ -77,8 +77,8 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 				StreamHelper.Save(stream, receiptList[idx]);
 			}
 			//ターミネータ書き込み
-			byte terminator = (byte)0;
-			StreamHelper.Save(stream, terminator);
+			byte optionalCount = (byte)0;
+			StreamHelper.Save(stream, optionalCount);
 			return true;
 		}
 

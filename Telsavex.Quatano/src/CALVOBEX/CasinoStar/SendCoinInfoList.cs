@@ -126,8 +126,8 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 			}
 			// Despite its name, this byte is the number of optional fields that follow. Load loops
 			// this many times, so it must equal the number of tagged fields written below.
-			byte optionalbitmask_1 = 3;
-			StreamHelper.Save(stream, optionalbitmask_1);
+			byte optionalCount = 3;
+			StreamHelper.Save(stream, optionalCount);
 			// A tag is the field id shifted left by 3, with the wire kind in the low 3 bits: 6987
 			// * 8 + 4 = 55900. Kind 4 is a size-prefixed block, and Load matches on 6987.
 			ushort optionalid_tournamentNotiList = 55900;
@@ -241,13 +241,13 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 			}
 			// Optional fields may arrive in any order; ids not handled below are skipped by their
 			// wire kind.
-			byte optionalbitmask_1 = 0;
-			if ( false == StreamHelper.Load( stream, out optionalbitmask_1, bRequareByteOrder ) )
+			byte optionalCount = 0;
+			if ( false == StreamHelper.Load( stream, out optionalCount, bRequareByteOrder ) )
 			{
 				return false;
 			}
 			uint optionalindex=0;
-			for ( ; optionalindex<optionalbitmask_1; ++optionalindex)
+			for ( ; optionalindex<optionalCount; ++optionalindex)
 			{
 				ushort recvEncoded = 0;
 				if ( false == StreamHelper.Load(stream, out recvEncoded, bRequareByteOrder))
@@ -255,7 +255,7 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 					return false;
 				}
 				// Low 3 bits give the wire kind, the remaining bits the field id.
-				ushort recvContersionBits = (ushort)(recvEncoded&0x07);
+				ushort wireType = (ushort)(recvEncoded&0x07);
 				ushort recvOptionalId = (ushort)(recvEncoded>>3);
 				switch(recvOptionalId)
 				{
@@ -315,23 +315,23 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 				// Unknown field: kinds 0 to 3 skip 1, 2, 4 or 8 bytes, and kind 4 reads a 4-byte
 				// size and skips that many bytes. Kinds 5 to 7 skip nothing.
 				default:
-					if ( 0 == recvContersionBits )
+					if ( 0 == wireType )
 					{
 						StreamHelper.Skip(stream, 1);
 					}
-					else if ( 1 == recvContersionBits )
+					else if ( 1 == wireType )
 					{
 						StreamHelper.Skip(stream, 2);
 					}
-					else if ( 2 == recvContersionBits )
+					else if ( 2 == wireType )
 					{
 						StreamHelper.Skip(stream, 4);
 					}
-					else if ( 3 == recvContersionBits )
+					else if ( 3 == wireType )
 					{
 						StreamHelper.Skip(stream, 8);
 					}
-					else if ( 4 == recvContersionBits )
+					else if ( 4 == wireType )
 					{
 						int moveSize = 0;
 						if ( false == StreamHelper.Load(stream, out moveSize, bRequareByteOrder))

@@ -72,8 +72,8 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 			StreamHelper.Save(stream, DeviceToken);
 			// Tells readers no optional fields follow; Load still skips any that a sender
 			// includes.
-			byte optionalbitmask_1 = 0;
-			StreamHelper.Save(stream, optionalbitmask_1);
+			byte optionalCount = 0;
+			StreamHelper.Save(stream, optionalCount);
 			return true;
 		}
 
@@ -98,39 +98,39 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 			{
 				return false;
 			}
-			byte optionalbitmask_1 = 0;
-			if ( false == StreamHelper.Load( stream, out optionalbitmask_1, bRequareByteOrder ) )
+			byte optionalCount = 0;
+			if ( false == StreamHelper.Load( stream, out optionalCount, bRequareByteOrder ) )
 			{
 				return false;
 			}
 			// Each unknown optional field is skipped by its wire kind: 1, 2, 4 or 8 bytes, or a
 			// 4-byte size and then that many bytes.
 			uint optionalindex=0;
-			for ( ; optionalindex<optionalbitmask_1; ++optionalindex)
+			for ( ; optionalindex<optionalCount; ++optionalindex)
 			{
 				ushort recvEncoded = 0;
 				if ( false == StreamHelper.Load(stream, out recvEncoded, bRequareByteOrder))
 				{
 					return false;
 				}
-				ushort recvContersionBits = (ushort)(recvEncoded&0x07);
-				if ( 0 == recvContersionBits )
+				ushort wireType = (ushort)(recvEncoded&0x07);
+				if ( 0 == wireType )
 				{
 					StreamHelper.Skip(stream, 1);
 				}
-				else if ( 1 == recvContersionBits )
+				else if ( 1 == wireType )
 				{
 					StreamHelper.Skip(stream, 2);
 				}
-				else if ( 2 == recvContersionBits )
+				else if ( 2 == wireType )
 				{
 					StreamHelper.Skip(stream, 4);
 				}
-				else if ( 3 == recvContersionBits )
+				else if ( 3 == wireType )
 				{
 					StreamHelper.Skip(stream, 8);
 				}
-				else if ( 4 == recvContersionBits )
+				else if ( 4 == wireType )
 				{
 					int moveSize = 0;
 					if ( false == StreamHelper.Load(stream, out moveSize, bRequareByteOrder))

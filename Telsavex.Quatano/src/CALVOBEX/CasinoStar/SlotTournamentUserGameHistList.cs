@@ -60,8 +60,8 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar {
             }
             
             
-            byte save_optional_flag = 0;
-            StreamHelper.Save ( stream, save_optional_flag );
+            byte optionalCount = 0;
+            StreamHelper.Save ( stream, optionalCount );
             return true;
         }
         
@@ -100,16 +100,16 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar {
             
             for ( uint countOptionalPart = 0; countOptionalPart < optionalPartCount; countOptionalPart++ ) {
                 
-                ushort    fieldNo                    = 0;
-                bool resultUShort = StreamHelper.Load ( stream, out fieldNo, bRequareByteOrder );
+                ushort    optionalTag                    = 0;
+                bool resultUShort = StreamHelper.Load ( stream, out optionalTag, bRequareByteOrder );
                 if ( resultUShort == false) { return false; }
-                ushort optionalFieldNo = ( ushort ) (fieldNo & 0x0007);
+                ushort wireType = ( ushort ) (optionalTag & 0x0007);
                 
-                if ( 0 == optionalFieldNo ){ StreamHelper.Skip ( stream, 1 ); 	continue; }
-                if ( 1 == optionalFieldNo ){ StreamHelper.Skip ( stream, 2 );   	continue; }
-                if ( 2 == optionalFieldNo ){ StreamHelper.Skip ( stream, 4 ); 	continue; }
-                if ( 3 == optionalFieldNo ){ StreamHelper.Skip ( stream, 8 ); 	continue; }
-                if ( 4 == optionalFieldNo ){
+                if ( 0 == wireType ){ StreamHelper.Skip ( stream, 1 ); 	continue; }
+                if ( 1 == wireType ){ StreamHelper.Skip ( stream, 2 );   	continue; }
+                if ( 2 == wireType ){ StreamHelper.Skip ( stream, 4 ); 	continue; }
+                if ( 3 == wireType ){ StreamHelper.Skip ( stream, 8 ); 	continue; }
+                if ( 4 == wireType ){
                     int nextReadLength = 0;
                     bool resultInt = StreamHelper.Load ( stream, out nextReadLength, bRequareByteOrder );
                     if ( resultInt == false) { return false; }

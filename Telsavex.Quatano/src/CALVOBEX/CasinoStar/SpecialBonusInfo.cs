@@ -78,8 +78,8 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar {
             
             StreamHelper.Save ( stream,  specialBonusMoney);
             
-            byte save_optional_flag = 1;
-            StreamHelper.Save ( stream, save_optional_flag );
+            byte optionalCount = 1;
+            StreamHelper.Save ( stream, optionalCount );
             
             // Optional の fieldNo の保存
             {
@@ -118,12 +118,12 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar {
             if ( resultOptionalPartCount == false) { return false; }
             
             for ( uint countOptionalPart = 0; countOptionalPart < optionalPartCount; countOptionalPart++ ) {
-                ushort    fieldNo                    = 0;
-                bool resultLong = StreamHelper.Load ( stream, out fieldNo, bRequareByteOrder );
+                ushort    optionalTag                    = 0;
+                bool resultLong = StreamHelper.Load ( stream, out optionalTag, bRequareByteOrder );
                 if ( resultLong == false) { return false; }
                 
-                ushort VoptionalFieldNo = ( ushort ) (fieldNo >> 3);
-                ushort optionalFieldNo = ( ushort ) (fieldNo & 0x0007);
+                ushort VoptionalFieldNo = ( ushort ) (optionalTag >> 3);
+                ushort wireType = ( ushort ) (optionalTag & 0x0007);
                 
                 switch ( VoptionalFieldNo ) {
                     case 2620 : {
@@ -133,11 +133,11 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar {
                     continue;
                 }
                 
-                if ( 0 == optionalFieldNo ){ StreamHelper.Skip ( stream, 1 ); 	continue; }
-                if ( 1 == optionalFieldNo ){ StreamHelper.Skip ( stream, 2 );   	continue; }
-                if ( 2 == optionalFieldNo ){ StreamHelper.Skip ( stream, 4 ); 	continue; }
-                if ( 3 == optionalFieldNo ){ StreamHelper.Skip ( stream, 8 ); 	continue; }
-                if ( 4 == optionalFieldNo ){
+                if ( 0 == wireType ){ StreamHelper.Skip ( stream, 1 ); 	continue; }
+                if ( 1 == wireType ){ StreamHelper.Skip ( stream, 2 );   	continue; }
+                if ( 2 == wireType ){ StreamHelper.Skip ( stream, 4 ); 	continue; }
+                if ( 3 == wireType ){ StreamHelper.Skip ( stream, 8 ); 	continue; }
+                if ( 4 == wireType ){
                     int nextReadLength = 0;
                     resultLong = StreamHelper.Load ( stream, out nextReadLength, bRequareByteOrder );
                     if ( resultLong == false) { return false; }

@@ -8,7 +8,7 @@ using field_t      =System.UInt32;
 namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 {
 	/// <summary>
-	/// This message has no fields. Its full form is just the terminator byte, and its
+	/// This message has no fields. Its full form is just the optionalCount byte, and its
 	/// WithoutOptional form is empty.
 	/// </summary>
 	public class TStore_PurchaseItemResult : IDarMsg
@@ -48,17 +48,17 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 		public int		GetLength()
 		{
 			int bytes	= 0;
-			bytes	+= 1;	// for terminator
+			bytes	+= 1;	// for optionalCount
 			return bytes;
 		}
 
 		// 保存
 		public bool	Save(System.IO.BinaryWriter stream)
 		{
-			// The 0 is written so a reader that expects the terminator finds it. Load still skips
+			// The 0 is written so a reader that expects the optionalCount finds it. Load still skips
 			// any optional fields counted there.
-			byte terminator	= 0;
-			StreamHelper.Save(stream, terminator);
+			byte optionalCount	= 0;
+			StreamHelper.Save(stream, optionalCount);
 			return true;
 		}
 
@@ -72,12 +72,12 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 		// 読み込み
 		public bool	Load(System.IO.BinaryReader stream, bool bRequareByteOrder)
 		{
-			byte terminator	= 0;
+			byte optionalCount	= 0;
 			{
-				bool result	= StreamHelper.Load(stream, out terminator, bRequareByteOrder);
+				bool result	= StreamHelper.Load(stream, out optionalCount, bRequareByteOrder);
 				if (result == false) { return false; }
 			}
-			for (field_t current_tag = 0; current_tag < terminator; current_tag++) {
+			for (field_t i = 0; i < optionalCount; i++) {
 				ushort tagUSHORT	= 0;
 				bool result	= StreamHelper.Load(stream, out tagUSHORT, bRequareByteOrder);
 				if(result == false){ return false; }

@@ -9,7 +9,7 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 {
 	/// <summary>
 	/// A store receipt. The wire order is txid, productId, chargeAmount, purchaseTime,
-	/// purchaseState, then the terminator. Save, Load and GetLength must keep this order.
+	/// purchaseState, then the optionalCount. Save, Load and GetLength must keep this order.
 	/// </summary>
 	public class TStore_ReceiptInfo : IDarMsg
 	{
@@ -72,7 +72,7 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 			bytes	+= 4;	// for chargeAmount
 			bytes	+= sizeof(int) + StreamHelper.defaultEncoder_.GetByteCount(this.purchaseTime);	// for string number
 			bytes	+= 4;	// for purchaseState
-			bytes	+= 1;	// for terminator
+			bytes	+= 1;	// for optionalCount
 			return bytes;
 		}
 
@@ -84,15 +84,15 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 			StreamHelper.Save(stream, this.chargeAmount);
 			StreamHelper.Save(stream, this.purchaseTime);
 			StreamHelper.Save(stream, this.purchaseState);
-			byte terminator	= 0;
-			StreamHelper.Save(stream, terminator);
+			byte optionalCount	= 0;
+			StreamHelper.Save(stream, optionalCount);
 			return true;
 		}
 
 		// オプションフィールドを含まない保存
 		public bool	SaveWithoutOptional(System.IO.BinaryWriter stream)
 		{
-			// Without the terminator this form is one byte shorter than GetLength reports, and
+			// Without the optionalCount this form is one byte shorter than GetLength reports, and
 			// only LoadWithoutOptional reads it correctly.
 			StreamHelper.Save(stream, this.txid);
 			StreamHelper.Save(stream, this.productId);
@@ -117,14 +117,14 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 			if (result == false) { return false; }
 			result	= StreamHelper.Load(stream, out this.purchaseState, bRequareByteOrder);
 			if (result == false) { return false; }
-			byte terminator	= 0;
+			byte optionalCount	= 0;
 			{
-				result	= StreamHelper.Load(stream, out terminator, bRequareByteOrder);
+				result	= StreamHelper.Load(stream, out optionalCount, bRequareByteOrder);
 				if (result == false) { return false; }
 			}
-			// The terminator counts the optional fields to skip. The low three bits of each 2-byte
+			// The optionalCount counts the optional fields to skip. The low three bits of each 2-byte
 			// tag choose 1, 2, 4 or 8 bytes, or a 4-byte length followed by that many bytes.
-			for (field_t current_tag = 0; current_tag < terminator; current_tag++) {
+			for (field_t i = 0; i < optionalCount; i++) {
 				ushort tagUSHORT	= 0;
 				result	= StreamHelper.Load(stream, out tagUSHORT, bRequareByteOrder);
 				if(result == false){ return false; }

@@ -10,7 +10,7 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 {
 	/// <summary>
 	/// A list of TournamentWeeklyAreaRankInfo, written as a 4-byte element count, then the
-	/// elements, then one terminator byte.
+	/// elements, then one optionalCount byte.
 	/// </summary>
 	public class TournamentWeeklyAreaRankInfoList : IDarMsg
 	{
@@ -51,13 +51,13 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 		public int		GetLength()
 		{
 			// An empty list needs 4 + 1 = 5 bytes, and two elements of 20 bytes each need 45. The
-			// terminator is counted even though SaveWithoutOptional does not write it.
+			// optionalCount is counted even though SaveWithoutOptional does not write it.
 			int bytes	= 0;
 			bytes	+= 4;	// for the number of array elements
 			for (int i0 = 0; i0 < infoList.Count; i0++) {
 				bytes	+= this.infoList[i0].GetLength();
 			}
-			bytes	+= 1;	// for terminator
+			bytes	+= 1;	// for optionalCount
 			return bytes;
 		}
 
@@ -74,8 +74,8 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 					}
 				}
 			}
-			byte terminator	= 0;
-			StreamHelper.Save(stream, terminator);
+			byte optionalCount	= 0;
+			StreamHelper.Save(stream, optionalCount);
 			return true;
 		}
 
@@ -87,7 +87,7 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 				StreamHelper.Save(stream, array_length);
 				for (int i0 = 0; i0 < array_length; i0++) {
 					// Elements still go through their full Save here, so each keeps its own
-					// terminator byte. Only the list's terminator is dropped, and
+					// optionalCount byte. Only the list's optionalCount is dropped, and
 					// LoadWithoutOptional mirrors this with the full element Load.
 					bool result	= this.infoList[i0].Save(stream);
 					if (result == false) {
@@ -115,14 +115,14 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 					this.infoList.Add(element);
 				}
 			}
-			byte terminator	= 0;
+			byte optionalCount	= 0;
 			{
-				bool result	= StreamHelper.Load(stream, out terminator, bRequareByteOrder);
+				bool result	= StreamHelper.Load(stream, out optionalCount, bRequareByteOrder);
 				if (result == false) { return false; }
 			}
-			// The terminator byte counts optional tagged fields after the list. Each one is
+			// The optionalCount byte counts optional tagged fields after the list. Each one is
 			// skipped by the size class in the low three bits of its tag.
-			for (field_t current_tag = 0; current_tag < terminator; current_tag++) {
+			for (field_t i = 0; i < optionalCount; i++) {
 				ushort tagUSHORT	= 0;
 				bool result	= StreamHelper.Load(stream, out tagUSHORT, bRequareByteOrder);
 				if(result == false){ return false; }

@@ -9,7 +9,7 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 {
 	/// <summary>
 	/// One player's weekly tournament record. The wire order is the field order below: three longs,
-	/// area, win01 to win10, two longs, then a terminator byte. Save, Load and GetLength must
+	/// area, win01 to win10, two longs, then an optionalCount byte. Save, Load and GetLength must
 	/// change together.
 	/// </summary>
 	public class TournamentWeeklyUserInfo : IDarMsg
@@ -117,7 +117,7 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 			bytes	+= 4;	// for win10
 			bytes	+= 8;	// for updateDate
 			bytes	+= 8;	// for regDate
-			bytes	+= 1;	// for terminator
+			bytes	+= 1;	// for optionalCount
 			return bytes;
 		}
 
@@ -142,15 +142,15 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 			StreamHelper.Save(stream, this.regDate);
 			// This is always 0 because this type writes no optional fields. Load still skips any
 			// that a sender appends.
-			byte terminator	= 0;
-			StreamHelper.Save(stream, terminator);
+			byte optionalCount	= 0;
+			StreamHelper.Save(stream, optionalCount);
 			return true;
 		}
 
 		// オプションフィールドを含まない保存
 		public bool	SaveWithoutOptional(System.IO.BinaryWriter stream)
 		{
-			// This has the same layout as Save minus the terminator byte, so the output is one
+			// This has the same layout as Save minus the optionalCount byte, so the output is one
 			// byte shorter than GetLength reports. Read it back only with LoadWithoutOptional,
 			// because Load would take the next byte as the optional-field count.
 			StreamHelper.Save(stream, this.baseDate);
@@ -209,16 +209,16 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 			if (result == false) { return false; }
 			result	= StreamHelper.Load(stream, out this.regDate, bRequareByteOrder);
 			if (result == false) { return false; }
-			byte terminator	= 0;
+			byte optionalCount	= 0;
 			{
-				result	= StreamHelper.Load(stream, out terminator, bRequareByteOrder);
+				result	= StreamHelper.Load(stream, out optionalCount, bRequareByteOrder);
 				if (result == false) { return false; }
 			}
-			// The terminator is the number of optional fields that follow, from 0 to 255. Each
+			// The optionalCount is the number of optional fields that follow, from 0 to 255. Each
 			// starts with a 2-byte tag whose low three bits give the size: 0 is 1 byte, 1 is 2, 2
 			// is 4, 3 is 8, and 4 is a 4-byte length followed by that many bytes. For example, tag
 			// 0x0012 has low bits 2 and skips 4 bytes.
-			for (field_t current_tag = 0; current_tag < terminator; current_tag++) {
+			for (field_t i = 0; i < optionalCount; i++) {
 				ushort tagUSHORT	= 0;
 				result	= StreamHelper.Load(stream, out tagUSHORT, bRequareByteOrder);
 				if(result == false){ return false; }

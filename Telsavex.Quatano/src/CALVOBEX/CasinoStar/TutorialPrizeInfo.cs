@@ -8,7 +8,7 @@ using field_t      =System.UInt32;
 namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 {
 	/// <summary>
-	/// A tutorial prize: an 8-byte tableUid, a 4-byte bonusMoney, then a terminator byte.
+	/// A tutorial prize: an 8-byte tableUid, a 4-byte bonusMoney, then an optionalCount byte.
 	/// </summary>
 	public class TutorialPrizeInfo : IDarMsg
 	{
@@ -56,7 +56,7 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 			int bytes	= 0;
 			bytes	+= 8;	// for tableUid
 			bytes	+= 4;	// for bonusMoney
-			bytes	+= 1;	// for terminator
+			bytes	+= 1;	// for optionalCount
 			return bytes;
 		}
 
@@ -66,8 +66,8 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 			StreamHelper.Save(stream, this.tableUid);
 			StreamHelper.Save(stream, this.bonusMoney);
 			// This is always 0 here, and Load reads it as a count of optional fields to skip.
-			byte terminator	= 0;
-			StreamHelper.Save(stream, terminator);
+			byte optionalCount	= 0;
+			StreamHelper.Save(stream, optionalCount);
 			return true;
 		}
 
@@ -86,14 +86,14 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 			if (result == false) { return false; }
 			result	= StreamHelper.Load(stream, out this.bonusMoney, bRequareByteOrder);
 			if (result == false) { return false; }
-			byte terminator	= 0;
+			byte optionalCount	= 0;
 			{
-				result	= StreamHelper.Load(stream, out terminator, bRequareByteOrder);
+				result	= StreamHelper.Load(stream, out optionalCount, bRequareByteOrder);
 				if (result == false) { return false; }
 			}
 			// Each optional field starts with a 2-byte tag. Its low three bits select a 1, 2, 4 or
 			// 8-byte value, or a 4-byte length followed by that many bytes.
-			for (field_t current_tag = 0; current_tag < terminator; current_tag++) {
+			for (field_t i = 0; i < optionalCount; i++) {
 				ushort tagUSHORT	= 0;
 				result	= StreamHelper.Load(stream, out tagUSHORT, bRequareByteOrder);
 				if(result == false){ return false; }

@@ -71,7 +71,7 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar {
                 Length_ += missionList[i].GetLength();
             }
             Length_ += 8;  // lastUpdateDate
-            Length_ += 1;	// endOffset
+            Length_ += 1;	// optionalCount
             return Length_;
         }
         public bool Save(BinaryWriter stream)
@@ -93,8 +93,8 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar {
             }
             StreamHelper.Save(stream, lastUpdateDate);
 
-            byte endOffset = 0x00;
-            StreamHelper.Save(stream, endOffset);
+            byte optionalCount = 0x00;
+            StreamHelper.Save(stream, optionalCount);
 
             return true;
         }
@@ -143,32 +143,32 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar {
 
             for (uint i = 0; i < optionalEnd_; i++)
             {
-                ushort optionalChecker_ = 0;
-                if (false == StreamHelper.Load(stream, out optionalChecker_, bRequareByteOrder)) {return false;}
+                ushort optionalTag = 0;
+                if (false == StreamHelper.Load(stream, out optionalTag, bRequareByteOrder)) {return false;}
                 // Example: 0x000C & 7 = 4, so a 4-byte length is read and that many bytes are
                 // skipped.
-                ushort optionalTypeChecker_ = (ushort)(optionalChecker_ & 7);
-                if (0 == optionalTypeChecker_)
+                ushort wireType = (ushort)(optionalTag & 7);
+                if (0 == wireType)
                 {
                     StreamHelper.Skip(stream, 1);
                 }
-                else if (1 == optionalTypeChecker_)
+                else if (1 == wireType)
                 {
                     StreamHelper.Skip(stream, 2);
                 }
-                else if (2 == optionalTypeChecker_)
+                else if (2 == wireType)
                 {
                     StreamHelper.Skip(stream, 4);
                 }
-                else if (3 == optionalTypeChecker_)
+                else if (3 == wireType)
                 {
                     StreamHelper.Skip(stream, 8);
                 }
-                else if (4 == optionalTypeChecker_)
+                else if (4 == wireType)
                 {
-                    int optionalValue_ = 0;
-                    if (false == StreamHelper.Load(stream, out optionalValue_, bRequareByteOrder)) {return false;}
-                    StreamHelper.Skip(stream, optionalValue_);
+                    int skipLength = 0;
+                    if (false == StreamHelper.Load(stream, out skipLength, bRequareByteOrder)) {return false;}
+                    StreamHelper.Skip(stream, skipLength);
                 }
             }
             return true;

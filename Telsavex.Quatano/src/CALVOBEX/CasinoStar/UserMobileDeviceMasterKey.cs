@@ -128,25 +128,25 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 
 				// Only the low three bits of the tag pick the type; the rest of the tag is not
 				// used here.
-				ushort ntag = (ushort)((tag) & 0x7);
+				ushort wireType = (ushort)((tag) & 0x7);
 
-				if (ntag == StreamHelper.eIDarMsgFieldType.eType_bool)
+				if (wireType == StreamHelper.eIDarMsgFieldType.eType_bool)
 				{
 					StreamHelper.Skip(stream, 1);
 				}
-				else if (ntag == StreamHelper.eIDarMsgFieldType.eType_byte)
+				else if (wireType == StreamHelper.eIDarMsgFieldType.eType_byte)
 				{
 					StreamHelper.Skip(stream, 2);
 				}
-				else if (ntag == StreamHelper.eIDarMsgFieldType.eType_uint)
+				else if (wireType == StreamHelper.eIDarMsgFieldType.eType_uint)
 				{
 					StreamHelper.Skip(stream, 4);
 				}
-				else if (ntag == StreamHelper.eIDarMsgFieldType.eType_ulong)
+				else if (wireType == StreamHelper.eIDarMsgFieldType.eType_ulong)
 				{
 					StreamHelper.Skip(stream, 8);
 				}
-				else if (ntag == StreamHelper.eIDarMsgFieldType.eType_string)
+				else if (wireType == StreamHelper.eIDarMsgFieldType.eType_string)
 				{
 					int length = 0;
 					result = StreamHelper.Load(stream, out length, bRequareByteOrder);

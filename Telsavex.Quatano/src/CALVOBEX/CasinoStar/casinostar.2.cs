@@ -114,8 +114,8 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 			// aligned.
 			for(uint i=0; i<optionalCount; i++)
 			{
-				ushort optionalSize = 0;
-				res = StreamHelper.Load(stream, out optionalSize, bRequareByteOrder);
+				ushort optionalTag = 0;
+				res = StreamHelper.Load(stream, out optionalTag, bRequareByteOrder);
 				if(!res)
 				{
 					return false;
@@ -124,24 +124,24 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 				// 1 byte, 1 skips 2, 2 skips 4, 3 skips 8, and 4 reads a 32-bit length and skips
 				// that many bytes. Tags 5 to 7 read nothing further. This lets an older reader
 				// step over fields added later without knowing them.
-				ushort optionalTag = (ushort)(optionalSize & 0x0007);
-				if(0 == optionalTag)
+				ushort wireType = (ushort)(optionalTag & 0x0007);
+				if(0 == wireType)
 				{
 					StreamHelper.Skip( stream, 1 );
 				}
-				else if(1 == optionalTag)
+				else if(1 == wireType)
 				{
 					StreamHelper.Skip( stream, 2 );
 				}
-				else if(2 == optionalTag)
+				else if(2 == wireType)
 				{
 					StreamHelper.Skip( stream, 4 );
 				}
-				else if(3 == optionalTag)
+				else if(3 == wireType)
 				{
 					StreamHelper.Skip( stream, 8 );
 				}
-				else if(4 == optionalTag)
+				else if(4 == wireType)
 				{
 					// For tag 4 the payload length is its own int field, read with the same
 					// byte-order rule as the rest of the message, and the skip happens only after
@@ -297,30 +297,30 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 			}
 			for(uint i=0; i<optionalCount; i++)
 			{
-				ushort optionalSize = 0;
-				res = StreamHelper.Load(stream, out optionalSize, bRequareByteOrder);
+				ushort optionalTag = 0;
+				res = StreamHelper.Load(stream, out optionalTag, bRequareByteOrder);
 				if(!res)
 				{
 					return false;
 				}
-				ushort optionalTag = (ushort)(optionalSize & 0x0007);
-				if(0 == optionalTag)
+				ushort wireType = (ushort)(optionalTag & 0x0007);
+				if(0 == wireType)
 				{
 					StreamHelper.Skip( stream, 1 );
 				}
-				else if(1 == optionalTag)
+				else if(1 == wireType)
 				{
 					StreamHelper.Skip( stream, 2 );
 				}
-				else if(2 == optionalTag)
+				else if(2 == wireType)
 				{
 					StreamHelper.Skip( stream, 4 );
 				}
-				else if(3 == optionalTag)
+				else if(3 == wireType)
 				{
 					StreamHelper.Skip( stream, 8 );
 				}
-				else if(4 == optionalTag)
+				else if(4 == wireType)
 				{
 					int optionalBytes = 0;
 					res = StreamHelper.Load(stream, out optionalBytes, bRequareByteOrder);
@@ -486,30 +486,30 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 			}
 			for(uint i=0; i<optionalCount; i++)
 			{
-				ushort optionalSize = 0;
-				res = StreamHelper.Load(stream, out optionalSize, bRequareByteOrder);
+				ushort optionalTag = 0;
+				res = StreamHelper.Load(stream, out optionalTag, bRequareByteOrder);
 				if(!res)
 				{
 					return false;
 				}
-				ushort optionalTag = (ushort)(optionalSize & 0x0007);
-				if(0 == optionalTag)
+				ushort wireType = (ushort)(optionalTag & 0x0007);
+				if(0 == wireType)
 				{
 					StreamHelper.Skip( stream, 1 );
 				}
-				else if(1 == optionalTag)
+				else if(1 == wireType)
 				{
 					StreamHelper.Skip( stream, 2 );
 				}
-				else if(2 == optionalTag)
+				else if(2 == wireType)
 				{
 					StreamHelper.Skip( stream, 4 );
 				}
-				else if(3 == optionalTag)
+				else if(3 == wireType)
 				{
 					StreamHelper.Skip( stream, 8 );
 				}
-				else if(4 == optionalTag)
+				else if(4 == wireType)
 				{
 					int optionalBytes = 0;
 					res = StreamHelper.Load(stream, out optionalBytes, bRequareByteOrder);
@@ -666,30 +666,30 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 			}
 			for(uint i=0; i<optionalCount; i++)
 			{
-				ushort optionalSize = 0;
-				res = StreamHelper.Load(stream, out optionalSize, bRequareByteOrder);
+				ushort optionalTag = 0;
+				res = StreamHelper.Load(stream, out optionalTag, bRequareByteOrder);
 				if(!res)
 				{
 					return false;
 				}
-				ushort optionalTag = (ushort)(optionalSize & 0x0007);
-				if(0 == optionalTag)
+				ushort wireType = (ushort)(optionalTag & 0x0007);
+				if(0 == wireType)
 				{
 					StreamHelper.Skip( stream, 1 );
 				}
-				else if(1 == optionalTag)
+				else if(1 == wireType)
 				{
 					StreamHelper.Skip( stream, 2 );
 				}
-				else if(2 == optionalTag)
+				else if(2 == wireType)
 				{
 					StreamHelper.Skip( stream, 4 );
 				}
-				else if(3 == optionalTag)
+				else if(3 == wireType)
 				{
 					StreamHelper.Skip( stream, 8 );
 				}
-				else if(4 == optionalTag)
+				else if(4 == wireType)
 				{
 					int optionalBytes = 0;
 					res = StreamHelper.Load(stream, out optionalBytes, bRequareByteOrder);
@@ -861,30 +861,30 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 			}
 			for(uint i=0; i<optionalCount; i++)
 			{
-				ushort optionalSize = 0;
-				res = StreamHelper.Load(stream, out optionalSize, bRequareByteOrder);
+				ushort optionalTag = 0;
+				res = StreamHelper.Load(stream, out optionalTag, bRequareByteOrder);
 				if(!res)
 				{
 					return false;
 				}
-				ushort optionalTag = (ushort)(optionalSize & 0x0007);
-				if(0 == optionalTag)
+				ushort wireType = (ushort)(optionalTag & 0x0007);
+				if(0 == wireType)
 				{
 					StreamHelper.Skip( stream, 1 );
 				}
-				else if(1 == optionalTag)
+				else if(1 == wireType)
 				{
 					StreamHelper.Skip( stream, 2 );
 				}
-				else if(2 == optionalTag)
+				else if(2 == wireType)
 				{
 					StreamHelper.Skip( stream, 4 );
 				}
-				else if(3 == optionalTag)
+				else if(3 == wireType)
 				{
 					StreamHelper.Skip( stream, 8 );
 				}
-				else if(4 == optionalTag)
+				else if(4 == wireType)
 				{
 					int optionalBytes = 0;
 					res = StreamHelper.Load(stream, out optionalBytes, bRequareByteOrder);
@@ -1010,30 +1010,30 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 			}
 			for(uint i=0; i<optionalCount; i++)
 			{
-				ushort optionalSize = 0;
-				res = StreamHelper.Load(stream, out optionalSize, bRequareByteOrder);
+				ushort optionalTag = 0;
+				res = StreamHelper.Load(stream, out optionalTag, bRequareByteOrder);
 				if(!res)
 				{
 					return false;
 				}
-				ushort optionalTag = (ushort)(optionalSize & 0x0007);
-				if(0 == optionalTag)
+				ushort wireType = (ushort)(optionalTag & 0x0007);
+				if(0 == wireType)
 				{
 					StreamHelper.Skip( stream, 1 );
 				}
-				else if(1 == optionalTag)
+				else if(1 == wireType)
 				{
 					StreamHelper.Skip( stream, 2 );
 				}
-				else if(2 == optionalTag)
+				else if(2 == wireType)
 				{
 					StreamHelper.Skip( stream, 4 );
 				}
-				else if(3 == optionalTag)
+				else if(3 == wireType)
 				{
 					StreamHelper.Skip( stream, 8 );
 				}
-				else if(4 == optionalTag)
+				else if(4 == wireType)
 				{
 					int optionalBytes = 0;
 					res = StreamHelper.Load(stream, out optionalBytes, bRequareByteOrder);

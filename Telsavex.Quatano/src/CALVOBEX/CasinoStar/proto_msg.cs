@@ -38,16 +38,16 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 			length += 4; //  4 bytes used for storing the string length.
 			length += StreamHelper.defaultEncoder_.GetByteCount(key); //  the string bytes length.
 			length += 4; //  for storing int.
-			length += 1; //  for flag checking that whether the optional map exists
+			length += 1; //  for optionalCount checking that whether the optional map exists
             return length;
         }
 		public bool Save(BinaryWriter stream)
 		{
 			StreamHelper.Save(stream, key);
 			StreamHelper.Save(stream, status);
-			// flag 
-			byte flag = 0;
-			StreamHelper.Save(stream, flag);
+			// optionalCount 
+			byte optionalCount = 0;
+			StreamHelper.Save(stream, optionalCount);
             return true;
 		}
 		public bool SaveWithoutOptional(BinaryWriter stream)
@@ -70,7 +70,7 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 				return false;
 			} 
 			}
-			// flag checking of the optional map size.
+			// optionalCount checking of the optional map size.
 			{
 				byte optionalValueCount = 0;
 				bool suc = StreamHelper.Load (stream, out optionalValueCount, bRequareByteOrder);
@@ -78,12 +78,12 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 					return false;
 				}
 				for(uint i = 0; i < optionalValueCount; ++i ){
-					ushort type = 0;
-					suc = StreamHelper.Load(stream, out type, bRequareByteOrder);
+					ushort optionalTag = 0;
+					suc = StreamHelper.Load(stream, out optionalTag, bRequareByteOrder);
 					if(!suc){
 						return false;
 					}
-					ushort optionalType = (ushort)( type & 7);
+					ushort optionalType = (ushort)( optionalTag & 7);
 					if(0 == optionalType){ // bit
 						StreamHelper.Skip(stream, 1);
 					} else if(1 == optionalType){ // short
@@ -172,7 +172,7 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 			for(int i = 0; i < userTutorialInfoList.Count; ++i ){
 				length += userTutorialInfoList[i].GetLength();
 			}
-			length += 1; // for flag checking that whether the optional map exists
+			length += 1; // for optionalCount checking that whether the optional map exists
             return length;
         }
 		public bool Save(BinaryWriter stream)
@@ -184,9 +184,9 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 					return false;
 				}
 			}
-			// flag 
-			byte flag = 0;
-			StreamHelper.Save(stream, flag);
+			// optionalCount 
+			byte optionalCount = 0;
+			StreamHelper.Save(stream, optionalCount);
             return true;
 		}
 		public bool SaveWithoutOptional(BinaryWriter stream)
@@ -217,7 +217,7 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 					userTutorialInfoList.Add (userTutorialInfoElement);
 				}
 			}
-			// flag checking of the optional map size.
+			// optionalCount checking of the optional map size.
 			{
 				byte optionalValueCount = 0;
 				bool suc = StreamHelper.Load (stream, out optionalValueCount, bRequareByteOrder);
@@ -225,12 +225,12 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 					return false;
 				}
 				for(uint i = 0; i < optionalValueCount; ++i ){
-					ushort type = 0;
-					suc = StreamHelper.Load(stream, out type, bRequareByteOrder);
+					ushort optionalTag = 0;
+					suc = StreamHelper.Load(stream, out optionalTag, bRequareByteOrder);
 					if(!suc){
 						return false;
 					}
-					ushort optionalType = (ushort)( type & 7);
+					ushort optionalType = (ushort)( optionalTag & 7);
 					if(0 == optionalType){ // bit
 						StreamHelper.Skip(stream, 1);
 					} else if(1 == optionalType){ // short

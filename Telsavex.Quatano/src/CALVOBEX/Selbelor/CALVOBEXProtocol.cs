@@ -112,24 +112,24 @@ public class GameIdInfo : IDarMsg
 		// count of zero and drops them.
 		for(uint i = 0; i < num_optional; i++)
 		{
-			ushort fmt;
-			if(!StreamHelper.Load(stream, out fmt, bRequareByteOrder))
+			ushort optionalTag;
+			if(!StreamHelper.Load(stream, out optionalTag, bRequareByteOrder))
 				return false;
 			// Only the low three bits of the format word pick how many bytes the unknown field
 			// takes. The other bits are read but never looked at.
-			ushort odr = unchecked((ushort)(fmt & 0x0007));
+			ushort wireType = unchecked((ushort)(optionalTag & 0x0007));
 			// Kinds 0 to 3 are fixed widths of 1, 2, 4 and 8 bytes. Kind 4 is a 4-byte length
 			// followed by that many bytes. Kinds 5 to 7 consume nothing past the format word, so
 			// the next field is read straight after it.
-			if (0 == odr){
+			if (0 == wireType){
 			StreamHelper.Skip(stream, 1);
-			}else if (1 == odr){
+			}else if (1 == wireType){
 			StreamHelper.Skip(stream, 2);
-			}else if (2 == odr){
+			}else if (2 == wireType){
 			StreamHelper.Skip(stream, 4);
-			}else if (3 == odr){
+			}else if (3 == wireType){
 			StreamHelper.Skip(stream, 8);
-			}else if (4 == odr){
+			}else if (4 == wireType){
 			int length;
 			if(!StreamHelper.Load(stream, out length, bRequareByteOrder))
 				return false;
@@ -279,19 +279,19 @@ public class GameUserAvatar : IDarMsg
 			return false;
 		for(uint i = 0; i < num_optional; i++)
 		{
-			ushort fmt;
-			if(!StreamHelper.Load(stream, out fmt, bRequareByteOrder))
+			ushort optionalTag;
+			if(!StreamHelper.Load(stream, out optionalTag, bRequareByteOrder))
 				return false;
-			ushort odr = unchecked((ushort)(fmt & 0x0007));
-			if (0 == odr){
+			ushort wireType = unchecked((ushort)(optionalTag & 0x0007));
+			if (0 == wireType){
 			StreamHelper.Skip(stream, 1);
-			}else if (1 == odr){
+			}else if (1 == wireType){
 			StreamHelper.Skip(stream, 2);
-			}else if (2 == odr){
+			}else if (2 == wireType){
 			StreamHelper.Skip(stream, 4);
-			}else if (3 == odr){
+			}else if (3 == wireType){
 			StreamHelper.Skip(stream, 8);
-			}else if (4 == odr){
+			}else if (4 == wireType){
 			int length;
 			if(!StreamHelper.Load(stream, out length, bRequareByteOrder))
 				return false;
@@ -437,19 +437,19 @@ public class GameUserAvatarEx : IDarMsg
 			return false;
 		for(uint i = 0; i < num_optional; i++)
 		{
-			ushort fmt;
-			if(!StreamHelper.Load(stream, out fmt, bRequareByteOrder))
+			ushort optionalTag;
+			if(!StreamHelper.Load(stream, out optionalTag, bRequareByteOrder))
 				return false;
-			ushort odr = unchecked((ushort)(fmt & 0x0007));
-			if (0 == odr){
+			ushort wireType = unchecked((ushort)(optionalTag & 0x0007));
+			if (0 == wireType){
 			StreamHelper.Skip(stream, 1);
-			}else if (1 == odr){
+			}else if (1 == wireType){
 			StreamHelper.Skip(stream, 2);
-			}else if (2 == odr){
+			}else if (2 == wireType){
 			StreamHelper.Skip(stream, 4);
-			}else if (3 == odr){
+			}else if (3 == wireType){
 			StreamHelper.Skip(stream, 8);
-			}else if (4 == odr){
+			}else if (4 == wireType){
 			int length;
 			if(!StreamHelper.Load(stream, out length, bRequareByteOrder))
 				return false;
@@ -612,19 +612,19 @@ public class GameUserAvatarList : IDarMsg
 			return false;
 		for(uint i = 0; i < num_optional; i++)
 		{
-			ushort fmt;
-			if(!StreamHelper.Load(stream, out fmt, bRequareByteOrder))
+			ushort optionalTag;
+			if(!StreamHelper.Load(stream, out optionalTag, bRequareByteOrder))
 				return false;
-			ushort odr = unchecked((ushort)(fmt & 0x0007));
-			if (0 == odr){
+			ushort wireType = unchecked((ushort)(optionalTag & 0x0007));
+			if (0 == wireType){
 			StreamHelper.Skip(stream, 1);
-			}else if (1 == odr){
+			}else if (1 == wireType){
 			StreamHelper.Skip(stream, 2);
-			}else if (2 == odr){
+			}else if (2 == wireType){
 			StreamHelper.Skip(stream, 4);
-			}else if (3 == odr){
+			}else if (3 == wireType){
 			StreamHelper.Skip(stream, 8);
-			}else if (4 == odr){
+			}else if (4 == wireType){
 			int length;
 			if(!StreamHelper.Load(stream, out length, bRequareByteOrder))
 				return false;
@@ -840,19 +840,19 @@ public class GameUserInfo : IDarMsg
 			return false;
 		for(uint i = 0; i < num_optional; i++)
 		{
-			ushort fmt;
-			if(!StreamHelper.Load(stream, out fmt, bRequareByteOrder))
+			ushort optionalTag;
+			if(!StreamHelper.Load(stream, out optionalTag, bRequareByteOrder))
 				return false;
-			ushort odr = unchecked((ushort)(fmt & 0x0007));
-			if (0 == odr){
+			ushort wireType = unchecked((ushort)(optionalTag & 0x0007));
+			if (0 == wireType){
 			StreamHelper.Skip(stream, 1);
-			}else if (1 == odr){
+			}else if (1 == wireType){
 			StreamHelper.Skip(stream, 2);
-			}else if (2 == odr){
+			}else if (2 == wireType){
 			StreamHelper.Skip(stream, 4);
-			}else if (3 == odr){
+			}else if (3 == wireType){
 			StreamHelper.Skip(stream, 8);
-			}else if (4 == odr){
+			}else if (4 == wireType){
 			int length;
 			if(!StreamHelper.Load(stream, out length, bRequareByteOrder))
 				return false;

@@ -80,8 +80,8 @@ int bytecount_gender = StreamHelper.defaultEncoder_.GetByteCount(gender);
 		StreamHelper.Save(stream, remainDay);
 		StreamHelper.Save(stream, gender);
 		{
-			byte temp_field_length = 0;
-			StreamHelper.Save(stream, temp_field_length);
+			byte optionalCount = 0;
+			StreamHelper.Save(stream, optionalCount);
 		}
 		return true;
 	}

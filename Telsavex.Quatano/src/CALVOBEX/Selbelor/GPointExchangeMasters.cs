@@ -152,8 +152,8 @@ result += gPointExchangeMasterList[i].GetLength();
           // header, so older readers stay in step with the stream.
           for(uint m = 0; m < bOptionalFieldCount; ++m)
           {
-              ushort bLength_type = 0;
-              if(false == StreamHelper.Load(stream, out bLength_type, bRequareByteOrder))
+              ushort optionalTag = 0;
+              if(false == StreamHelper.Load(stream, out optionalTag, bRequareByteOrder))
               {
                 return false;
               }
@@ -161,33 +161,33 @@ result += gPointExchangeMasterList[i].GetLength();
               // The low 3 bits of the header give the size class: 0 to 3 mean 1, 2, 4 and 8 bytes,
               // and 4 means an int length prefix. For example, header 0x0013 masks to 3 and skips
               // 8 bytes.
-              ushort bLength = (ushort)(bLength_type & (0x07));
-              if(0 == bLength)
+              ushort wireType = (ushort)(optionalTag & (0x07));
+              if(0 == wireType)
               {
                 StreamHelper.Skip( stream, 1);
               }
-              else if(1 == bLength)
+              else if(1 == wireType)
               {
                 StreamHelper.Skip( stream, 2);
               }
-              else if(2 == bLength)
+              else if(2 == wireType)
               {
                 StreamHelper.Skip( stream, 4);
               }
-              else if(3 == bLength)
+              else if(3 == wireType)
               {
                 StreamHelper.Skip( stream, 8);
               }
-              else if(4 == bLength)
+              else if(4 == wireType)
               {
                 // A variable-length field carries its own int byte count, which is read with the
                 // same byte-order flag and then skipped.
-                int lengthLength = 0;
-                if(false == StreamHelper.Load(stream, out lengthLength, bRequareByteOrder))
+                int skipLength = 0;
+                if(false == StreamHelper.Load(stream, out skipLength, bRequareByteOrder))
                 {
                     return false;
                 }
-                StreamHelper.Skip( stream, lengthLength);
+                StreamHelper.Skip( stream, skipLength);
               }
           }
 

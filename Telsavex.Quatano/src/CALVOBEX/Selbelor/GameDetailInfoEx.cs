@@ -173,13 +173,13 @@ namespace Telsavex.Quatano.CALVOBEX.Selbelor
         if (!StreamHelper.Load(stream, out packCount, bRequareByteOrder)) return false;
         for (uint i = 0; i < packCount; ++i)
         {
-          ushort flg = 0;
-          if (!StreamHelper.Load(stream, out flg, bRequareByteOrder)) return false;
+          ushort optionalTag = 0;
+          if (!StreamHelper.Load(stream, out optionalTag, bRequareByteOrder)) return false;
           unchecked
           {
             // Low three bits pick the skip: 0, 1, 2, 3 skip 1, 2, 4, 8 bytes; 4 reads an int
             // length and skips that many.
-            ushort opType = unchecked((ushort)(flg & 0x0007));
+            ushort opType = unchecked((ushort)(optionalTag & 0x0007));
             if (0 == opType) { StreamHelper.Skip(stream, 1); }
             if (1 == opType) { StreamHelper.Skip(stream, 2); }
             if (2 == opType) { StreamHelper.Skip(stream, 4); }

@@ -231,12 +231,12 @@ public class GameDetailRecord: IDarMsg
         // bytes. For example, tag 0x0012 & 7 = 2 skips 4 bytes.
         for (uint i = 0; i < option; ++i)
         {
-            ushort optionIndex = 0;
-            if (!StreamHelper.Load(stream, out optionIndex, bRequareByteOrder)) { return false; }
-            ushort curIdx = (ushort)(optionIndex & 0x0007);
+            ushort optionalTag = 0;
+            if (!StreamHelper.Load(stream, out optionalTag, bRequareByteOrder)) { return false; }
+            ushort wireType = (ushort)(optionalTag & 0x0007);
             // Size classes 5 to 7 skip nothing, so the next tag is read from whatever bytes
             // follow.
-            switch(curIdx)
+            switch(wireType)
             {
             case 0:
                 StreamHelper.Skip(stream, 1);
@@ -251,9 +251,9 @@ public class GameDetailRecord: IDarMsg
                 StreamHelper.Skip(stream, 8);
                 break;
             case 4:
-                int bcCount = 0;
-                if (!StreamHelper.Load(stream, out bcCount, bRequareByteOrder)) { return false; }
-                StreamHelper.Skip(stream, bcCount);
+                int skipLength = 0;
+                if (!StreamHelper.Load(stream, out skipLength, bRequareByteOrder)) { return false; }
+                StreamHelper.Skip(stream, skipLength);
                 break;
             }
         }

@@ -183,10 +183,10 @@ public class GameDetailRecordSummaryInfo: IDarMsg
         // GameDetailRecord.
         for (uint i = 0; i < option; ++i)
         {
-            ushort optionIndex = 0;
-            if (!StreamHelper.Load(stream, out optionIndex, bRequareByteOrder)) { return false; }
-            ushort curIdx = (ushort)(optionIndex & 0x0007);
-            switch(curIdx)
+            ushort optionalTag = 0;
+            if (!StreamHelper.Load(stream, out optionalTag, bRequareByteOrder)) { return false; }
+            ushort wireType = (ushort)(optionalTag & 0x0007);
+            switch(wireType)
             {
             case 0:
                 StreamHelper.Skip(stream, 1);
@@ -201,9 +201,9 @@ public class GameDetailRecordSummaryInfo: IDarMsg
                 StreamHelper.Skip(stream, 8);
                 break;
             case 4:
-                int bcCount = 0;
-                if (!StreamHelper.Load(stream, out bcCount, bRequareByteOrder)) { return false; }
-                StreamHelper.Skip(stream, bcCount);
+                int skipLength = 0;
+                if (!StreamHelper.Load(stream, out skipLength, bRequareByteOrder)) { return false; }
+                StreamHelper.Skip(stream, skipLength);
                 break;
             }
         }

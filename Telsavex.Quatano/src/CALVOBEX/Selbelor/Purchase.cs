@@ -78,8 +78,8 @@ public class PurchaseReward : IDarMsg
             return false;
         StreamHelper.Save(stream, chargeMoney);
         // This message defines no optional fields, so the count is always zero.
-        Byte _o_bitvalue_ = 0;
-        StreamHelper.Save(stream, _o_bitvalue_);
+        Byte optionalCount = 0;
+        StreamHelper.Save(stream, optionalCount);
         return true;
     }
 
@@ -101,7 +101,7 @@ public class PurchaseReward : IDarMsg
     /// </summary>
     public bool Load(BinaryReader stream, bool bRequareByteOrder)
     {
-        Byte _o_bitvalue_ = 0;
+        Byte optionalCount = 0;
         UInt32 _o_i_ = 0;
         UInt16 _o_bitkey_ = 0;
         UInt16 _o_type_ = 0;
@@ -111,12 +111,12 @@ public class PurchaseReward : IDarMsg
             return false;
         if(!StreamHelper.Load(stream, out chargeMoney, bRequareByteOrder))
             return false;
-        if(!StreamHelper.Load(stream, out _o_bitvalue_, bRequareByteOrder))
+        if(!StreamHelper.Load(stream, out optionalCount, bRequareByteOrder))
             return false;
     
         // Each entry starts with a 16-bit key. Its low 3 bits give the payload type, which decides
         // how many bytes to skip.
-        for(_o_i_=0; _o_i_ < _o_bitvalue_; _o_i_++)
+        for(_o_i_=0; _o_i_ < optionalCount; _o_i_++)
         {
             _o_bitkey_ = 0;
             if(!StreamHelper.Load(stream, out _o_bitkey_, bRequareByteOrder))
@@ -257,9 +257,9 @@ public class UserKey : IDarMsg
     {
         StreamHelper.Save(stream, uid);
         // Exactly one optional field follows.
-        Byte _o_bitvalue_ = 0x1;
+        Byte optionalCount = 0x1;
     
-        StreamHelper.Save(stream, _o_bitvalue_);
+        StreamHelper.Save(stream, optionalCount);
         // 0xF1A4 packs id 7732 in the upper 13 bits (0xF1A4 >> 3) and type 4, length-prefixed, in
         // the low 3 bits (0xA4 & 7).
         UInt16 _o_bitkey_ = 0xF1A4;
@@ -287,7 +287,7 @@ public class UserKey : IDarMsg
     
     public bool Load(BinaryReader stream, bool bRequareByteOrder)
     {
-        Byte _o_bitvalue_ = 0;
+        Byte optionalCount = 0;
         UInt32 _o_i_ = 0;
         UInt16 _o_bitkey_ = 0;
         UInt16 _o_id_ = 0;
@@ -297,10 +297,10 @@ public class UserKey : IDarMsg
     
         if(!StreamHelper.Load(stream, out uid, bRequareByteOrder))
             return false;
-        if(!StreamHelper.Load(stream, out _o_bitvalue_, bRequareByteOrder))
+        if(!StreamHelper.Load(stream, out optionalCount, bRequareByteOrder))
             return false;
     
-        for(_o_i_=0; _o_i_ < _o_bitvalue_; _o_i_++)
+        for(_o_i_=0; _o_i_ < optionalCount; _o_i_++)
         {
             _o_bitkey_ = 0;
             if(!StreamHelper.Load(stream, out _o_bitkey_, bRequareByteOrder))
@@ -452,9 +452,9 @@ public class UserKeyEx : IDarMsg
     {
         StreamHelper.Save(stream, uid);
         StreamHelper.Save(stream, suid);
-        Byte _o_bitvalue_ = 0x1;
+        Byte optionalCount = 0x1;
     
-        StreamHelper.Save(stream, _o_bitvalue_);
+        StreamHelper.Save(stream, optionalCount);
         // Same key as in UserKey: id 7732, type 4.
         UInt16 _o_bitkey_ = 0xF1A4;
     
@@ -478,7 +478,7 @@ public class UserKeyEx : IDarMsg
     
     public bool Load(BinaryReader stream, bool bRequareByteOrder)
     {
-        Byte _o_bitvalue_ = 0;
+        Byte optionalCount = 0;
         UInt32 _o_i_ = 0;
         UInt16 _o_bitkey_ = 0;
         UInt16 _o_id_ = 0;
@@ -491,10 +491,10 @@ public class UserKeyEx : IDarMsg
             return false;
         if(!StreamHelper.Load(stream, out suid, bRequareByteOrder))
             return false;
-        if(!StreamHelper.Load(stream, out _o_bitvalue_, bRequareByteOrder))
+        if(!StreamHelper.Load(stream, out optionalCount, bRequareByteOrder))
             return false;
     
-        for(_o_i_=0; _o_i_ < _o_bitvalue_; _o_i_++)
+        for(_o_i_=0; _o_i_ < optionalCount; _o_i_++)
         {
             _o_bitkey_ = 0;
             if(!StreamHelper.Load(stream, out _o_bitkey_, bRequareByteOrder))

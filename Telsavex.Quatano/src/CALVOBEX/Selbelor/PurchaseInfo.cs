@@ -174,37 +174,37 @@ namespace Telsavex.Quatano.CALVOBEX.Selbelor
           // bytes, and 4 means an int length followed by that many bytes.
           for(uint m = 0; m < bOptionalFieldCount; ++m)
           {
-              ushort bLength_type = 0;
-              if(false == StreamHelper.Load(stream, out bLength_type, bRequareByteOrder))
+              ushort optionalTag = 0;
+              if(false == StreamHelper.Load(stream, out optionalTag, bRequareByteOrder))
               {
                 return false;
               }
 
-              ushort bLength = (ushort)(bLength_type & (0x07));
-              if(0 == bLength)
+              ushort wireType = (ushort)(optionalTag & (0x07));
+              if(0 == wireType)
               {
                 StreamHelper.Skip( stream, 1);
               }
-              else if(1 == bLength)
+              else if(1 == wireType)
               {
                 StreamHelper.Skip( stream, 2);
               }
-              else if(2 == bLength)
+              else if(2 == wireType)
               {
                 StreamHelper.Skip( stream, 4);
               }
-              else if(3 == bLength)
+              else if(3 == wireType)
               {
                 StreamHelper.Skip( stream, 8);
               }
-              else if(4 == bLength)
+              else if(4 == wireType)
               {
-                int lengthLength = 0;
-                if(false == StreamHelper.Load(stream, out lengthLength, bRequareByteOrder))
+                int skipLength = 0;
+                if(false == StreamHelper.Load(stream, out skipLength, bRequareByteOrder))
                 {
                     return false;
                 }
-                StreamHelper.Skip( stream, lengthLength);
+                StreamHelper.Skip( stream, skipLength);
               }
           }
 

@@ -158,14 +158,14 @@ namespace Telsavex.Quatano.CALVOBEX.Selbelor
                 // skipped so a newer sender's extra fields do not break decoding; a count of zero
                 // skips nothing.
                 for (uint ix_ = 0; ix_ < opt_fin_; ++ix_) {
-                    UInt16 wire_type_ = 0;
-                    if (!StreamHelper.Load(stream, out wire_type_, bRequareByteOrder)) {
+                    UInt16 optionalTag = 0;
+                    if (!StreamHelper.Load(stream, out optionalTag, bRequareByteOrder)) {
                         return false;
                     }
                     // Only the low three bits of the tag select the wire type; the upper bits are
                     // ignored here, so an unknown optional field is skipped by size alone without
                     // knowing its id.
-                    UInt16 wt_ = (UInt16)(wire_type_ & ((1 << 3) - 1));
+                    UInt16 wt_ = (UInt16)(optionalTag & ((1 << 3) - 1));
                     // A tag whose wire type matches none of these branches is consumed without
                     // skipping any payload, so the next read starts right after the tag.
                     if (StreamHelper.eIDarMsgFieldType.eType_bool == wt_) {

@@ -114,11 +114,11 @@ namespace Telsavex.Quatano.CALVOBEX.Selbelor
                     return false;
                 }
                 for (uint ix_ = 0; ix_ < opt_fin_; ++ix_) {
-                    UInt16 wire_type_ = 0;
-                    if (!StreamHelper.Load(stream, out wire_type_, bRequareByteOrder)) {
+                    UInt16 optionalTag = 0;
+                    if (!StreamHelper.Load(stream, out optionalTag, bRequareByteOrder)) {
                         return false;
                     }
-                    UInt16 wt_ = (UInt16)(wire_type_ & ((1 << 3) - 1));
+                    UInt16 wt_ = (UInt16)(optionalTag & ((1 << 3) - 1));
                     if (StreamHelper.eIDarMsgFieldType.eType_bool == wt_) {
                         StreamHelper.Skip(stream, 1);
                     } else if (StreamHelper.eIDarMsgFieldType.eType_byte == wt_) {

@@ -105,12 +105,12 @@ namespace Telsavex.Quatano.CALVOBEX.Selbelor
                 // Unknown trailing optional fields are skipped by wire type so newer senders stay
                 // readable. A count of zero ends the message right after ChargePGCash.
                 for (uint ix_ = 0; ix_ < opt_fin_; ++ix_) {
-                    UInt16 wire_type_ = 0;
-                    if (!StreamHelper.Load(stream, out wire_type_, bRequareByteOrder)) {
+                    UInt16 optionalTag = 0;
+                    if (!StreamHelper.Load(stream, out optionalTag, bRequareByteOrder)) {
                         return false;
                     }
                     // Only the low three bits of the tag pick the skip width.
-                    UInt16 wt_ = (UInt16)(wire_type_ & ((1 << 3) - 1));
+                    UInt16 wt_ = (UInt16)(optionalTag & ((1 << 3) - 1));
                     if (StreamHelper.eIDarMsgFieldType.eType_bool == wt_) {
                         StreamHelper.Skip(stream, 1);
                     } else if (StreamHelper.eIDarMsgFieldType.eType_byte == wt_) {

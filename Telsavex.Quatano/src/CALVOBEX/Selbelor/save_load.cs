@@ -137,7 +137,7 @@ public class GameUserLocationInfo : IDarMsg
 			// Each optional entry is a ushort id followed by a payload whose size comes from the
 			// id, so the count byte allows at most 255 entries; a count of 0, which Save always
 			// writes, makes the loop a no-op.
-			for ( uint optionalCount = 0; optionalCount < optionalNum; optionalCount++ )
+			for ( uint i = 0; i < optionalNum; i++ )
 			{
 				ushort oId;
 				r = StreamHelper.Load(stream, out oId, bRequareByteOrder);
@@ -147,33 +147,33 @@ public class GameUserLocationInfo : IDarMsg
 				// Only the low 3 bits of the optional-field id carry its wire type, so an id of 12
 				// (binary 1100) is skipped as type 4, a length-prefixed value; the upper bits are
 				// not examined here and any unknown field is discarded rather than stored.
-				ushort id = (ushort)(oId & ( ushort )7);
+				ushort wireType = (ushort)(oId & ( ushort )7);
 
-				if ( 0 == id )
+				if ( 0 == wireType )
 				{
 					//unsigned char(1byte) Xxx;
 					StreamHelper.Skip( stream, 1);
 				}
 				else 		
-				if ( 1 == id )
+				if ( 1 == wireType )
 				{
 					//unsigned short(2byte) Xxx;
 					StreamHelper.Skip( stream, 2);
 				}
 				else 		
-				if ( 2 == id )
+				if ( 2 == wireType )
 				{
 					//unsigned int(4byte) Xxx;
 					StreamHelper.Skip( stream, 4);
 				}
 				else 		
-				if ( 3 == id )
+				if ( 3 == wireType )
 				{
 					//unsigned long(8byte) Xxx;
 					StreamHelper.Skip( stream, 8);
 				}
 				else 		
-				if ( 4 == id )
+				if ( 4 == wireType )
 				{
 					// A type-4 optional field is an Int32 byte count followed by that many bytes,
 					// so skipping it takes 4 + len bytes in total; a failed read of the count
@@ -410,40 +410,40 @@ public class GameUserMaster : IDarMsg
 			if ( r == false )
 				return false;
 
-			for ( uint optionalCount = 0; optionalCount < optionalNum; optionalCount++ )
+			for ( uint i = 0; i < optionalNum; i++ )
 			{
 				ushort oId;
 				r = StreamHelper.Load(stream, out oId, bRequareByteOrder);
 				if ( r == false )
 					return r;
 
-				ushort id = (ushort)(oId & ( ushort )7);
+				ushort wireType = (ushort)(oId & ( ushort )7);
 
-				if ( 0 == id )
+				if ( 0 == wireType )
 				{
 					//unsigned char(1byte) Xxx;
 					StreamHelper.Skip( stream, 1);
 				}
 				else 		
-				if ( 1 == id )
+				if ( 1 == wireType )
 				{
 					//unsigned short(2byte) Xxx;
 					StreamHelper.Skip( stream, 2);
 				}
 				else 		
-				if ( 2 == id )
+				if ( 2 == wireType )
 				{
 					//unsigned int(4byte) Xxx;
 					StreamHelper.Skip( stream, 4);
 				}
 				else 		
-				if ( 3 == id )
+				if ( 3 == wireType )
 				{
 					//unsigned long(8byte) Xxx;
 					StreamHelper.Skip( stream, 8);
 				}
 				else 		
-				if ( 4 == id )
+				if ( 4 == wireType )
 				{
 					int len;
 					r = StreamHelper.Load(stream, out len, bRequareByteOrder);
@@ -643,40 +643,40 @@ public class GostopRecordEx : IDarMsg
 			if ( r == false )
 				return false;
 
-			for ( uint optionalCount = 0; optionalCount < optionalNum; optionalCount++ )
+			for ( uint i = 0; i < optionalNum; i++ )
 			{
 				ushort oId;
 				r = StreamHelper.Load(stream, out oId, bRequareByteOrder);
 				if ( r == false )
 					return r;
 
-				ushort id = (ushort)(oId & ( ushort )7);
+				ushort wireType = (ushort)(oId & ( ushort )7);
 
-				if ( 0 == id )
+				if ( 0 == wireType )
 				{
 					//unsigned char(1byte) Xxx;
 					StreamHelper.Skip( stream, 1);
 				}
 				else 		
-				if ( 1 == id )
+				if ( 1 == wireType )
 				{
 					//unsigned short(2byte) Xxx;
 					StreamHelper.Skip( stream, 2);
 				}
 				else 		
-				if ( 2 == id )
+				if ( 2 == wireType )
 				{
 					//unsigned int(4byte) Xxx;
 					StreamHelper.Skip( stream, 4);
 				}
 				else 		
-				if ( 3 == id )
+				if ( 3 == wireType )
 				{
 					//unsigned long(8byte) Xxx;
 					StreamHelper.Skip( stream, 8);
 				}
 				else 		
-				if ( 4 == id )
+				if ( 4 == wireType )
 				{
 					int len;
 					r = StreamHelper.Load(stream, out len, bRequareByteOrder);
@@ -841,40 +841,40 @@ public class GPointExchangeInfo : IDarMsg
 			if ( r == false )
 				return false;
 
-			for ( uint optionalCount = 0; optionalCount < optionalNum; optionalCount++ )
+			for ( uint i = 0; i < optionalNum; i++ )
 			{
 				ushort oId;
 				r = StreamHelper.Load(stream, out oId, bRequareByteOrder);
 				if ( r == false )
 					return r;
 
-				ushort id = (ushort)(oId & ( ushort )7);
+				ushort wireType = (ushort)(oId & ( ushort )7);
 
-				if ( 0 == id )
+				if ( 0 == wireType )
 				{
 					//unsigned char(1byte) Xxx;
 					StreamHelper.Skip( stream, 1);
 				}
 				else 		
-				if ( 1 == id )
+				if ( 1 == wireType )
 				{
 					//unsigned short(2byte) Xxx;
 					StreamHelper.Skip( stream, 2);
 				}
 				else 		
-				if ( 2 == id )
+				if ( 2 == wireType )
 				{
 					//unsigned int(4byte) Xxx;
 					StreamHelper.Skip( stream, 4);
 				}
 				else 		
-				if ( 3 == id )
+				if ( 3 == wireType )
 				{
 					//unsigned long(8byte) Xxx;
 					StreamHelper.Skip( stream, 8);
 				}
 				else 		
-				if ( 4 == id )
+				if ( 4 == wireType )
 				{
 					int len;
 					r = StreamHelper.Load(stream, out len, bRequareByteOrder);
@@ -1052,40 +1052,40 @@ public class GPointExchangeMaster : IDarMsg
 			if ( r == false )
 				return false;
 
-			for ( uint optionalCount = 0; optionalCount < optionalNum; optionalCount++ )
+			for ( uint i = 0; i < optionalNum; i++ )
 			{
 				ushort oId;
 				r = StreamHelper.Load(stream, out oId, bRequareByteOrder);
 				if ( r == false )
 					return r;
 
-				ushort id = (ushort)(oId & ( ushort )7);
+				ushort wireType = (ushort)(oId & ( ushort )7);
 
-				if ( 0 == id )
+				if ( 0 == wireType )
 				{
 					//unsigned char(1byte) Xxx;
 					StreamHelper.Skip( stream, 1);
 				}
 				else 		
-				if ( 1 == id )
+				if ( 1 == wireType )
 				{
 					//unsigned short(2byte) Xxx;
 					StreamHelper.Skip( stream, 2);
 				}
 				else 		
-				if ( 2 == id )
+				if ( 2 == wireType )
 				{
 					//unsigned int(4byte) Xxx;
 					StreamHelper.Skip( stream, 4);
 				}
 				else 		
-				if ( 3 == id )
+				if ( 3 == wireType )
 				{
 					//unsigned long(8byte) Xxx;
 					StreamHelper.Skip( stream, 8);
 				}
 				else 		
-				if ( 4 == id )
+				if ( 4 == wireType )
 				{
 					int len;
 					r = StreamHelper.Load(stream, out len, bRequareByteOrder);

@@ -131,14 +131,14 @@ namespace Telsavex.Quatano.ESS.CALVOBEX
             // A count of 0 skips the loop. Any fields present are unknown and skipped by type
             // size.
             for(uint i = 0; i < OptinalField_Max; ++i) {
-                ushort bltinId;
+                ushort optionalTag;
 
-                if(!StreamHelper.Load(stream, out bltinId, bRequareByteOrder)) {                     // field num, type tag.
+                if(!StreamHelper.Load(stream, out optionalTag, bRequareByteOrder)) {                     // field num, type tag.
                     return false;
                 }
 
                 // Only the low 3 bits matter because no optional value is kept.
-                ushort type_tag = (ushort)(bltinId & 0x7);
+                ushort type_tag = (ushort)(optionalTag & 0x7);
 
                 if(type_tag == 0)                           // enum
                 {

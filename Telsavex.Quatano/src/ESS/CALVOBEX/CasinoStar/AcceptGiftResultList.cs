@@ -59,8 +59,8 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 					}
 				}
 			}
-			byte end_pad = 0;
-			StreamHelper.Save(stream, end_pad);
+			byte optionalCount = 0;
+			StreamHelper.Save(stream, optionalCount);
 			return true;
 		}
 		/// <summary>
@@ -105,19 +105,19 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 				}
 			}
 			{
-				byte end_pad = 0;
-				if (!StreamHelper.Load(stream,  out end_pad , bRequareByteOrder))
+				byte optionalCount = 0;
+				if (!StreamHelper.Load(stream,  out optionalCount , bRequareByteOrder))
 				{
 					return false;
 				}
-				for(uint u = 0; u<end_pad; u++)
+				for(uint u = 0; u<optionalCount; u++)
 				{
-					ushort next, type;
-					if (!StreamHelper.Load(stream,  out next , bRequareByteOrder))
+					ushort optionalTag, type;
+					if (!StreamHelper.Load(stream,  out optionalTag , bRequareByteOrder))
 					{
 						return false;
 					}
-					type = (ushort)(next&0x07);
+					type = (ushort)(optionalTag&0x07);
 					if ( 0x00 == type ) StreamHelper.Skip(stream, 1);
 					else if ( 0x01 == type ) StreamHelper.Skip(stream, 2);
 					else if ( 0x02 == type ) StreamHelper.Skip(stream, 4);

@@ -112,7 +112,7 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
             if (StreamHelper.Load(stream, out _optionalCnt, bRequareByteOrder) == false) { return false; }
             ushort _optionalKey = 0;
             ushort _optionalKeyId = 0;
-            ushort _optionalKeyTake = 0;
+            ushort wireType = 0;
             uint _optionalSize = 0;
             int _optionalByteSkip = 0;
             // A count of zero leaves extraInfo at its prior value, which is "" after Init or
@@ -124,7 +124,7 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
                 _optionalKeyId = (ushort)(_optionalKey >> 3);
                 // The low three bits tell how to skip a field this reader does not know, so newer
                 // senders can add fields without breaking older readers.
-                _optionalKeyTake = (byte)(_optionalKey & 7);
+                wireType = (byte)(_optionalKey & 7);
                 switch (_optionalKeyId)
                 {
                     case 7052:
@@ -133,11 +133,11 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
                         if (StreamHelper.Load(stream, out extraInfo, bRequareByteOrder) == false) { return false; }
                         break;
                     default:
-                        if (0 == _optionalKeyTake) { StreamHelper.Skip(stream, sizeof(byte)); }
-                        else if (1 == _optionalKeyTake) { StreamHelper.Skip(stream, sizeof(short)); }
-                        else if (2 == _optionalKeyTake) { StreamHelper.Skip(stream, sizeof(int)); }
-                        else if (3 == _optionalKeyTake) { StreamHelper.Skip(stream, sizeof(long)); }
-                        else if (4 == _optionalKeyTake)
+                        if (0 == wireType) { StreamHelper.Skip(stream, sizeof(byte)); }
+                        else if (1 == wireType) { StreamHelper.Skip(stream, sizeof(short)); }
+                        else if (2 == wireType) { StreamHelper.Skip(stream, sizeof(int)); }
+                        else if (3 == wireType) { StreamHelper.Skip(stream, sizeof(long)); }
+                        else if (4 == wireType)
                         {
                             _optionalByteSkip = 0;
                             // For kind 4 the next four bytes are the block length; kinds 5 to 7

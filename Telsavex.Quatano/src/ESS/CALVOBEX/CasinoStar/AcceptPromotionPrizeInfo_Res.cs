@@ -130,7 +130,7 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
             if (StreamHelper.Load(stream, out _optionalCnt, bRequareByteOrder) == false) { return false; }
             ushort _optionalKey = 0;
             ushort _optionalKeyId = 0;
-            ushort _optionalKeyTake = 0;
+            ushort wireType = 0;
             uint _optionalSize = 0;
             int _optionalByteSkip = 0;
             for (uint _i = 0; _i < _optionalCnt; _i++)
@@ -140,7 +140,7 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
                 _optionalKeyId = (ushort)(_optionalKey >> 3);
                 // Kinds 0 to 3 are fixed widths of 1, 2, 4 and 8 bytes; kind 4 is a four-byte
                 // length followed by that many bytes.
-                _optionalKeyTake = (byte)(_optionalKey & 7);
+                wireType = (byte)(_optionalKey & 7);
                 switch (_optionalKeyId)
                 {
                     case 7052:
@@ -151,11 +151,11 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
                         if (StreamHelper.Load(stream, out extraInfo, bRequareByteOrder) == false) { return false; }
                         break;
                     default:
-                        if (0 == _optionalKeyTake) { StreamHelper.Skip(stream, sizeof(byte)); }
-                        else if (1 == _optionalKeyTake) { StreamHelper.Skip(stream, sizeof(short)); }
-                        else if (2 == _optionalKeyTake) { StreamHelper.Skip(stream, sizeof(int)); }
-                        else if (3 == _optionalKeyTake) { StreamHelper.Skip(stream, sizeof(long)); }
-                        else if (4 == _optionalKeyTake)
+                        if (0 == wireType) { StreamHelper.Skip(stream, sizeof(byte)); }
+                        else if (1 == wireType) { StreamHelper.Skip(stream, sizeof(short)); }
+                        else if (2 == wireType) { StreamHelper.Skip(stream, sizeof(int)); }
+                        else if (3 == wireType) { StreamHelper.Skip(stream, sizeof(long)); }
+                        else if (4 == wireType)
                         {
                             _optionalByteSkip = 0;
                             if (StreamHelper.Load(stream, out _optionalByteSkip, bRequareByteOrder) == false) { return false; }

@@ -93,7 +93,7 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
             if (StreamHelper.Load(stream, out _optionalCnt, bRequareByteOrder) == false) { return false; }
             ushort _optionalKey = 0;
             ushort _optionalKeyId = 0;
-            ushort _optionalKeyTake = 0;
+            ushort wireType = 0;
             int _optionalByteSkip = 0;
             for (uint _i = 0; _i < _optionalCnt; _i++)
             {
@@ -102,15 +102,15 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
                 _optionalKeyId = (ushort)(_optionalKey >> 3);
                 // Only the low three bits matter here, because every id falls to the default
                 // branch.
-                _optionalKeyTake = (byte)(_optionalKey & 7);
+                wireType = (byte)(_optionalKey & 7);
                 switch (_optionalKeyId)
                 {
                     default:
-                        if (0 == _optionalKeyTake) { StreamHelper.Skip(stream, sizeof(byte)); }
-                        else if (1 == _optionalKeyTake) { StreamHelper.Skip(stream, sizeof(short)); }
-                        else if (2 == _optionalKeyTake) { StreamHelper.Skip(stream, sizeof(int)); }
-                        else if (3 == _optionalKeyTake) { StreamHelper.Skip(stream, sizeof(long)); }
-                        else if (4 == _optionalKeyTake)
+                        if (0 == wireType) { StreamHelper.Skip(stream, sizeof(byte)); }
+                        else if (1 == wireType) { StreamHelper.Skip(stream, sizeof(short)); }
+                        else if (2 == wireType) { StreamHelper.Skip(stream, sizeof(int)); }
+                        else if (3 == wireType) { StreamHelper.Skip(stream, sizeof(long)); }
+                        else if (4 == wireType)
                         {
                             _optionalByteSkip = 0;
                             if (StreamHelper.Load(stream, out _optionalByteSkip, bRequareByteOrder) == false) { return false; }

@@ -232,33 +232,33 @@ public class AccomplishPromotion_Res : IDarMsg
         // Up to 255 optional fields, each skipped by its header, so newer senders can add fields.
         for (uint i = 0; i < optional; ++i)
         {
-            ushort type_size;
-            if(false == StreamHelper.Load(stream, out type_size, bRequareByteOrder))
+            ushort optionalTag;
+            if(false == StreamHelper.Load(stream, out optionalTag, bRequareByteOrder))
             {
                 // not enough data
                 return false;
             }
 
             // The low three bits give the size class; any higher bits are ignored while skipping.
-            ushort total_size = (ushort)(type_size & 0x0007);
+            ushort wireType = (ushort)(optionalTag & 0x0007);
 
-            if (0 == total_size) // 8bit
+            if (0 == wireType) // 8bit
             {
                 StreamHelper.Skip(stream, 1);                
             }
-            else if (1 == total_size) // 16 bit
+            else if (1 == wireType) // 16 bit
             {
                 StreamHelper.Skip(stream, 2);                
             }
-            else if (2 == total_size) // 32 bit
+            else if (2 == wireType) // 32 bit
             {
                 StreamHelper.Skip(stream, 4);                
             }
-            else if (3 == total_size) // 64 bit
+            else if (3 == wireType) // 64 bit
             {
                 StreamHelper.Skip(stream, 8);                
             }
-            else if (4 == total_size) // blob
+            else if (4 == wireType) // blob
             {
                 int skip_size;
                 if(false == StreamHelper.Load(stream, out skip_size, bRequareByteOrder))

@@ -101,8 +101,8 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
             StreamHelper.Save(stream, bComplete);
  
             // Writes zero optional fields. A reader using Load expects this byte to be present.
-            Byte v_end = 0;
-            StreamHelper.Save(stream, v_end);
+            Byte optionalCount = 0;
+            StreamHelper.Save(stream, optionalCount);
 
             return true;
         }
@@ -132,10 +132,10 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
         }
         public bool Load(BinaryReader stream, bool bRequareByteOrder)
         {
-            byte v_end;
-            UInt32 i_0;
-            UInt16 i_1;
-            int v_size;
+            byte optionalCount;
+            UInt32 i;
+            UInt16 optionalTag;
+            int skipLength;
 
             if (!StreamHelper.Load(stream, out seqKey, bRequareByteOrder))
             {
@@ -170,15 +170,15 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 
             // Reads the number of trailing optional fields, 0 to 255. Each field is skipped, so a
             // newer sender's extra fields do not break this reader.
-            v_end = 0;
-            if (!StreamHelper.Load(stream, out v_end, bRequareByteOrder))
+            optionalCount = 0;
+            if (!StreamHelper.Load(stream, out optionalCount, bRequareByteOrder))
             {
                 return false;
             }
 
-            for (i_0 = 0; i_0 < v_end; i_0++)
+            for (i = 0; i < optionalCount; i++)
             {
-                if (!StreamHelper.Load(stream, out i_1, bRequareByteOrder))
+                if (!StreamHelper.Load(stream, out optionalTag, bRequareByteOrder))
                 {
                     return false;
                 }
@@ -186,7 +186,7 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
                 // The low 3 bits of each 16-bit tag select how many payload bytes follow. FIB_LEN
                 // reads a length before skipping that many bytes. A tag of any other type has no
                 // payload read here.
-                switch ((ushort)(i_1 & 7))
+                switch ((ushort)(optionalTag & 7))
                 {
                     case StreamHelper.eIDarMsgFieldType.eType_bool:
                         StreamHelper.Skip(stream, 1);
@@ -201,11 +201,11 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
                         StreamHelper.Skip(stream, 8);
                         break;
                     case StreamHelper.eIDarMsgFieldType.eType_string:
-                        if (!StreamHelper.Load(stream, out v_size, bRequareByteOrder))
+                        if (!StreamHelper.Load(stream, out skipLength, bRequareByteOrder))
                         {
                             return false;
                         }
-                        StreamHelper.Skip(stream, v_size);
+                        StreamHelper.Skip(stream, skipLength);
                         break;
                     default:
                         break;

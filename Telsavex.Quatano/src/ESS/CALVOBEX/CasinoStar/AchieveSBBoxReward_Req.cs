@@ -73,8 +73,8 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
  
             // Writes zero optional fields. Save and GetLength both include this byte, so they must
             // change together.
-            Byte v_end = 0;
-            StreamHelper.Save(stream, v_end);
+            Byte optionalCount = 0;
+            StreamHelper.Save(stream, optionalCount);
 
             return true;
         }
@@ -95,10 +95,10 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
         }
         public bool Load(BinaryReader stream, bool bRequareByteOrder)
         {
-            byte v_end;
-            UInt32 i_0;
-            UInt16 i_1;
-            int v_size;
+            byte optionalCount;
+            UInt32 i;
+            UInt16 optionalTag;
+            int skipLength;
 
             if (!StreamHelper.Load(stream, out seqKey, bRequareByteOrder))
             {
@@ -113,22 +113,22 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 
             // Any optional fields a sender adds are read by tag and skipped, so only seqKey and
             // userKey are kept.
-            v_end = 0;
-            if (!StreamHelper.Load(stream, out v_end, bRequareByteOrder))
+            optionalCount = 0;
+            if (!StreamHelper.Load(stream, out optionalCount, bRequareByteOrder))
             {
                 return false;
             }
 
-            for (i_0 = 0; i_0 < v_end; i_0++)
+            for (i = 0; i < optionalCount; i++)
             {
-                if (!StreamHelper.Load(stream, out i_1, bRequareByteOrder))
+                if (!StreamHelper.Load(stream, out optionalTag, bRequareByteOrder))
                 {
                     return false;
                 }
 
                 // Tag bits above the lowest 3 are ignored here. Only the size class decides how
                 // far to skip.
-                switch ((ushort)(i_1 & 7))
+                switch ((ushort)(optionalTag & 7))
                 {
                     case StreamHelper.eIDarMsgFieldType.eType_bool:
                         StreamHelper.Skip(stream, 1);
@@ -143,11 +143,11 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
                         StreamHelper.Skip(stream, 8);
                         break;
                     case StreamHelper.eIDarMsgFieldType.eType_string:
-                        if (!StreamHelper.Load(stream, out v_size, bRequareByteOrder))
+                        if (!StreamHelper.Load(stream, out skipLength, bRequareByteOrder))
                         {
                             return false;
                         }
-                        StreamHelper.Skip(stream, v_size);
+                        StreamHelper.Skip(stream, skipLength);
                         break;
                     default:
                         break;

@@ -94,8 +94,8 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
             }
 
             // Zero optional fields follow. Load reads this byte after linktoken.
-            Byte v_end = 0;
-            StreamHelper.Save(stream, v_end);
+            Byte optionalCount = 0;
+            StreamHelper.Save(stream, optionalCount);
 
             return true;
         }
@@ -126,10 +126,10 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
         }
         public bool Load(BinaryReader stream, bool bRequareByteOrder)
         {
-            byte v_end;
-            UInt32 i_0;
-            UInt16 i_1;
-            int v_size;
+            byte optionalCount;
+            UInt32 i;
+            UInt16 optionalTag;
+            int skipLength;
 
             if (!StreamHelper.Load(stream, out seqKey, bRequareByteOrder))
             {
@@ -154,22 +154,22 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
             }
 
 
-            v_end = 0;
-            if (!StreamHelper.Load(stream, out v_end, bRequareByteOrder))
+            optionalCount = 0;
+            if (!StreamHelper.Load(stream, out optionalCount, bRequareByteOrder))
             {
                 return false;
             }
 
-            for (i_0 = 0; i_0 < v_end; i_0++)
+            for (i = 0; i < optionalCount; i++)
             {
-                if (!StreamHelper.Load(stream, out i_1, bRequareByteOrder))
+                if (!StreamHelper.Load(stream, out optionalTag, bRequareByteOrder))
                 {
                     return false;
                 }
 
                 // Unknown optional fields are skipped by the size class in the tag's low 3 bits.
                 // FIB_LEN reads an int length before skipping.
-                switch ((ushort)(i_1 & 7))
+                switch ((ushort)(optionalTag & 7))
                 {
                     case StreamHelper.eIDarMsgFieldType.eType_bool:
                         StreamHelper.Skip(stream, 1);
@@ -184,11 +184,11 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
                         StreamHelper.Skip(stream, 8);
                         break;
                     case StreamHelper.eIDarMsgFieldType.eType_string:
-                        if (!StreamHelper.Load(stream, out v_size, bRequareByteOrder))
+                        if (!StreamHelper.Load(stream, out skipLength, bRequareByteOrder))
                         {
                             return false;
                         }
-                        StreamHelper.Skip(stream, v_size);
+                        StreamHelper.Skip(stream, skipLength);
                         break;
                     default:
                         break;

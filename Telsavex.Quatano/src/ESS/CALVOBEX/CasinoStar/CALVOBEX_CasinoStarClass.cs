@@ -133,13 +133,13 @@ public class GiveUserFreeOrInsuranceCoin_Res : IDarMsg
 			if(!StreamHelper.Load(stream, out option, bRequareByteOrder)) return false;
 
 			// Only the low 3 bits select the width; the upper bits are ignored here.
-			ushort optionNo = (ushort)(option & 0x0007);
+			ushort wireType = (ushort)(option & 0x0007);
 
-			     if(0 == optionNo) { StreamHelper.Skip(stream, 1); }
-			else if(1 == optionNo) { StreamHelper.Skip(stream, 2); }
-			else if(2 == optionNo) { StreamHelper.Skip(stream, 4); }
-			else if(3 == optionNo) { StreamHelper.Skip(stream, 8); }
-			else if(4 == optionNo) { int len; if(!StreamHelper.Load(stream, out len, bRequareByteOrder)) return false; StreamHelper.Skip(stream, len); }
+			     if(0 == wireType) { StreamHelper.Skip(stream, 1); }
+			else if(1 == wireType) { StreamHelper.Skip(stream, 2); }
+			else if(2 == wireType) { StreamHelper.Skip(stream, 4); }
+			else if(3 == wireType) { StreamHelper.Skip(stream, 8); }
+			else if(4 == wireType) { int len; if(!StreamHelper.Load(stream, out len, bRequareByteOrder)) return false; StreamHelper.Skip(stream, len); }
 		}
 		return true;
 	}
@@ -283,13 +283,13 @@ public class InviteMsgToObnenixFriends_Req : IDarMsg
 			ushort option;
 			if(!StreamHelper.Load(stream, out option, bRequareByteOrder)) return false;
 
-			ushort optionNo = (ushort)(option & 0x0007);
+			ushort wireType = (ushort)(option & 0x0007);
 
-			     if(0 == optionNo) { StreamHelper.Skip(stream, 1); }
-			else if(1 == optionNo) { StreamHelper.Skip(stream, 2); }
-			else if(2 == optionNo) { StreamHelper.Skip(stream, 4); }
-			else if(3 == optionNo) { StreamHelper.Skip(stream, 8); }
-			else if(4 == optionNo) { int len; if(!StreamHelper.Load(stream, out len, bRequareByteOrder)) return false; StreamHelper.Skip(stream, len); }
+			     if(0 == wireType) { StreamHelper.Skip(stream, 1); }
+			else if(1 == wireType) { StreamHelper.Skip(stream, 2); }
+			else if(2 == wireType) { StreamHelper.Skip(stream, 4); }
+			else if(3 == wireType) { StreamHelper.Skip(stream, 8); }
+			else if(4 == wireType) { int len; if(!StreamHelper.Load(stream, out len, bRequareByteOrder)) return false; StreamHelper.Skip(stream, len); }
 		}
 		return true;
 	}
@@ -426,13 +426,13 @@ public class InviteMsgToObnenixFriends_Res : IDarMsg
 			ushort option;
 			if(!StreamHelper.Load(stream, out option, bRequareByteOrder)) return false;
 
-			ushort optionNo = (ushort)(option & 0x0007);
+			ushort wireType = (ushort)(option & 0x0007);
 
-			     if(0 == optionNo) { StreamHelper.Skip(stream, 1); }
-			else if(1 == optionNo) { StreamHelper.Skip(stream, 2); }
-			else if(2 == optionNo) { StreamHelper.Skip(stream, 4); }
-			else if(3 == optionNo) { StreamHelper.Skip(stream, 8); }
-			else if(4 == optionNo) { int len; if(!StreamHelper.Load(stream, out len, bRequareByteOrder)) return false; StreamHelper.Skip(stream, len); }
+			     if(0 == wireType) { StreamHelper.Skip(stream, 1); }
+			else if(1 == wireType) { StreamHelper.Skip(stream, 2); }
+			else if(2 == wireType) { StreamHelper.Skip(stream, 4); }
+			else if(3 == wireType) { StreamHelper.Skip(stream, 8); }
+			else if(4 == wireType) { int len; if(!StreamHelper.Load(stream, out len, bRequareByteOrder)) return false; StreamHelper.Skip(stream, len); }
 		}
 		return true;
 	}
@@ -562,13 +562,13 @@ public class IsUseableTableName_Req : IDarMsg
 			ushort option;
 			if(!StreamHelper.Load(stream, out option, bRequareByteOrder)) return false;
 
-			ushort optionNo = (ushort)(option & 0x0007);
+			ushort wireType = (ushort)(option & 0x0007);
 
-			     if(0 == optionNo) { StreamHelper.Skip(stream, 1); }
-			else if(1 == optionNo) { StreamHelper.Skip(stream, 2); }
-			else if(2 == optionNo) { StreamHelper.Skip(stream, 4); }
-			else if(3 == optionNo) { StreamHelper.Skip(stream, 8); }
-			else if(4 == optionNo) { int len; if(!StreamHelper.Load(stream, out len, bRequareByteOrder)) return false; StreamHelper.Skip(stream, len); }
+			     if(0 == wireType) { StreamHelper.Skip(stream, 1); }
+			else if(1 == wireType) { StreamHelper.Skip(stream, 2); }
+			else if(2 == wireType) { StreamHelper.Skip(stream, 4); }
+			else if(3 == wireType) { StreamHelper.Skip(stream, 8); }
+			else if(4 == wireType) { int len; if(!StreamHelper.Load(stream, out len, bRequareByteOrder)) return false; StreamHelper.Skip(stream, len); }
 		}
 		return true;
 	}
@@ -692,13 +692,13 @@ public class IsUseableTableName_Res : IDarMsg
 			ushort option;
 			if(!StreamHelper.Load(stream, out option, bRequareByteOrder)) return false;
 
-			ushort optionNo = (ushort)(option & 0x0007);
+			ushort wireType = (ushort)(option & 0x0007);
 
-			     if(0 == optionNo) { StreamHelper.Skip(stream, 1); }
-			else if(1 == optionNo) { StreamHelper.Skip(stream, 2); }
-			else if(2 == optionNo) { StreamHelper.Skip(stream, 4); }
-			else if(3 == optionNo) { StreamHelper.Skip(stream, 8); }
-			else if(4 == optionNo) { int len; if(!StreamHelper.Load(stream, out len, bRequareByteOrder)) return false; StreamHelper.Skip(stream, len); }
+			     if(0 == wireType) { StreamHelper.Skip(stream, 1); }
+			else if(1 == wireType) { StreamHelper.Skip(stream, 2); }
+			else if(2 == wireType) { StreamHelper.Skip(stream, 4); }
+			else if(3 == wireType) { StreamHelper.Skip(stream, 8); }
+			else if(4 == wireType) { int len; if(!StreamHelper.Load(stream, out len, bRequareByteOrder)) return false; StreamHelper.Skip(stream, len); }
 		}
 		return true;
 	}
@@ -807,13 +807,13 @@ public class JackpotPrizeInfo_noti : IDarMsg
 			ushort option;
 			if(!StreamHelper.Load(stream, out option, bRequareByteOrder)) return false;
 
-			ushort optionNo = (ushort)(option & 0x0007);
+			ushort wireType = (ushort)(option & 0x0007);
 
-			     if(0 == optionNo) { StreamHelper.Skip(stream, 1); }
-			else if(1 == optionNo) { StreamHelper.Skip(stream, 2); }
-			else if(2 == optionNo) { StreamHelper.Skip(stream, 4); }
-			else if(3 == optionNo) { StreamHelper.Skip(stream, 8); }
-			else if(4 == optionNo) { int len; if(!StreamHelper.Load(stream, out len, bRequareByteOrder)) return false; StreamHelper.Skip(stream, len); }
+			     if(0 == wireType) { StreamHelper.Skip(stream, 1); }
+			else if(1 == wireType) { StreamHelper.Skip(stream, 2); }
+			else if(2 == wireType) { StreamHelper.Skip(stream, 4); }
+			else if(3 == wireType) { StreamHelper.Skip(stream, 8); }
+			else if(4 == wireType) { int len; if(!StreamHelper.Load(stream, out len, bRequareByteOrder)) return false; StreamHelper.Skip(stream, len); }
 		}
 		return true;
 	}

@@ -90,20 +90,20 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar {
 			if(!ret) return false;
 
 			ushort keyValue;
-			int cntLen = 0;
+			int skipLength = 0;
 			for(uint ii=0;ii<optionalFieldCount;ii++) {
 				ret = StreamHelper.Load(stream, out keyValue,bRequareByteOrder);
 				if(!ret) return false;
 
-				ushort tag=(ushort)(keyValue&0x7);
-				if(0 == tag) StreamHelper.Skip(stream, 1);
-				else if(1 == tag) StreamHelper.Skip(stream, 2);
-				else if(2 == tag) StreamHelper.Skip(stream, 4);
-				else if(3 == tag) StreamHelper.Skip(stream, 8);
-				else if(4 == tag) {
-					ret=StreamHelper.Load(stream, out cntLen,bRequareByteOrder);
+				ushort wireType=(ushort)(keyValue&0x7);
+				if(0 == wireType) StreamHelper.Skip(stream, 1);
+				else if(1 == wireType) StreamHelper.Skip(stream, 2);
+				else if(2 == wireType) StreamHelper.Skip(stream, 4);
+				else if(3 == wireType) StreamHelper.Skip(stream, 8);
+				else if(4 == wireType) {
+					ret=StreamHelper.Load(stream, out skipLength,bRequareByteOrder);
 					if(!ret) return false;
-					StreamHelper.Skip(stream, cntLen);
+					StreamHelper.Skip(stream, skipLength);
 				}
 			}
 			return true;
@@ -217,20 +217,20 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar {
 			if(!ret) return false;
 
 			ushort keyValue;
-			int cntLen = 0;
+			int skipLength = 0;
 			for(uint ii=0;ii<optionalFieldCount;ii++) {
 				ret = StreamHelper.Load(stream, out keyValue,bRequareByteOrder);
 				if(!ret) return false;
 
-				ushort tag=(ushort)(keyValue&0x7);
-				if(0 == tag) StreamHelper.Skip(stream, 1);
-				else if(1 == tag) StreamHelper.Skip(stream, 2);
-				else if(2 == tag) StreamHelper.Skip(stream, 4);
-				else if(3 == tag) StreamHelper.Skip(stream, 8);
-				else if(4 == tag) {
-					ret=StreamHelper.Load(stream, out cntLen,bRequareByteOrder);
+				ushort wireType=(ushort)(keyValue&0x7);
+				if(0 == wireType) StreamHelper.Skip(stream, 1);
+				else if(1 == wireType) StreamHelper.Skip(stream, 2);
+				else if(2 == wireType) StreamHelper.Skip(stream, 4);
+				else if(3 == wireType) StreamHelper.Skip(stream, 8);
+				else if(4 == wireType) {
+					ret=StreamHelper.Load(stream, out skipLength,bRequareByteOrder);
 					if(!ret) return false;
-					StreamHelper.Skip(stream, cntLen);
+					StreamHelper.Skip(stream, skipLength);
 				}
 			}
 			return true;
@@ -347,20 +347,20 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar {
 			if(!ret) return false;
 
 			ushort keyValue;
-			int cntLen = 0;
+			int skipLength = 0;
 			for(uint ii=0;ii<optionalFieldCount;ii++) {
 				ret = StreamHelper.Load(stream, out keyValue,bRequareByteOrder);
 				if(!ret) return false;
 
-				ushort tag=(ushort)(keyValue&0x7);
-				if(0 == tag) StreamHelper.Skip(stream, 1);
-				else if(1 == tag) StreamHelper.Skip(stream, 2);
-				else if(2 == tag) StreamHelper.Skip(stream, 4);
-				else if(3 == tag) StreamHelper.Skip(stream, 8);
-				else if(4 == tag) {
-					ret=StreamHelper.Load(stream, out cntLen,bRequareByteOrder);
+				ushort wireType=(ushort)(keyValue&0x7);
+				if(0 == wireType) StreamHelper.Skip(stream, 1);
+				else if(1 == wireType) StreamHelper.Skip(stream, 2);
+				else if(2 == wireType) StreamHelper.Skip(stream, 4);
+				else if(3 == wireType) StreamHelper.Skip(stream, 8);
+				else if(4 == wireType) {
+					ret=StreamHelper.Load(stream, out skipLength,bRequareByteOrder);
 					if(!ret) return false;
-					StreamHelper.Skip(stream, cntLen);
+					StreamHelper.Skip(stream, skipLength);
 				}
 			}
 			return true;
@@ -496,20 +496,20 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar {
 			if(!ret) return false;
 
 			ushort keyValue;
-			int cntLen = 0;
+			int skipLength = 0;
 			for(uint ii=0;ii<optionalFieldCount;ii++) {
 				ret = StreamHelper.Load(stream, out keyValue,bRequareByteOrder);
 				if(!ret) return false;
 
-				ushort tag=(ushort)(keyValue&0x7);
-				if(0 == tag) StreamHelper.Skip(stream, 1);
-				else if(1 == tag) StreamHelper.Skip(stream, 2);
-				else if(2 == tag) StreamHelper.Skip(stream, 4);
-				else if(3 == tag) StreamHelper.Skip(stream, 8);
-				else if(4 == tag) {
-					ret=StreamHelper.Load(stream, out cntLen,bRequareByteOrder);
+				ushort wireType=(ushort)(keyValue&0x7);
+				if(0 == wireType) StreamHelper.Skip(stream, 1);
+				else if(1 == wireType) StreamHelper.Skip(stream, 2);
+				else if(2 == wireType) StreamHelper.Skip(stream, 4);
+				else if(3 == wireType) StreamHelper.Skip(stream, 8);
+				else if(4 == wireType) {
+					ret=StreamHelper.Load(stream, out skipLength,bRequareByteOrder);
 					if(!ret) return false;
-					StreamHelper.Skip(stream, cntLen);
+					StreamHelper.Skip(stream, skipLength);
 				}
 			}
 			return true;
@@ -634,20 +634,20 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar {
 			if(!ret) return false;
 
 			ushort keyValue;
-			int cntLen = 0;
+			int skipLength = 0;
 			for(uint ii=0;ii<optionalFieldCount;ii++) {
 				ret = StreamHelper.Load(stream, out keyValue,bRequareByteOrder);
 				if(!ret) return false;
 
-				ushort tag=(ushort)(keyValue&0x7);
-				if(0 == tag) StreamHelper.Skip(stream, 1);
-				else if(1 == tag) StreamHelper.Skip(stream, 2);
-				else if(2 == tag) StreamHelper.Skip(stream, 4);
-				else if(3 == tag) StreamHelper.Skip(stream, 8);
-				else if(4 == tag) {
-					ret=StreamHelper.Load(stream, out cntLen,bRequareByteOrder);
+				ushort wireType=(ushort)(keyValue&0x7);
+				if(0 == wireType) StreamHelper.Skip(stream, 1);
+				else if(1 == wireType) StreamHelper.Skip(stream, 2);
+				else if(2 == wireType) StreamHelper.Skip(stream, 4);
+				else if(3 == wireType) StreamHelper.Skip(stream, 8);
+				else if(4 == wireType) {
+					ret=StreamHelper.Load(stream, out skipLength,bRequareByteOrder);
 					if(!ret) return false;
-					StreamHelper.Skip(stream, cntLen);
+					StreamHelper.Skip(stream, skipLength);
 				}
 			}
 			return true;

@@ -51,7 +51,7 @@ public class ClearInboxTouranmentNotiInfo2_Req : IDarMsg
 	}
 
 	/// <summary>
-	/// Must equal the bytes Save writes: 4 + userKey + 8 + 1 padder byte. For example, with a
+	/// Must equal the bytes Save writes: 4 + userKey + 8 + 1 optionalCount byte. For example, with a
 	/// 12-byte userKey that is 25 bytes. SaveWithoutOptional writes one byte fewer.
 	/// </summary>
 	public int GetLength()
@@ -67,7 +67,7 @@ public class ClearInboxTouranmentNotiInfo2_Req : IDarMsg
 		// fixed field
 		nLength += (int)sizeof(long);			// gameUid
 
-		// padder(1)
+		// optionalCount(1)
 		nLength += sizeof(byte);
 
 		return nLength;
@@ -85,9 +85,9 @@ public class ClearInboxTouranmentNotiInfo2_Req : IDarMsg
 
 		StreamHelper.Save(stream, gameUid);		// gameUid
 
-		// padder
-		byte padder_ = 0;
-		StreamHelper.Save(stream,padder_);
+		// optionalCount
+		byte optionalCount = 0;
+		StreamHelper.Save(stream,optionalCount);
 		return true;
 	}
 
@@ -114,7 +114,7 @@ public class ClearInboxTouranmentNotiInfo2_Req : IDarMsg
 	/// </summary>
 	public bool Load( System.IO.BinaryReader stream, bool bRequareByteOrder = false)
 	{
-		byte padder_;
+		byte optionalCount;
 
 		uint i_;
 		bool bLoop_;
@@ -130,19 +130,19 @@ public class ClearInboxTouranmentNotiInfo2_Req : IDarMsg
 		if (!bReadSuccess_)
 			return false;
 		// The count is a single byte, so at most 255 tagged fields can follow.
-		padder_ = 0;
-		bReadSuccess_ = StreamHelper.Load(stream, out padder_, bRequareByteOrder);		// padder(1)
+		optionalCount = 0;
+		bReadSuccess_ = StreamHelper.Load(stream, out optionalCount, bRequareByteOrder);		// optionalCount(1)
 		if (!bReadSuccess_)
 			return false;
 
 		// loop
 		i_ = 0;
-		bLoop_ = (i_ < padder_);
+		bLoop_ = (i_ < optionalCount);
 		while (bLoop_)
 		{
 			ushort nArg_;
 			ushort nType_;
-			int anLoadCount_;
+			int skipLength;
 			bReadSuccess_ = StreamHelper.Load(stream, out nArg_, bRequareByteOrder);
 			if (!bReadSuccess_) return false;
 			// The low 3 bits of each tag word give the value's wire size and the upper 13 bits
@@ -170,14 +170,14 @@ public class ClearInboxTouranmentNotiInfo2_Req : IDarMsg
 			{// Variable size
 				// A variable-size field carries a 4-byte length before its body. The length is
 				// read here and then that many bytes are skipped.
-				anLoadCount_ = 0;
-				bReadSuccess_ = StreamHelper.Load(stream, out anLoadCount_, bRequareByteOrder);
+				skipLength = 0;
+				bReadSuccess_ = StreamHelper.Load(stream, out skipLength, bRequareByteOrder);
 				if (!bReadSuccess_) return false;
-				StreamHelper.Skip(stream, anLoadCount_);
+				StreamHelper.Skip(stream, skipLength);
 			}
 
 			++i_;
-			bLoop_ = (i_ < padder_);
+			bLoop_ = (i_ < optionalCount);
 		}
 
 		return true;
@@ -290,7 +290,7 @@ public class ClearInboxTouranmentNotiInfo2_Res : IDarMsg
 		// fixed field
 		nLength += (int)sizeof(long);			// gameUid
 
-		// padder(1)
+		// optionalCount(1)
 		nLength += sizeof(byte);
 
 		return nLength;
@@ -309,9 +309,9 @@ public class ClearInboxTouranmentNotiInfo2_Res : IDarMsg
 
 		StreamHelper.Save(stream, gameUid);		// gameUid
 
-		// padder
-		byte padder_ = 0;
-		StreamHelper.Save(stream,padder_);
+		// optionalCount
+		byte optionalCount = 0;
+		StreamHelper.Save(stream,optionalCount);
 		return true;
 	}
 
@@ -335,7 +335,7 @@ public class ClearInboxTouranmentNotiInfo2_Res : IDarMsg
 	/// </summary>
 	public bool Load( System.IO.BinaryReader stream, bool bRequareByteOrder = false)
 	{
-		byte padder_;
+		byte optionalCount;
 
 		uint i_;
 		bool bLoop_;
@@ -354,19 +354,19 @@ public class ClearInboxTouranmentNotiInfo2_Res : IDarMsg
 		StreamHelper.Load(stream, out gameUid, bRequareByteOrder);		// gameUid
 		if (!bReadSuccess_)
 			return false;
-		padder_ = 0;
-		bReadSuccess_ = StreamHelper.Load(stream, out padder_, bRequareByteOrder);		// padder(1)
+		optionalCount = 0;
+		bReadSuccess_ = StreamHelper.Load(stream, out optionalCount, bRequareByteOrder);		// optionalCount(1)
 		if (!bReadSuccess_)
 			return false;
 
 		// loop
 		i_ = 0;
-		bLoop_ = (i_ < padder_);
+		bLoop_ = (i_ < optionalCount);
 		while (bLoop_)
 		{
 			ushort nArg_;
 			ushort nType_;
-			int anLoadCount_;
+			int skipLength;
 			bReadSuccess_ = StreamHelper.Load(stream, out nArg_, bRequareByteOrder);
 			if (!bReadSuccess_) return false;
 			nType_ = (ushort)(nArg_ % 8);
@@ -389,14 +389,14 @@ public class ClearInboxTouranmentNotiInfo2_Res : IDarMsg
 			}
 			else if (nType_ == 4)
 			{// Variable size
-				anLoadCount_ = 0;
-				bReadSuccess_ = StreamHelper.Load(stream, out anLoadCount_, bRequareByteOrder);
+				skipLength = 0;
+				bReadSuccess_ = StreamHelper.Load(stream, out skipLength, bRequareByteOrder);
 				if (!bReadSuccess_) return false;
-				StreamHelper.Skip(stream, anLoadCount_);
+				StreamHelper.Skip(stream, skipLength);
 			}
 
 			++i_;
-			bLoop_ = (i_ < padder_);
+			bLoop_ = (i_ < optionalCount);
 		}
 
 		return true;
@@ -486,7 +486,7 @@ public class ClearInboxTouranmentNotiInfo_Req : IDarMsg
 	}
 
 	/// <summary>
-	/// Equals 4 + userKey + 1 padder byte.
+	/// Equals 4 + userKey + 1 optionalCount byte.
 	/// </summary>
 	public int GetLength()
 	{
@@ -498,7 +498,7 @@ public class ClearInboxTouranmentNotiInfo_Req : IDarMsg
 		// struct
 		nLength += userKey.GetLength();			// userKey
 
-		// padder(1)
+		// optionalCount(1)
 		nLength += sizeof(byte);
 
 		return nLength;
@@ -510,9 +510,9 @@ public class ClearInboxTouranmentNotiInfo_Req : IDarMsg
 
 		if (!userKey.Save(stream)) return false;		// userKey
 
-		// padder
-		byte padder_ = 0;
-		StreamHelper.Save(stream,padder_);
+		// optionalCount
+		byte optionalCount = 0;
+		StreamHelper.Save(stream,optionalCount);
 		return true;
 	}
 
@@ -532,7 +532,7 @@ public class ClearInboxTouranmentNotiInfo_Req : IDarMsg
 	/// </summary>
 	public bool Load( System.IO.BinaryReader stream, bool bRequareByteOrder = false)
 	{
-		byte padder_;
+		byte optionalCount;
 
 		uint i_;
 		bool bLoop_;
@@ -543,19 +543,19 @@ public class ClearInboxTouranmentNotiInfo_Req : IDarMsg
 		bReadSuccess_ = userKey.Load(stream, bRequareByteOrder);		// userKey
 		if (!bReadSuccess_)
 			return false;
-		padder_ = 0;
-		bReadSuccess_ = StreamHelper.Load(stream, out padder_, bRequareByteOrder);		// padder(1)
+		optionalCount = 0;
+		bReadSuccess_ = StreamHelper.Load(stream, out optionalCount, bRequareByteOrder);		// optionalCount(1)
 		if (!bReadSuccess_)
 			return false;
 
 		// loop
 		i_ = 0;
-		bLoop_ = (i_ < padder_);
+		bLoop_ = (i_ < optionalCount);
 		while (bLoop_)
 		{
 			ushort nArg_;
 			ushort nType_;
-			int anLoadCount_;
+			int skipLength;
 			bReadSuccess_ = StreamHelper.Load(stream, out nArg_, bRequareByteOrder);
 			if (!bReadSuccess_) return false;
 			nType_ = (ushort)(nArg_ % 8);
@@ -578,14 +578,14 @@ public class ClearInboxTouranmentNotiInfo_Req : IDarMsg
 			}
 			else if (nType_ == 4)
 			{// Variable size
-				anLoadCount_ = 0;
-				bReadSuccess_ = StreamHelper.Load(stream, out anLoadCount_, bRequareByteOrder);
+				skipLength = 0;
+				bReadSuccess_ = StreamHelper.Load(stream, out skipLength, bRequareByteOrder);
 				if (!bReadSuccess_) return false;
-				StreamHelper.Skip(stream, anLoadCount_);
+				StreamHelper.Skip(stream, skipLength);
 			}
 
 			++i_;
-			bLoop_ = (i_ < padder_);
+			bLoop_ = (i_ < optionalCount);
 		}
 
 		return true;
@@ -680,7 +680,7 @@ public class ClearInboxTouranmentNotiInfo_Res : IDarMsg
 		// struct
 		nLength += userKey.GetLength();			// userKey
 
-		// padder(1)
+		// optionalCount(1)
 		nLength += sizeof(byte);
 
 		return nLength;
@@ -694,9 +694,9 @@ public class ClearInboxTouranmentNotiInfo_Res : IDarMsg
 
 		if (!userKey.Save(stream)) return false;		// userKey
 
-		// padder
-		byte padder_ = 0;
-		StreamHelper.Save(stream,padder_);
+		// optionalCount
+		byte optionalCount = 0;
+		StreamHelper.Save(stream,optionalCount);
 		return true;
 	}
 
@@ -717,7 +717,7 @@ public class ClearInboxTouranmentNotiInfo_Res : IDarMsg
 	/// </summary>
 	public bool Load( System.IO.BinaryReader stream, bool bRequareByteOrder = false)
 	{
-		byte padder_;
+		byte optionalCount;
 
 		uint i_;
 		bool bLoop_;
@@ -732,19 +732,19 @@ public class ClearInboxTouranmentNotiInfo_Res : IDarMsg
 		bReadSuccess_ = userKey.Load(stream, bRequareByteOrder);		// userKey
 		if (!bReadSuccess_)
 			return false;
-		padder_ = 0;
-		bReadSuccess_ = StreamHelper.Load(stream, out padder_, bRequareByteOrder);		// padder(1)
+		optionalCount = 0;
+		bReadSuccess_ = StreamHelper.Load(stream, out optionalCount, bRequareByteOrder);		// optionalCount(1)
 		if (!bReadSuccess_)
 			return false;
 
 		// loop
 		i_ = 0;
-		bLoop_ = (i_ < padder_);
+		bLoop_ = (i_ < optionalCount);
 		while (bLoop_)
 		{
 			ushort nArg_;
 			ushort nType_;
-			int anLoadCount_;
+			int skipLength;
 			bReadSuccess_ = StreamHelper.Load(stream, out nArg_, bRequareByteOrder);
 			if (!bReadSuccess_) return false;
 			nType_ = (ushort)(nArg_ % 8);
@@ -767,14 +767,14 @@ public class ClearInboxTouranmentNotiInfo_Res : IDarMsg
 			}
 			else if (nType_ == 4)
 			{// Variable size
-				anLoadCount_ = 0;
-				bReadSuccess_ = StreamHelper.Load(stream, out anLoadCount_, bRequareByteOrder);
+				skipLength = 0;
+				bReadSuccess_ = StreamHelper.Load(stream, out skipLength, bRequareByteOrder);
 				if (!bReadSuccess_) return false;
-				StreamHelper.Skip(stream, anLoadCount_);
+				StreamHelper.Skip(stream, skipLength);
 			}
 
 			++i_;
-			bLoop_ = (i_ < padder_);
+			bLoop_ = (i_ < optionalCount);
 		}
 
 		return true;
@@ -871,7 +871,7 @@ public class CloseTable_Req : IDarMsg
 		// fixed field
 		nLength += (int)sizeof(long);			// tableUid
 
-		// padder(1)
+		// optionalCount(1)
 		nLength += sizeof(byte);
 
 		return nLength;
@@ -885,9 +885,9 @@ public class CloseTable_Req : IDarMsg
 
 		StreamHelper.Save(stream, tableUid);		// tableUid
 
-		// padder
-		byte padder_ = 0;
-		StreamHelper.Save(stream,padder_);
+		// optionalCount
+		byte optionalCount = 0;
+		StreamHelper.Save(stream,optionalCount);
 		return true;
 	}
 
@@ -908,7 +908,7 @@ public class CloseTable_Req : IDarMsg
 	/// </summary>
 	public bool Load( System.IO.BinaryReader stream, bool bRequareByteOrder = false)
 	{
-		byte padder_;
+		byte optionalCount;
 
 		uint i_;
 		bool bLoop_;
@@ -923,19 +923,19 @@ public class CloseTable_Req : IDarMsg
 		StreamHelper.Load(stream, out tableUid, bRequareByteOrder);		// tableUid
 		if (!bReadSuccess_)
 			return false;
-		padder_ = 0;
-		bReadSuccess_ = StreamHelper.Load(stream, out padder_, bRequareByteOrder);		// padder(1)
+		optionalCount = 0;
+		bReadSuccess_ = StreamHelper.Load(stream, out optionalCount, bRequareByteOrder);		// optionalCount(1)
 		if (!bReadSuccess_)
 			return false;
 
 		// loop
 		i_ = 0;
-		bLoop_ = (i_ < padder_);
+		bLoop_ = (i_ < optionalCount);
 		while (bLoop_)
 		{
 			ushort nArg_;
 			ushort nType_;
-			int anLoadCount_;
+			int skipLength;
 			bReadSuccess_ = StreamHelper.Load(stream, out nArg_, bRequareByteOrder);
 			if (!bReadSuccess_) return false;
 			nType_ = (ushort)(nArg_ % 8);
@@ -958,14 +958,14 @@ public class CloseTable_Req : IDarMsg
 			}
 			else if (nType_ == 4)
 			{// Variable size
-				anLoadCount_ = 0;
-				bReadSuccess_ = StreamHelper.Load(stream, out anLoadCount_, bRequareByteOrder);
+				skipLength = 0;
+				bReadSuccess_ = StreamHelper.Load(stream, out skipLength, bRequareByteOrder);
 				if (!bReadSuccess_) return false;
-				StreamHelper.Skip(stream, anLoadCount_);
+				StreamHelper.Skip(stream, skipLength);
 			}
 
 			++i_;
-			bLoop_ = (i_ < padder_);
+			bLoop_ = (i_ < optionalCount);
 		}
 
 		return true;
@@ -1089,7 +1089,7 @@ public class CloseTable_Res : IDarMsg
 		nLength += (int)sizeof(bool);			// isReserved
 		--nLength;		// [OPT.E]-sizeof(arg_)+sizeof(len_)
 
-		// padder(1)
+		// optionalCount(1)
 		nLength += sizeof(byte);
 
 		return nLength;
@@ -1107,9 +1107,9 @@ public class CloseTable_Res : IDarMsg
 
 		if (!userKey.Save(stream)) return false;		// userKey
 
-		// padder
-		byte padder_ = (byte)2;
-		StreamHelper.Save(stream,padder_);
+		// optionalCount
+		byte optionalCount = (byte)2;
+		StreamHelper.Save(stream,optionalCount);
 
 		// Optional field start
 		ushort ArgAndTypeOftableInfo_ = 7288 << 3 | 4;		// tableInfo
@@ -1151,7 +1151,7 @@ public class CloseTable_Res : IDarMsg
 	/// </summary>
 	public bool Load( System.IO.BinaryReader stream, bool bRequareByteOrder = false)
 	{
-		byte padder_;
+		byte optionalCount;
 
 		uint i_;
 		bool bLoop_;
@@ -1166,14 +1166,14 @@ public class CloseTable_Res : IDarMsg
 		bReadSuccess_ = userKey.Load(stream, bRequareByteOrder);		// userKey
 		if (!bReadSuccess_)
 			return false;
-		padder_ = 0;
-		bReadSuccess_ = StreamHelper.Load(stream, out padder_, bRequareByteOrder);		// padder(1)
+		optionalCount = 0;
+		bReadSuccess_ = StreamHelper.Load(stream, out optionalCount, bRequareByteOrder);		// optionalCount(1)
 		if (!bReadSuccess_)
 			return false;
 
 		// loop
 		i_ = 0;
-		bLoop_ = (i_ < padder_);
+		bLoop_ = (i_ < optionalCount);
 		while (bLoop_)
 		{
 			ushort nArg_;
@@ -1223,18 +1223,18 @@ public class CloseTable_Res : IDarMsg
 				}
 				else if (nType_ == 4)
 				{// Variable size
-					int anLoadCount_;
-					anLoadCount_ = 0;
-					bReadSuccess_ = StreamHelper.Load(stream, out anLoadCount_, bRequareByteOrder);
+					int skipLength;
+					skipLength = 0;
+					bReadSuccess_ = StreamHelper.Load(stream, out skipLength, bRequareByteOrder);
 					if (!bReadSuccess_) return false;
-					StreamHelper.Skip(stream, anLoadCount_);
+					StreamHelper.Skip(stream, skipLength);
 				}
 
 				break;
 			}
 
 			++i_;
-			bLoop_ = (i_ < padder_);
+			bLoop_ = (i_ < optionalCount);
 		}
 
 		return true;

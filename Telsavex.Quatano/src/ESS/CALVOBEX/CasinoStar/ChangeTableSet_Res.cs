@@ -79,8 +79,8 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 
             // Exactly one tagged field follows, so the count is 1. If a field is added, both this
             // count and GetLength must change.
-            byte tag_byte = (byte)1;
-            StreamHelper.Save(stream, tag_byte);
+            byte optionalCount = (byte)1;
+            StreamHelper.Save(stream, optionalCount);
             // 1640 is the header for field 205, type 0: 205 << 3 = 1640, and the low 3 bits are 0.
             // Type 0 gives a 1-byte value, which matches the bool written next.
             ushort tag_isReserved = (ushort)1640;
@@ -116,11 +116,11 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
             if ( ! userKey.Load(stream, bRequareByteOrder) )
 				return false;
 
-            byte tag_byte;
-            if ( ! StreamHelper.Load(stream, out tag_byte, bRequareByteOrder) )
+            byte optionalCount;
+            if ( ! StreamHelper.Load(stream, out optionalCount, bRequareByteOrder) )
 				return false;
             uint item_cnt = 0;
-            for (item_cnt = 0; item_cnt < tag_byte; item_cnt ++)
+            for (item_cnt = 0; item_cnt < optionalCount; item_cnt ++)
             {
                 ushort Field_Header;
                 if(!StreamHelper.Load(stream, out Field_Header, bRequareByteOrder))

@@ -74,8 +74,8 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 
             // No tagged fields are defined, so the count is zero. Load still tolerates and skips
             // extra fields.
-            byte tag_byte = (byte)0;
-            StreamHelper.Save(stream, tag_byte);
+            byte optionalCount = (byte)0;
+            StreamHelper.Save(stream, optionalCount);
 
             return true;
         }
@@ -105,11 +105,11 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
             if ( ! themeInfo.Load(stream, bRequareByteOrder) )
 				return false;
 
-            byte tag_byte;
-            if ( ! StreamHelper.Load(stream, out tag_byte, bRequareByteOrder) )
+            byte optionalCount;
+            if ( ! StreamHelper.Load(stream, out optionalCount, bRequareByteOrder) )
 				return false;
             uint item_cnt = 0;
-            for (item_cnt = 0; item_cnt < tag_byte; item_cnt ++)
+            for (item_cnt = 0; item_cnt < optionalCount; item_cnt ++)
             {
                 ushort Field_Header;
                 if(!StreamHelper.Load(stream, out Field_Header, bRequareByteOrder))

@@ -149,12 +149,12 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 				}
 				else if(4 == wire)
 				{
-					int loadCount;
-					if(!StreamHelper.Load(stream, out loadCount, bRequareByteOrder))
+					int skipLength;
+					if(!StreamHelper.Load(stream, out skipLength, bRequareByteOrder))
 					{
 						return false;
 					}
-					StreamHelper.Skip(stream, loadCount);
+					StreamHelper.Skip(stream, skipLength);
 				}
 			}
 			return true;

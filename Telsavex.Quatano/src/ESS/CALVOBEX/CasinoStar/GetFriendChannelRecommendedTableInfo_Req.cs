@@ -175,13 +175,13 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 				}
 				else if(4 == wire)
 				{
-					int loadCount;
-					if(!StreamHelper.Load(stream, out loadCount, bRequareByteOrder))
+					int skipLength;
+					if(!StreamHelper.Load(stream, out skipLength, bRequareByteOrder))
 					{
 						return false;
 					}
-					// loadCount comes straight from the stream and is handed to Skip unchecked.
-					StreamHelper.Skip(stream, loadCount);
+					// skipLength comes straight from the stream and is handed to Skip unchecked.
+					StreamHelper.Skip(stream, skipLength);
 				}
 			}
 			return true;

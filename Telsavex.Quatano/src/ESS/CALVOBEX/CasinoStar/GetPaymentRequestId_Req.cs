@@ -153,31 +153,31 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 			}
 			for(uint _FORCOUNT_ = 0;_FORCOUNT_ < _OptionalInfoCount;++_FORCOUNT_)
 			{
-				ushort _LENTYPE;
-				ushort _METHODCOUNT;
+				ushort optionalTag;
+				ushort wireType;
 
-				if(StreamHelper.Load(stream, out _LENTYPE, bRequareByteOrder) == false)
+				if(StreamHelper.Load(stream, out optionalTag, bRequareByteOrder) == false)
 				{
 					return false;
 				}
-				_METHODCOUNT = (ushort)(_LENTYPE & 0x7);
-				if(_METHODCOUNT == 0x0)
+				wireType = (ushort)(optionalTag & 0x7);
+				if(wireType == 0x0)
 				{
 					StreamHelper.Skip(stream, 1);
 				}
-				else if(_METHODCOUNT == 0x1)
+				else if(wireType == 0x1)
 				{
 					StreamHelper.Skip(stream, 2);
 				}
-				else if(_METHODCOUNT == 0x2)
+				else if(wireType == 0x2)
 				{
 					StreamHelper.Skip(stream, 4);
 				}
-				else if(_METHODCOUNT == 0x3)
+				else if(wireType == 0x3)
 				{
 					StreamHelper.Skip(stream, 8);
 				}
-				else if(_METHODCOUNT == 0x4)
+				else if(wireType == 0x4)
 				{
 					int _VALUELEN;
 					if(StreamHelper.Load(stream, out _VALUELEN, bRequareByteOrder) == false)

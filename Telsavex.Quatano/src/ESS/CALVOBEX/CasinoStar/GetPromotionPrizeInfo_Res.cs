@@ -117,21 +117,21 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar {
                 for (uint _optional_index = 0;
                      _optional_index < _optional_count;
                      ++_optional_index) {
-                    ushort _optional_type = 0;
-                    ret = StreamHelper.Load(stream, out _optional_type, bRequareByteOrder);
+                    ushort optionalTag = 0;
+                    ret = StreamHelper.Load(stream, out optionalTag, bRequareByteOrder);
                     if (!ret) return false;
                     // The low three bits map to a skip width: 0 to 3 mean 1, 2, 4 or 8 bytes, and
                     // 4 means an int length and then that many bytes.
-                    ushort _optional_specifier = (ushort)(_optional_type & 0x0007);
-                    if (_optional_specifier == 0) {
+                    ushort wireType = (ushort)(optionalTag & 0x0007);
+                    if (wireType == 0) {
                         StreamHelper.Skip(stream, 1);
-                    } else if (_optional_specifier == 1) {
+                    } else if (wireType == 1) {
                         StreamHelper.Skip(stream, 2);
-                    } else if (_optional_specifier == 2) {
+                    } else if (wireType == 2) {
                         StreamHelper.Skip(stream, 4);
-                    } else if (_optional_specifier == 3) {
+                    } else if (wireType == 3) {
                         StreamHelper.Skip(stream, 8);
-                    } else if (_optional_specifier == 4) {
+                    } else if (wireType == 4) {
                         int _size = 0;
                         ret = StreamHelper.Load(stream, out _size, bRequareByteOrder);
                         if (!ret) return false;

@@ -144,23 +144,23 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
             // Since no field is known here, every tagged value is skipped. This lets a peer with
             // newer fields still be read.
             for (uint i = 0; i < optionalFieldMapCount; i++) {
-                ushort data_var;
-                bRet = StreamHelper.Load (stream, out data_var, bRequareByteOrder);
+                ushort optionalTag;
+                bRet = StreamHelper.Load (stream, out optionalTag, bRequareByteOrder);
                 if (!bRet)
                     return false;
                 // Width codes: 0 means 1 byte, 1 means 2, 2 means 4 and 3 means 8. Code 4 means an
                 // int length prefix followed by that many bytes.
-                ushort optional_fieldid = (ushort) (data_var & 0x7);
+                ushort wireType = (ushort) (optionalTag & 0x7);
                 // field id
-                if (0 == optional_fieldid) {
+                if (0 == wireType) {
                     StreamHelper.Skip (stream, 1);
-                } else if (1 == optional_fieldid) {
+                } else if (1 == wireType) {
                     StreamHelper.Skip (stream, 2);
-                } else if (2 == optional_fieldid) {
+                } else if (2 == wireType) {
                     StreamHelper.Skip (stream, 4);
-                } else if (3 == optional_fieldid) {
+                } else if (3 == wireType) {
                     StreamHelper.Skip (stream, 8);
-                } else if (4 == optional_fieldid) {
+                } else if (4 == wireType) {
                     int sz;
                     bRet = StreamHelper.Load (stream, out sz, bRequareByteOrder);
                     if (!bRet)

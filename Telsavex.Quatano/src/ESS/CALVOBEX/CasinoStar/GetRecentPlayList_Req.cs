@@ -109,23 +109,23 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
             // Every optional entry is unknown to this class and is skipped by the width in the low
             // 3 bits of its tag, so newer senders stay readable.
             for (uint i = 0; i < optionalFieldMapCount; i++) {
-                ushort data_var;
-                bRet = StreamHelper.Load (stream, out data_var, bRequareByteOrder);
+                ushort optionalTag;
+                bRet = StreamHelper.Load (stream, out optionalTag, bRequareByteOrder);
                 if (!bRet)
                     return false;
                 // Low 3 bits: 0 skips 1 byte, 1 skips 2, 2 skips 4, 3 skips 8, and 4 reads an int
                 // length and skips that many bytes.
-                ushort optional_fieldid = (ushort) (data_var & 0x7);
+                ushort wireType = (ushort) (optionalTag & 0x7);
                 // field id
-                if (0 == optional_fieldid) {
+                if (0 == wireType) {
                     StreamHelper.Skip (stream, 1);
-                } else if (1 == optional_fieldid) {
+                } else if (1 == wireType) {
                     StreamHelper.Skip (stream, 2);
-                } else if (2 == optional_fieldid) {
+                } else if (2 == wireType) {
                     StreamHelper.Skip (stream, 4);
-                } else if (3 == optional_fieldid) {
+                } else if (3 == wireType) {
                     StreamHelper.Skip (stream, 8);
-                } else if (4 == optional_fieldid) {
+                } else if (4 == wireType) {
                     int sz;
                     bRet = StreamHelper.Load (stream, out sz, bRequareByteOrder);
                     if (!bRet)

@@ -108,23 +108,23 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
             // Skips each optional entry by the width code in the low 3 bits of its tag, so fields
             // added later by a sender are ignored.
             for (uint i = 0; i < optionalFieldMapCount; i++) {
-                ushort data_var;
-                bRet = StreamHelper.Load (stream, out data_var, bRequareByteOrder);
+                ushort optionalTag;
+                bRet = StreamHelper.Load (stream, out optionalTag, bRequareByteOrder);
                 if (!bRet)
                     return false;
                 // Width codes: 0 is 1 byte, 1 is 2, 2 is 4 and 3 is 8. Code 4 is an int length
                 // followed by that many bytes.
-                ushort optional_fieldid = (ushort) (data_var & 0x7);
+                ushort wireType = (ushort) (optionalTag & 0x7);
                 // field id
-                if (0 == optional_fieldid) {
+                if (0 == wireType) {
                     StreamHelper.Skip (stream, 1);
-                } else if (1 == optional_fieldid) {
+                } else if (1 == wireType) {
                     StreamHelper.Skip (stream, 2);
-                } else if (2 == optional_fieldid) {
+                } else if (2 == wireType) {
                     StreamHelper.Skip (stream, 4);
-                } else if (3 == optional_fieldid) {
+                } else if (3 == wireType) {
                     StreamHelper.Skip (stream, 8);
-                } else if (4 == optional_fieldid) {
+                } else if (4 == wireType) {
                     int sz;
                     bRet = StreamHelper.Load (stream, out sz, bRequareByteOrder);
                     if (!bRet)

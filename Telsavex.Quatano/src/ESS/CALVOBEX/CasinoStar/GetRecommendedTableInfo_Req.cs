@@ -149,14 +149,14 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
             if (!bRet)
                 return false;
             for (uint i = 0; i < optionalFieldMapCount; i++) {
-                ushort data_var;
-                bRet = StreamHelper.Load (stream, out data_var, bRequareByteOrder);
+                ushort optionalTag;
+                bRet = StreamHelper.Load (stream, out optionalTag, bRequareByteOrder);
                 if (!bRet)
                     return false;
                 // The low 3 bits give the value width, and the upper 13 bits give the field
                 // number. For example, 1130 has width code 2 and field number 141.
-                ushort optional_fieldid = (ushort) (data_var & 0x7);
-                ushort fieldnumber = (ushort) (data_var >> 3);
+                ushort wireType = (ushort) (optionalTag & 0x7);
+                ushort fieldnumber = (ushort) (optionalTag >> 3);
                 switch (fieldnumber)
                 {
                     // Field number 141 is recommandType, read as a 4-byte int. If a message has no
@@ -172,15 +172,15 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
                     {
                     // 호환성을 위해 이 클래스가 모르는 필드는 SKIP 하도록 구현
                     // field id
-                    if (0 == optional_fieldid) {
+                    if (0 == wireType) {
                         StreamHelper.Skip (stream, 1);
-                    } else if (1 == optional_fieldid) {
+                    } else if (1 == wireType) {
                         StreamHelper.Skip (stream, 2);
-                    } else if (2 == optional_fieldid) {
+                    } else if (2 == wireType) {
                         StreamHelper.Skip (stream, 4);
-                    } else if (3 == optional_fieldid) {
+                    } else if (3 == wireType) {
                         StreamHelper.Skip (stream, 8);
-                    } else if (4 == optional_fieldid) {
+                    } else if (4 == wireType) {
                         int sz;
                         bRet = StreamHelper.Load (stream, out sz, bRequareByteOrder);
                         if (!bRet)

@@ -107,7 +107,7 @@ public class GetThemeUserInventory_Res : IDarMsg {
         byte optionallength;
         uint n;
         ushort optionalid, optionaltype;
-        int optionallongbyte;
+        int skipLength;
         bool ret = StreamHelper.Load(stream, out seqKey, bRequareByteOrder);
         if (false == ret) {
             return false;
@@ -149,13 +149,13 @@ public class GetThemeUserInventory_Res : IDarMsg {
             } else if (3 == optionaltype) {
                 StreamHelper.Skip(stream, 8);
             } else if (4 == optionaltype) {
-                ret = StreamHelper.Load(stream, out optionallongbyte, bRequareByteOrder);
+                ret = StreamHelper.Load(stream, out skipLength, bRequareByteOrder);
                 if (false == ret) {
                     return false;
                 }
                 // The length comes from the stream as given, so the amount skipped depends
                 // entirely on the sender.
-                StreamHelper.Skip(stream, optionallongbyte);
+                StreamHelper.Skip(stream, skipLength);
             }
         }
         return true;

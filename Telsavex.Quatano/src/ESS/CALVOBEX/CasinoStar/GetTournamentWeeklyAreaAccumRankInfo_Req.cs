@@ -87,7 +87,7 @@ public class GetTournamentWeeklyAreaAccumRankInfo_Req : IDarMsg {
         byte optionallength;
         uint n;
         ushort optionalid, optionaltype;
-        int optionallongbyte;
+        int skipLength;
         bool ret = StreamHelper.Load(stream, out seqKey, bRequareByteOrder);
         if (false == ret) {
             return false;
@@ -123,11 +123,11 @@ public class GetTournamentWeeklyAreaAccumRankInfo_Req : IDarMsg {
             } else if (3 == optionaltype) {
                 StreamHelper.Skip(stream, 8);
             } else if (4 == optionaltype) {
-                ret = StreamHelper.Load(stream, out optionallongbyte, bRequareByteOrder);
+                ret = StreamHelper.Load(stream, out skipLength, bRequareByteOrder);
                 if (false == ret) {
                     return false;
                 }
-                StreamHelper.Skip(stream, optionallongbyte);
+                StreamHelper.Skip(stream, skipLength);
             }
         }
         return true;

@@ -89,8 +89,8 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
             StreamHelper.Save( stream, remainCount );
             
             // Zero optional fields follow, so a reader's skip loop runs no times.
-            byte optinalFlag = 0;
-            StreamHelper.Save( stream, optinalFlag );
+            byte optionalCount = 0;
+            StreamHelper.Save( stream, optionalCount );
             
             return true;
         }
@@ -128,12 +128,12 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
             // Each optional field is a ushort tag whose low three bits give its size class.
             for( uint i = 0; i < optionCount; i++ )
             {
-                 ushort varType;
-                if( StreamHelper.Load( stream, out varType, bRequareByteOrder ) == false ) return false;
+                 ushort optionalTag;
+                if( StreamHelper.Load( stream, out optionalTag, bRequareByteOrder ) == false ) return false;
                 
                  // Types 0 to 3 are fixed widths of 1, 2, 4 and 8 bytes; type 4 carries an int
                  // length prefix; types 5 to 7 skip nothing and leave the reader misaligned.
-                 ushort type = ( ushort ) ( varType & 0x7 );
+                 ushort type = ( ushort ) ( optionalTag & 0x7 );
                 
                 if( type == 0 )
                 {

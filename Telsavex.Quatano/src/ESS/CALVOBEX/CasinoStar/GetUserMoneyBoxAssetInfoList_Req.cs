@@ -68,8 +68,8 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
             if( userKey.Save( stream ) == false ) return false;
             
             // Always zero, so this message never sends optional fields.
-            byte optinalFlag = 0;
-            StreamHelper.Save( stream, optinalFlag );
+            byte optionalCount = 0;
+            StreamHelper.Save( stream, optionalCount );
             
             return true;
         }
@@ -101,11 +101,11 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
             
             for( uint i = 0; i < optionCount; i++ )
             {
-                 ushort varType;
-                if( StreamHelper.Load( stream, out varType, bRequareByteOrder ) == false ) return false;
+                 ushort optionalTag;
+                if( StreamHelper.Load( stream, out optionalTag, bRequareByteOrder ) == false ) return false;
                 
                  // Only the low three bits choose the skip width; the upper bits are ignored here.
-                 ushort type = ( ushort ) ( varType & 0x7 );
+                 ushort type = ( ushort ) ( optionalTag & 0x7 );
                 
                 if( type == 0 )
                 {

@@ -84,8 +84,8 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
             if( infoList.Save( stream ) == false ) return false;
             
             // Save always sends a zero optional count.
-            byte optinalFlag = 0;
-            StreamHelper.Save( stream, optinalFlag );
+            byte optionalCount = 0;
+            StreamHelper.Save( stream, optionalCount );
             
             return true;
         }
@@ -121,12 +121,12 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
             
             for( uint i = 0; i < optionCount; i++ )
             {
-                 ushort varType;
-                if( StreamHelper.Load( stream, out varType, bRequareByteOrder ) == false ) return false;
+                 ushort optionalTag;
+                if( StreamHelper.Load( stream, out optionalTag, bRequareByteOrder ) == false ) return false;
                 
                  // Low three bits of the tag: 0 to 3 give 1, 2, 4 or 8 bytes, 4 gives a
                  // length-prefixed block.
-                 ushort type = ( ushort ) ( varType & 0x7 );
+                 ushort type = ( ushort ) ( optionalTag & 0x7 );
                 
                 if( type == 0 )
                 {

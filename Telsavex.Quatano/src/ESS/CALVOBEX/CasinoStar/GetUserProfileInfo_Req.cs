@@ -69,8 +69,8 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
             if( targetUserKey.Save( stream ) == false ) return false;
             
             // No optional fields are ever written by this type.
-            byte optinalFlag = 0;
-            StreamHelper.Save( stream, optinalFlag );
+            byte optionalCount = 0;
+            StreamHelper.Save( stream, optionalCount );
             
             return true;
         }
@@ -101,11 +101,11 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
             
             for( uint i = 0; i < optionCount; i++ )
             {
-                 ushort varType;
-                if( StreamHelper.Load( stream, out varType, bRequareByteOrder ) == false ) return false;
+                 ushort optionalTag;
+                if( StreamHelper.Load( stream, out optionalTag, bRequareByteOrder ) == false ) return false;
                 
                  // Tags with low bits 5 to 7 skip zero bytes.
-                 ushort type = ( ushort ) ( varType & 0x7 );
+                 ushort type = ( ushort ) ( optionalTag & 0x7 );
                 
                 if( type == 0 )
                 {

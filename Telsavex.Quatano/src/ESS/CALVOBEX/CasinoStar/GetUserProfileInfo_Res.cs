@@ -80,8 +80,8 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
             if( profile.Save( stream ) == false ) return false;
             
             // Readers using Load expect this byte even when it is zero.
-            byte optinalFlag = 0;
-            StreamHelper.Save( stream, optinalFlag );
+            byte optionalCount = 0;
+            StreamHelper.Save( stream, optionalCount );
             
             return true;
         }
@@ -115,11 +115,11 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
             
             for( uint i = 0; i < optionCount; i++ )
             {
-                 ushort varType;
-                if( StreamHelper.Load( stream, out varType, bRequareByteOrder ) == false ) return false;
+                 ushort optionalTag;
+                if( StreamHelper.Load( stream, out optionalTag, bRequareByteOrder ) == false ) return false;
                 
                  // The low three bits choose how many bytes to skip for this tag.
-                 ushort type = ( ushort ) ( varType & 0x7 );
+                 ushort type = ( ushort ) ( optionalTag & 0x7 );
                 
                 if( type == 0 )
                 {

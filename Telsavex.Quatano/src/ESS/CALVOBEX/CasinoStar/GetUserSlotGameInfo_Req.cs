@@ -67,9 +67,9 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 
             // optional fields
 
-            byte optFieldBitmap = (byte)0;
+            byte optionalCount = (byte)0;
 
-            StreamHelper.Save(stream, optFieldBitmap);
+            StreamHelper.Save(stream, optionalCount);
 
             return true;
         }
@@ -100,33 +100,33 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 
 
 
-            byte optFieldBitmap;
+            byte optionalCount;
 
-            if (!StreamHelper.Load(stream, out optFieldBitmap, bRequareByteOrder))
+            if (!StreamHelper.Load(stream, out optionalCount, bRequareByteOrder))
                 return false;
 
 
-            // Despite its name, optFieldBitmap is used as a count of optional fields. Each one is
+            // optionalCount is the number of optional fields. Each one is
             // skipped using the low three bits of its tag. A tag type above 4 skips nothing, so
             // the fields after it would be read out of step.
-            for (uint i = 0; i < optFieldBitmap; ++i)
+            for (uint i = 0; i < optionalCount; ++i)
             {
                 ushort tag;
 
                 if (!StreamHelper.Load(stream, out tag, bRequareByteOrder))
                     return false;
 
-                ushort field_num = (ushort)(tag & 7);
+                ushort wireType = (ushort)(tag & 7);
 
-                if (0 == field_num)
+                if (0 == wireType)
                     StreamHelper.Skip(stream, 1);
-                else if (1 == field_num)
+                else if (1 == wireType)
                     StreamHelper.Skip(stream, 2);
-                else if (2 == field_num)
+                else if (2 == wireType)
                     StreamHelper.Skip(stream, 4);
-                else if (3 == field_num)
+                else if (3 == wireType)
                     StreamHelper.Skip(stream, 8);
-                else if (4 == field_num)
+                else if (4 == wireType)
                 {
                     // Type 4 is length-prefixed. A 4-byte int gives how many bytes of data to
                     // skip.

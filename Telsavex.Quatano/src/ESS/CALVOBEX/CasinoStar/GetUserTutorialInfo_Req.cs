@@ -66,9 +66,9 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 
             // optional fields
 
-            byte optFieldBitmap = (byte)0;
+            byte optionalCount = (byte)0;
 
-            StreamHelper.Save(stream, optFieldBitmap);
+            StreamHelper.Save(stream, optionalCount);
 
             return true;
         }
@@ -97,32 +97,32 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 
 
 
-            byte optFieldBitmap;
+            byte optionalCount;
 
-            if (!StreamHelper.Load(stream, out optFieldBitmap, bRequareByteOrder))
+            if (!StreamHelper.Load(stream, out optionalCount, bRequareByteOrder))
                 return false;
 
 
-            // optFieldBitmap is used as a count, not as bits. Each unknown field is skipped by its
+            // optionalCount counts the optional fields. Each unknown field is skipped by its
             // tag's low three bits. Values above 4 skip nothing, and later reads then misalign.
-            for (uint i = 0; i < optFieldBitmap; ++i)
+            for (uint i = 0; i < optionalCount; ++i)
             {
                 ushort tag;
 
                 if (!StreamHelper.Load(stream, out tag, bRequareByteOrder))
                     return false;
 
-                ushort field_num = (ushort)(tag & 7);
+                ushort wireType = (ushort)(tag & 7);
 
-                if (0 == field_num)
+                if (0 == wireType)
                     StreamHelper.Skip(stream, 1);
-                else if (1 == field_num)
+                else if (1 == wireType)
                     StreamHelper.Skip(stream, 2);
-                else if (2 == field_num)
+                else if (2 == wireType)
                     StreamHelper.Skip(stream, 4);
-                else if (3 == field_num)
+                else if (3 == wireType)
                     StreamHelper.Skip(stream, 8);
-                else if (4 == field_num)
+                else if (4 == wireType)
                 {
                     // Length-prefixed field type. A 4-byte int count of bytes follows the tag.
                     int dataLength = 0;

@@ -81,8 +81,8 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
       StreamHelper.Save(stream, retmsg);
       // This type has no optional fields, so the count is written as 0. Load still expects this
       // byte, so it must not be dropped.
-      byte ___optional_bit_len = (byte)0;
-      StreamHelper.Save(stream, ___optional_bit_len);
+      byte optionalCount = (byte)0;
+      StreamHelper.Save(stream, optionalCount);
       return true;
     }
     /// <summary>
@@ -128,16 +128,16 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
         // The low three bits of each field header give the width of the value to skip: 0 to 3 mean
         // 1, 2, 4 or 8 bytes, and 4 means a 4-byte length followed by that many bytes. The values
         // 5 to 7 skip nothing, and the next header is read from the very next byte.
-        ushort ___field_len_len = (ushort) (___field_prop & (ushort) 0x7);
-        if (0 == ___field_len_len)
+        ushort wireType = (ushort) (___field_prop & (ushort) 0x7);
+        if (0 == wireType)
           StreamHelper.Skip(stream, 1);
-        else if ( 1 == ___field_len_len)
+        else if ( 1 == wireType)
           StreamHelper.Skip(stream, 2);
-        else if ( 2 == ___field_len_len)
+        else if ( 2 == wireType)
           StreamHelper.Skip(stream, 4);
-        else if ( 3 == ___field_len_len)
+        else if ( 3 == wireType)
           StreamHelper.Skip(stream, 8);
-        else if ( 4 == ___field_len_len)
+        else if ( 4 == wireType)
         {
           int ___field_len = 0;
           ret = StreamHelper.Load(stream, out ___field_len, bRequareByteOrder);

@@ -101,8 +101,8 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
       StreamHelper.Save(stream, desc);
       // The optional count is always 0 here. Load reads it after desc, so removing it would shift
       // every later message on the stream.
-      byte ___optional_bit_len = (byte)0;
-      StreamHelper.Save(stream, ___optional_bit_len);
+      byte optionalCount = (byte)0;
+      StreamHelper.Save(stream, optionalCount);
       return true;
     }
     public bool SaveWithoutOptional(System.IO.BinaryWriter stream)
@@ -163,16 +163,16 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
           return false;
         // Only the low three bits choose the skip width. The remaining header bits are not used
         // when skipping.
-        ushort ___field_len_len = (ushort) (___field_prop & (ushort) 0x7);
-        if (0 == ___field_len_len)
+        ushort wireType = (ushort) (___field_prop & (ushort) 0x7);
+        if (0 == wireType)
           StreamHelper.Skip(stream, 1);
-        else if ( 1 == ___field_len_len)
+        else if ( 1 == wireType)
           StreamHelper.Skip(stream, 2);
-        else if ( 2 == ___field_len_len)
+        else if ( 2 == wireType)
           StreamHelper.Skip(stream, 4);
-        else if ( 3 == ___field_len_len)
+        else if ( 3 == wireType)
           StreamHelper.Skip(stream, 8);
-        else if ( 4 == ___field_len_len)
+        else if ( 4 == wireType)
         {
           int ___field_len = 0;
           ret = StreamHelper.Load(stream, out ___field_len, bRequareByteOrder);

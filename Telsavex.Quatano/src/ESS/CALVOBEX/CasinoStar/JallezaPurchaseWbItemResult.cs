@@ -85,8 +85,8 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
       StreamHelper.Save(stream, chargeno);
       StreamHelper.Save(stream, retmsg);
       // No optional fields are defined, so the count byte is always 0. Load still requires it.
-      byte ___optional_bit_len = (byte)0;
-      StreamHelper.Save(stream, ___optional_bit_len);
+      byte optionalCount = (byte)0;
+      StreamHelper.Save(stream, optionalCount);
       return true;
     }
     public bool SaveWithoutOptional(System.IO.BinaryWriter stream)
@@ -129,16 +129,16 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
         if (!ret)
           return false;
         // Width code 4 carries its own 4-byte length, and codes above 4 skip nothing.
-        ushort ___field_len_len = (ushort) (___field_prop & (ushort) 0x7);
-        if (0 == ___field_len_len)
+        ushort wireType = (ushort) (___field_prop & (ushort) 0x7);
+        if (0 == wireType)
           StreamHelper.Skip(stream, 1);
-        else if ( 1 == ___field_len_len)
+        else if ( 1 == wireType)
           StreamHelper.Skip(stream, 2);
-        else if ( 2 == ___field_len_len)
+        else if ( 2 == wireType)
           StreamHelper.Skip(stream, 4);
-        else if ( 3 == ___field_len_len)
+        else if ( 3 == wireType)
           StreamHelper.Skip(stream, 8);
-        else if ( 4 == ___field_len_len)
+        else if ( 4 == wireType)
         {
           int ___field_len = 0;
           ret = StreamHelper.Load(stream, out ___field_len, bRequareByteOrder);

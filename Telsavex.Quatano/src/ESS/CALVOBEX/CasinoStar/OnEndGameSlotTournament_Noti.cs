@@ -87,8 +87,8 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
       StreamHelper.Save(stream, totPlayerCnt);
       // The optional-field count is always 0. Readers using Load expect this byte after
       // totPlayerCnt.
-      byte ___optional_bit_len = (byte)0;
-      StreamHelper.Save(stream, ___optional_bit_len);
+      byte optionalCount = (byte)0;
+      StreamHelper.Save(stream, optionalCount);
       return true;
     }
     /// <summary>
@@ -139,16 +139,16 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
           return false;
         // The low three bits choose the width: 1, 2, 4 or 8 bytes, or a 4-byte length followed by
         // the data. Codes 5 to 7 skip nothing.
-        ushort ___field_len_len = (ushort) (___field_prop & (ushort) 0x7);
-        if (0 == ___field_len_len)
+        ushort wireType = (ushort) (___field_prop & (ushort) 0x7);
+        if (0 == wireType)
           StreamHelper.Skip(stream, 1);
-        else if ( 1 == ___field_len_len)
+        else if ( 1 == wireType)
           StreamHelper.Skip(stream, 2);
-        else if ( 2 == ___field_len_len)
+        else if ( 2 == wireType)
           StreamHelper.Skip(stream, 4);
-        else if ( 3 == ___field_len_len)
+        else if ( 3 == wireType)
           StreamHelper.Skip(stream, 8);
-        else if ( 4 == ___field_len_len)
+        else if ( 4 == wireType)
         {
           int ___field_len = 0;
           ret = StreamHelper.Load(stream, out ___field_len, bRequareByteOrder);

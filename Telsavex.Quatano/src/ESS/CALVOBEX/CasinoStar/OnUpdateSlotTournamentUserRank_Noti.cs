@@ -125,8 +125,8 @@ public class OnUpdateSlotTournamentUserRank_Noti : IDarMsg
 		// The tag packs the field number in the upper 13 bits and a size type in the low 3 bits.
 		// 64850 >> 3 = 8106 and 64850 & 7 = 2, which is the 4-byte type Load expects for
 		// currentPlayerCnt.
-		ushort optional_fields_number1 = 64850;
-		StreamHelper.Save(stream, optional_fields_number1);
+		ushort optionalTag = 64850;
+		StreamHelper.Save(stream, optionalTag);
 		StreamHelper.Save(stream, this.currentPlayerCnt);//Optional Fields : currentPlayerCnt
 
 		return true;
@@ -200,21 +200,21 @@ public class OnUpdateSlotTournamentUserRank_Noti : IDarMsg
 			}
 		}
 		//OPTIONAL FIELD PACKET LOAD
-		byte optional_fields_count_temp = 0;
-		if(!StreamHelper.Load(stream, out optional_fields_count_temp,bRequareByteOrder))
+		byte optionalCount = 0;
+		if(!StreamHelper.Load(stream, out optionalCount,bRequareByteOrder))
 			return false;
 
-		UInt32 optional_fields_count;
-		for(optional_fields_count=0U;optional_fields_count<optional_fields_count_temp;optional_fields_count++)
+		UInt32 i;
+		for(i=0U;i<optionalCount;i++)
 		{
-			UInt16 optional_field_number_temp = 0;
-			if(!StreamHelper.Load(stream, out optional_field_number_temp, bRequareByteOrder))
+			UInt16 optionalTag = 0;
+			if(!StreamHelper.Load(stream, out optionalTag, bRequareByteOrder))
 				return false;
 
 			// This splits the tag written by Save: 8106 is the field number and the low 3 bits are
 			// the size type.
-			UInt16 field_number= (UInt16)(optional_field_number_temp >> 3);
-			UInt16 field_type = (UInt16)(optional_field_number_temp & 0x7);
+			UInt16 field_number= (UInt16)(optionalTag >> 3);
+			UInt16 field_type = (UInt16)(optionalTag & 0x7);
 
 			switch(field_number)
 			{

@@ -115,20 +115,20 @@ public class OpenSBBox_Res : IDarMsg
 		if(!result.Load(stream,bRequareByteOrder))
 			return false;
 		//OPTIONAL FIELD PACKET LOAD
-		byte optional_fields_count_temp = 0;
+		byte optionalCount = 0;
 		// Unknown optional fields are skipped by size type, because none are declared here.
-		if(!StreamHelper.Load(stream, out optional_fields_count_temp,bRequareByteOrder))
+		if(!StreamHelper.Load(stream, out optionalCount,bRequareByteOrder))
 			return false;
 
-		UInt32 optional_fields_count;
-		for(optional_fields_count=0U;optional_fields_count<optional_fields_count_temp;optional_fields_count++)
+		UInt32 i;
+		for(i=0U;i<optionalCount;i++)
 		{
-			UInt16 optional_field_number_temp = 0;
-			if(!StreamHelper.Load(stream, out optional_field_number_temp, bRequareByteOrder))
+			UInt16 optionalTag = 0;
+			if(!StreamHelper.Load(stream, out optionalTag, bRequareByteOrder))
 				return false;
 
-			UInt16 field_number= (UInt16)(optional_field_number_temp >> 3);
-			UInt16 field_type = (UInt16)(optional_field_number_temp & 0x7);
+			UInt16 field_number= (UInt16)(optionalTag >> 3);
+			UInt16 field_type = (UInt16)(optionalTag & 0x7);
 
 			switch(field_type)
 			{

@@ -108,13 +108,13 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 				return false;
 			for(uint i = 0 ; i < loadCount ; i++)
 			{
-				ushort data;
-				if ( false == StreamHelper.Load( stream, out data, bRequareByteOrder ) )
+				ushort optionalTag;
+				if ( false == StreamHelper.Load( stream, out optionalTag, bRequareByteOrder ) )
 					return false;
 				// The low three bits of each tag give the size of the field to skip: 0 is 1 byte,
 				// 1 is 2, 2 is 4, 3 is 8, and 4 is a length-prefixed block. Other values skip
 				// nothing.
-				ushort wiretype = (ushort)(data & (ushort)7);
+				ushort wiretype = (ushort)(optionalTag & (ushort)7);
 				if(wiretype == 0)
 				{
 					StreamHelper.Skip(stream, 1);

@@ -96,12 +96,12 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 				return false;
 			for(uint i = 0 ; i < loadCount ; i++)
 			{
-				ushort data;
-				if ( false == StreamHelper.Load( stream, out data, bRequareByteOrder ) )
+				ushort optionalTag;
+				if ( false == StreamHelper.Load( stream, out optionalTag, bRequareByteOrder ) )
 					return false;
 				// Only the low three bits choose the skip size; the rest of the tag is not used
 				// here.
-				ushort wiretype = (ushort)(data & (ushort)7);
+				ushort wiretype = (ushort)(optionalTag & (ushort)7);
 				if(wiretype == 0)
 				{
 					StreamHelper.Skip(stream, 1);

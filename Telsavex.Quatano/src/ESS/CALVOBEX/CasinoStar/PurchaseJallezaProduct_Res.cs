@@ -110,12 +110,12 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 				return false;
 			for(uint i = 0 ; i < loadCount ; i++)
 			{
-				ushort data;
-				if ( false == StreamHelper.Load( stream, out data, bRequareByteOrder ) )
+				ushort optionalTag;
+				if ( false == StreamHelper.Load( stream, out optionalTag, bRequareByteOrder ) )
 					return false;
 				// The low three bits give the skip size: 1, 2, 4 or 8 bytes, or a length-prefixed
 				// block for 4.
-				ushort wiretype = (ushort)(data & (ushort)7);
+				ushort wiretype = (ushort)(optionalTag & (ushort)7);
 				if(wiretype == 0)
 				{
 					StreamHelper.Skip(stream, 1);

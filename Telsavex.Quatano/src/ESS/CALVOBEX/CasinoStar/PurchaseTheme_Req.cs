@@ -94,11 +94,11 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 				return false;
 			for(uint i = 0 ; i < loadCount ; i++)
 			{
-				ushort data;
-				if ( false == StreamHelper.Load( stream, out data, bRequareByteOrder ) )
+				ushort optionalTag;
+				if ( false == StreamHelper.Load( stream, out optionalTag, bRequareByteOrder ) )
 					return false;
 				// The tag's low three bits choose how many bytes to skip for an unknown field.
-				ushort wiretype = (ushort)(data & (ushort)7);
+				ushort wiretype = (ushort)(optionalTag & (ushort)7);
 				if(wiretype == 0)
 				{
 					StreamHelper.Skip(stream, 1);

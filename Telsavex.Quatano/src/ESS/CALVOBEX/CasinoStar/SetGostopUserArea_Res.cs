@@ -96,8 +96,8 @@ public class SetGostopUserArea_Res : IDarMsg
         if (false == this.userKey.Save(stream)) return false;
 
         // This message defines no optional fields, so the count byte written is always 0.
-        byte nOptionalFlag = 0;
-        StreamHelper.Save(stream, nOptionalFlag);
+        byte optionalCount = 0;
+        StreamHelper.Save(stream, optionalCount);
 
         return true;
     }

@@ -95,8 +95,8 @@ public class SetGostopUserGender_Req : IDarMsg
         StreamHelper.Save(stream, this.gender);
 
         // Always zero optional fields on send.
-        byte nOptionalFlag = 0;
-        StreamHelper.Save(stream, nOptionalFlag);
+        byte optionalCount = 0;
+        StreamHelper.Save(stream, optionalCount);
 
         return true;
     }

@@ -92,8 +92,8 @@ public class SetGostopUserGender_Res : IDarMsg
         StreamHelper.Save(stream, this.errorCode);
         if (false == this.userKey.Save(stream)) return false;
 
-        byte nOptionalFlag = 0;
-        StreamHelper.Save(stream, nOptionalFlag);
+        byte optionalCount = 0;
+        StreamHelper.Save(stream, optionalCount);
 
         return true;
     }

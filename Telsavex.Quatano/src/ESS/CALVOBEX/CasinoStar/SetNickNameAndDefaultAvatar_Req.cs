@@ -114,8 +114,8 @@ public class SetNickNameAndDefaultAvatar_Req : IDarMsg
         StreamHelper.Save(stream, this.nickName);
 
         // No optional fields are defined, so the count byte is always 0.
-        byte nOptionalFlag = 0;
-        StreamHelper.Save(stream, nOptionalFlag);
+        byte optionalCount = 0;
+        StreamHelper.Save(stream, optionalCount);
 
         return true;
     }

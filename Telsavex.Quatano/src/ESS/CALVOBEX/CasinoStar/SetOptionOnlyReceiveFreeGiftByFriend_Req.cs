@@ -87,8 +87,8 @@ public class SetOptionOnlyReceiveFreeGiftByFriend_Req : IDarMsg
         StreamHelper.Save(stream, this.seqKey);
         StreamHelper.Save(stream, this.value);
 
-        byte nOptionalFlag = 0;
-        StreamHelper.Save(stream, nOptionalFlag);
+        byte optionalCount = 0;
+        StreamHelper.Save(stream, optionalCount);
 
         return true;
     }

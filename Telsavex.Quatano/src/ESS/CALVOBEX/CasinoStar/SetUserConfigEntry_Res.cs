@@ -91,23 +91,23 @@ public class SetUserConfigEntry_Res : IDarMsg {
         ret_ = StreamHelper.Load(stream, out opnum_, bRequareByteOrder);
         if (!ret_) return false;
         for (uint oploop_=0; oploop_<opnum_; oploop_++){
-            ushort opprmf_;
-            ret_ = StreamHelper.Load(stream, out opprmf_, bRequareByteOrder);
+            ushort optionalTag;
+            ret_ = StreamHelper.Load(stream, out optionalTag, bRequareByteOrder);
             if (!ret_) return false;
-            ushort opidx_ = (ushort)(opprmf_ & 7);
-            if (0 == opidx_ ){
+            ushort wireType = (ushort)(optionalTag & 7);
+            if (0 == wireType ){
                 StreamHelper.Skip(stream, 1);
             }
-            else if (1 == opidx_ ){
+            else if (1 == wireType ){
                 StreamHelper.Skip(stream, 2);
             }
-            else if (2 == opidx_ ){
+            else if (2 == wireType ){
                 StreamHelper.Skip(stream, 4);
             }
-            else if (3 == opidx_ ){
+            else if (3 == wireType ){
                 StreamHelper.Skip(stream, 8);
             }
-            else if (4 == opidx_ ){
+            else if (4 == wireType ){
                 int size_;
                 ret_ = StreamHelper.Load(stream, out size_, bRequareByteOrder);
                 if (!ret_) return false;

@@ -109,36 +109,36 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
             if (false == StreamHelper.Load(stream, out num_optional, bRequareByteOrder))
                 return false;
 
-            UInt32 num_flag;
-            // Each optional field starts with a 16-bit flag. Its low 3 bits give the payload kind,
+            UInt32 i;
+            // Each optional field starts with a 16-bit tag. Its low 3 bits give the payload kind,
             // and from that the number of bytes to skip.
-            for (num_flag = 0; num_flag < num_optional; num_flag++)
+            for (i = 0; i < num_optional; i++)
             {
-                UInt16 flag = 0;
-                if (false == StreamHelper.Load(stream, out flag, bRequareByteOrder))
+                UInt16 optionalTag = 0;
+                if (false == StreamHelper.Load(stream, out optionalTag, bRequareByteOrder))
                     return false;
 
                 // Kinds 0 to 3 are fixed widths of 1, 2, 4 and 8 bytes. Kind 4 is a string with a
                 // 4-byte length prefix. Kinds 5 to 7 skip nothing, so any payload they carry is
-                // read as the next flag.
-                UInt16 flag_id = (UInt16)(flag & 7);
-                if (0 == flag_id)
+                // read as the next tag.
+                UInt16 wireType = (UInt16)(optionalTag & 7);
+                if (0 == wireType)
                 {
                     StreamHelper.Skip(stream, 1);
                 }
-                else if (1 == flag_id)
+                else if (1 == wireType)
                 {
                     StreamHelper.Skip(stream, 2);
                 }
-                else if (2 == flag_id)
+                else if (2 == wireType)
                 {
                     StreamHelper.Skip(stream, 4);
                 }
-                else if (3 == flag_id)
+                else if (3 == wireType)
                 {
                     StreamHelper.Skip(stream, 8);
                 }
-                else if (4 == flag_id)
+                else if (4 == wireType)
                 {
                     // The skip length comes from the stream itself and is used without any range
                     // check.

@@ -119,33 +119,33 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
             if (false == StreamHelper.Load(stream, out num_optional, bRequareByteOrder))
                 return false;
 
-            UInt32 num_flag;
-            for (num_flag = 0; num_flag < num_optional; num_flag++)
+            UInt32 i;
+            for (i = 0; i < num_optional; i++)
             {
-                UInt16 flag = 0;
-                if (false == StreamHelper.Load(stream, out flag, bRequareByteOrder))
+                UInt16 optionalTag = 0;
+                if (false == StreamHelper.Load(stream, out optionalTag, bRequareByteOrder))
                     return false;
 
                 // The low 3 bits select the payload width: 1, 2, 4 or 8 bytes, or a
                 // length-prefixed string for kind 4. Kinds 5 to 7 skip nothing.
-                UInt16 flag_id = (UInt16)(flag & 7);
-                if (0 == flag_id)
+                UInt16 wireType = (UInt16)(optionalTag & 7);
+                if (0 == wireType)
                 {
                     StreamHelper.Skip(stream, 1);
                 }
-                else if (1 == flag_id)
+                else if (1 == wireType)
                 {
                     StreamHelper.Skip(stream, 2);
                 }
-                else if (2 == flag_id)
+                else if (2 == wireType)
                 {
                     StreamHelper.Skip(stream, 4);
                 }
-                else if (3 == flag_id)
+                else if (3 == wireType)
                 {
                     StreamHelper.Skip(stream, 8);
                 }
-                else if (4 == flag_id)
+                else if (4 == wireType)
                 {
                     // The skip length is taken from the stream without any range check.
                     int str_len = 0;

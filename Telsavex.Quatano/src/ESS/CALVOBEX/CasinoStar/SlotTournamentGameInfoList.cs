@@ -62,8 +62,8 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 				if (infoList[index_infoList].Save(stream) == false) return false;
 			}
 			// optional data desc
-			byte field_desc = 0;
-			StreamHelper.Save(stream, field_desc);
+			byte optionalCount = 0;
+			StreamHelper.Save(stream, optionalCount);
 
 			return true;
 		}
@@ -105,20 +105,20 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 			}
 
 			// load field flags
-			byte num_flags = 0;
-			if (StreamHelper.Load(stream, out num_flags, bRequareByteOrder) == false) return false;
+			byte optionalCount = 0;
+			if (StreamHelper.Load(stream, out optionalCount, bRequareByteOrder) == false) return false;
 
 			// Optional fields at the list level are skipped by their low 3 type bits.
-			for (uint flag_num = 0; flag_num < num_flags; ++flag_num)
+			for (uint i = 0; i < optionalCount; ++i)
 			{
-				ushort field_flags;
-				if (StreamHelper.Load(stream, out field_flags, bRequareByteOrder) == false) return false;
-				ushort field_flag_type = (ushort)(field_flags & 0x0007);
-				if (0 == field_flag_type) StreamHelper.Skip(stream, 1);
-				else if (1 == field_flag_type) StreamHelper.Skip(stream, 2);
-				else if (2 == field_flag_type) StreamHelper.Skip(stream, 4);
-				else if (3 == field_flag_type) StreamHelper.Skip(stream, 8);
-				else if (4 == field_flag_type)
+				ushort optionalTag;
+				if (StreamHelper.Load(stream, out optionalTag, bRequareByteOrder) == false) return false;
+				ushort wireType = (ushort)(optionalTag & 0x0007);
+				if (0 == wireType) StreamHelper.Skip(stream, 1);
+				else if (1 == wireType) StreamHelper.Skip(stream, 2);
+				else if (2 == wireType) StreamHelper.Skip(stream, 4);
+				else if (3 == wireType) StreamHelper.Skip(stream, 8);
+				else if (4 == wireType)
 				{
 					int data_len = 0;
 					if (StreamHelper.Load(stream, out data_len, bRequareByteOrder) == false) return false;

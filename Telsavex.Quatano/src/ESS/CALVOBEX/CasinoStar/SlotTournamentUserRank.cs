@@ -75,8 +75,8 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 			StreamHelper.Save(stream, score);	// score
 			StreamHelper.Save(stream, state);	// state
 			// optional data desc
-			byte field_desc = 1;
-			StreamHelper.Save(stream, field_desc);
+			byte optionalCount = 1;
+			StreamHelper.Save(stream, optionalCount);
 			// The header packs the field id in its upper bits and the type in its low 3 bits.
 			// 64762 >> 3 is 8095 (0x1f9f), the case Load matches, and 64762 & 7 is 2, the 4-byte
 			// type that fits the int value.
@@ -111,17 +111,17 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 			if (StreamHelper.Load(stream, out state, bRequareByteOrder) == false) return false;	// state
 
 			// load field flags
-			byte num_flags = 0;
-			if (StreamHelper.Load(stream, out num_flags, bRequareByteOrder) == false) return false;
+			byte optionalCount = 0;
+			if (StreamHelper.Load(stream, out optionalCount, bRequareByteOrder) == false) return false;
 
-			for (uint flag_num = 0; flag_num < num_flags; ++flag_num)
+			for (uint i = 0; i < optionalCount; ++i)
 			{
-				ushort field_flags;
-				if (StreamHelper.Load(stream, out field_flags, bRequareByteOrder) == false) return false;
+				ushort optionalTag;
+				if (StreamHelper.Load(stream, out optionalTag, bRequareByteOrder) == false) return false;
 				// The id selects a known field. The low 3 bits are only needed to skip fields that
 				// are not recognised.
-				ushort field_id = (ushort)(field_flags >> (3));
-				ushort field_flag_type = (ushort)(field_flags & 0x0007);
+				ushort field_id = (ushort)(optionalTag >> (3));
+				ushort wireType = (ushort)(optionalTag & 0x0007);
 				switch(field_id)
 				{
 				// Reads the 4-byte isAcceptablePrize written by Save. If the field is absent, the
@@ -130,11 +130,11 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 					if (StreamHelper.Load(stream, out isAcceptablePrize, bRequareByteOrder) == false) return false;
 					break;
 				default:
-					if (0 == field_flag_type) StreamHelper.Skip(stream, 1);
-					else if (1 == field_flag_type) StreamHelper.Skip(stream, 2);
-					else if (2 == field_flag_type) StreamHelper.Skip(stream, 4);
-					else if (3 == field_flag_type) StreamHelper.Skip(stream, 8);
-					else if (4 == field_flag_type)
+					if (0 == wireType) StreamHelper.Skip(stream, 1);
+					else if (1 == wireType) StreamHelper.Skip(stream, 2);
+					else if (2 == wireType) StreamHelper.Skip(stream, 4);
+					else if (3 == wireType) StreamHelper.Skip(stream, 8);
+					else if (4 == wireType)
 					{
 						int data_len = 0;
 						if (StreamHelper.Load(stream, out data_len, bRequareByteOrder) == false) return false;

@@ -115,36 +115,36 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 			// stream just after the count byte.
 			for (uint i = 0; i < optionalCount; ++i) // optional load
 			{
-				UInt16 tag_len = 0;
-				if (false == StreamHelper.Load(stream, out tag_len, bRequareByteOrder))
+				UInt16 optionalTag = 0;
+				if (false == StreamHelper.Load(stream, out optionalTag, bRequareByteOrder))
 				{
 					return false;
 				}
 				// Only the low three bits of the optional-field header pick the value kind; the
-				// upper bits are not read here. For example, a header of 0x0014 has tag 4, so a
+				// upper bits are not read here. For example, a header of 0x0014 has wire type 4, so a
 				// length prefix follows.
-				UInt16 tag = (UInt16)((int)tag_len & 7);
+				UInt16 wireType = (UInt16)((int)optionalTag & 7);
 				// Tags 5 to 7 match no branch and skip nothing, so the next header is read from
 				// where this one ended.
-				if (0 == tag) // uint 8
+				if (0 == wireType) // uint 8
 				{
 					StreamHelper.Skip(stream, 1);
 				}
-				else if (1 == tag) // unit 16
+				else if (1 == wireType) // unit 16
 				{
 					StreamHelper.Skip(stream, 2);
 				}
-				else if (2 == tag) // unit 32
+				else if (2 == wireType) // unit 32
 				{
 					StreamHelper.Skip(stream, 4);
 				}
-				else if (3 == tag) // unit 64
+				else if (3 == wireType) // unit 64
 				{
 					StreamHelper.Skip(stream, 8);
 				}
-				else if (4 == tag) // object or array or string
+				else if (4 == wireType) // object or array or string
 				{
-					// For tag 4 an Int32 byte count comes before the payload, and the skip uses
+					// For wire type 4 an Int32 byte count comes before the payload, and the skip uses
 					// that count as it stands. If reading the count fails, the whole load fails.
 					Int32 length = 0;
 					if (false == StreamHelper.Load(stream, out length, bRequareByteOrder))
@@ -322,29 +322,29 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 			}
 			for (uint i = 0; i < optionalCount; ++i) // optional load
 			{
-				UInt16 tag_len = 0;
-				if (false == StreamHelper.Load(stream, out tag_len, bRequareByteOrder))
+				UInt16 optionalTag = 0;
+				if (false == StreamHelper.Load(stream, out optionalTag, bRequareByteOrder))
 				{
 					return false;
 				}
-				UInt16 tag = (UInt16)((int)tag_len & 7);
-				if (0 == tag) // uint 8
+				UInt16 wireType = (UInt16)((int)optionalTag & 7);
+				if (0 == wireType) // uint 8
 				{
 					StreamHelper.Skip(stream, 1);
 				}
-				else if (1 == tag) // unit 16
+				else if (1 == wireType) // unit 16
 				{
 					StreamHelper.Skip(stream, 2);
 				}
-				else if (2 == tag) // unit 32
+				else if (2 == wireType) // unit 32
 				{
 					StreamHelper.Skip(stream, 4);
 				}
-				else if (3 == tag) // unit 64
+				else if (3 == wireType) // unit 64
 				{
 					StreamHelper.Skip(stream, 8);
 				}
-				else if (4 == tag) // object or array or string
+				else if (4 == wireType) // object or array or string
 				{
 					Int32 length = 0;
 					if (false == StreamHelper.Load(stream, out length, bRequareByteOrder))
@@ -523,29 +523,29 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 			}
 			for (uint i = 0; i < optionalCount; ++i) // optional load
 			{
-				UInt16 tag_len = 0;
-				if (false == StreamHelper.Load(stream, out tag_len, bRequareByteOrder))
+				UInt16 optionalTag = 0;
+				if (false == StreamHelper.Load(stream, out optionalTag, bRequareByteOrder))
 				{
 					return false;
 				}
-				UInt16 tag = (UInt16)((int)tag_len & 7);
-				if (0 == tag) // uint 8
+				UInt16 wireType = (UInt16)((int)optionalTag & 7);
+				if (0 == wireType) // uint 8
 				{
 					StreamHelper.Skip(stream, 1);
 				}
-				else if (1 == tag) // unit 16
+				else if (1 == wireType) // unit 16
 				{
 					StreamHelper.Skip(stream, 2);
 				}
-				else if (2 == tag) // unit 32
+				else if (2 == wireType) // unit 32
 				{
 					StreamHelper.Skip(stream, 4);
 				}
-				else if (3 == tag) // unit 64
+				else if (3 == wireType) // unit 64
 				{
 					StreamHelper.Skip(stream, 8);
 				}
-				else if (4 == tag) // object or array or string
+				else if (4 == wireType) // object or array or string
 				{
 					Int32 length = 0;
 					if (false == StreamHelper.Load(stream, out length, bRequareByteOrder))
@@ -686,29 +686,29 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 			}
 			for (uint i = 0; i < optionalCount; ++i) // optional load
 			{
-				UInt16 tag_len = 0;
-				if (false == StreamHelper.Load(stream, out tag_len, bRequareByteOrder))
+				UInt16 optionalTag = 0;
+				if (false == StreamHelper.Load(stream, out optionalTag, bRequareByteOrder))
 				{
 					return false;
 				}
-				UInt16 tag = (UInt16)((int)tag_len & 7);
-				if (0 == tag) // uint 8
+				UInt16 wireType = (UInt16)((int)optionalTag & 7);
+				if (0 == wireType) // uint 8
 				{
 					StreamHelper.Skip(stream, 1);
 				}
-				else if (1 == tag) // unit 16
+				else if (1 == wireType) // unit 16
 				{
 					StreamHelper.Skip(stream, 2);
 				}
-				else if (2 == tag) // unit 32
+				else if (2 == wireType) // unit 32
 				{
 					StreamHelper.Skip(stream, 4);
 				}
-				else if (3 == tag) // unit 64
+				else if (3 == wireType) // unit 64
 				{
 					StreamHelper.Skip(stream, 8);
 				}
-				else if (4 == tag) // object or array or string
+				else if (4 == wireType) // object or array or string
 				{
 					Int32 length = 0;
 					if (false == StreamHelper.Load(stream, out length, bRequareByteOrder))
@@ -850,29 +850,29 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 			}
 			for (uint i = 0; i < optionalCount; ++i) // optional load
 			{
-				UInt16 tag_len = 0;
-				if (false == StreamHelper.Load(stream, out tag_len, bRequareByteOrder))
+				UInt16 optionalTag = 0;
+				if (false == StreamHelper.Load(stream, out optionalTag, bRequareByteOrder))
 				{
 					return false;
 				}
-				UInt16 tag = (UInt16)((int)tag_len & 7);
-				if (0 == tag) // uint 8
+				UInt16 wireType = (UInt16)((int)optionalTag & 7);
+				if (0 == wireType) // uint 8
 				{
 					StreamHelper.Skip(stream, 1);
 				}
-				else if (1 == tag) // unit 16
+				else if (1 == wireType) // unit 16
 				{
 					StreamHelper.Skip(stream, 2);
 				}
-				else if (2 == tag) // unit 32
+				else if (2 == wireType) // unit 32
 				{
 					StreamHelper.Skip(stream, 4);
 				}
-				else if (3 == tag) // unit 64
+				else if (3 == wireType) // unit 64
 				{
 					StreamHelper.Skip(stream, 8);
 				}
-				else if (4 == tag) // object or array or string
+				else if (4 == wireType) // object or array or string
 				{
 					Int32 length = 0;
 					if (false == StreamHelper.Load(stream, out length, bRequareByteOrder))

@@ -145,15 +145,15 @@ public class GetTournamentWeeklyAreaRankInfo_Res : IDarMsg
 			return false;
 		}
 
-		UInt32 result;
+		UInt32 i;
 		ushort nTemp;
-		ushort id;
+		ushort wireType;
 		ushort type;
 		int len;
 
 		// optionNum is a single byte, so at most 255 option entries follow. A value of 0 ends the
 		// message right after the fixed fields.
-		for (result=0; result < optionNum; result++)
+		for (i=0; i < optionNum; i++)
 		{
 			rc = StreamHelper.Load(stream, out nTemp, bRequareByteOrder);
 			if (false == rc)
@@ -164,20 +164,20 @@ public class GetTournamentWeeklyAreaRankInfo_Res : IDarMsg
 			// Only the low 3 bits (the wire type) matter here, because this message defines no
 			// optional fields. Every entry is skipped by its size, so payloads from newer senders
 			// are still consumed.
-			id = (ushort)(nTemp & 7);
-			if (0 == id)
+			wireType = (ushort)(nTemp & 7);
+			if (0 == wireType)
 				StreamHelper.Skip(stream, 1);
 
-			else if (1 == id)
+			else if (1 == wireType)
 				StreamHelper.Skip(stream, 2);
 
-			else if (2 == id)
+			else if (2 == wireType)
 				StreamHelper.Skip(stream, 4);
 
-			else if (3 == id)
+			else if (3 == wireType)
 				StreamHelper.Skip(stream, 8);
 
-			else if (4 == id)
+			else if (4 == wireType)
 			{
 				// A variable-length option carries a 4-byte length before its payload, and Skip
 				// then moves past exactly that many bytes.
@@ -359,13 +359,13 @@ public class GetUseableTableName_Req : IDarMsg
 			return false;
 		}
 
-		UInt32 result;
+		UInt32 i;
 		ushort nTemp;
-		ushort id;
+		ushort wireType;
 		ushort type;
 		int len;
 
-		for (result=0; result < optionNum; result++)
+		for (i=0; i < optionNum; i++)
 		{
 			rc = StreamHelper.Load(stream, out nTemp, bRequareByteOrder);
 			if (false == rc)
@@ -375,20 +375,20 @@ public class GetUseableTableName_Req : IDarMsg
 
 			// No optional fields are defined for this request, so every entry is skipped by the
 			// size its type bits imply.
-			id = (ushort)(nTemp & 7);
-			if (0 == id)
+			wireType = (ushort)(nTemp & 7);
+			if (0 == wireType)
 				StreamHelper.Skip(stream, 1);
 
-			else if (1 == id)
+			else if (1 == wireType)
 				StreamHelper.Skip(stream, 2);
 
-			else if (2 == id)
+			else if (2 == wireType)
 				StreamHelper.Skip(stream, 4);
 
-			else if (3 == id)
+			else if (3 == wireType)
 				StreamHelper.Skip(stream, 8);
 
-			else if (4 == id)
+			else if (4 == wireType)
 			{
 				rc = StreamHelper.Load(stream, out len, bRequareByteOrder);
 				if (false == rc)
@@ -556,13 +556,13 @@ public class GetUseableTableName_Res : IDarMsg
 			return false;
 		}
 
-		UInt32 result;
+		UInt32 i;
 		ushort nTemp;
-		ushort id;
+		ushort wireType;
 		ushort type;
 		int len;
 
-		for (result=0; result < optionNum; result++)
+		for (i=0; i < optionNum; i++)
 		{
 			rc = StreamHelper.Load(stream, out nTemp, bRequareByteOrder);
 			if (false == rc)
@@ -570,20 +570,20 @@ public class GetUseableTableName_Res : IDarMsg
 				return false;
 			}
 
-			id = (ushort)(nTemp & 7);
-			if (0 == id)
+			wireType = (ushort)(nTemp & 7);
+			if (0 == wireType)
 				StreamHelper.Skip(stream, 1);
 
-			else if (1 == id)
+			else if (1 == wireType)
 				StreamHelper.Skip(stream, 2);
 
-			else if (2 == id)
+			else if (2 == wireType)
 				StreamHelper.Skip(stream, 4);
 
-			else if (3 == id)
+			else if (3 == wireType)
 				StreamHelper.Skip(stream, 8);
 
-			else if (4 == id)
+			else if (4 == wireType)
 			{
 				rc = StreamHelper.Load(stream, out len, bRequareByteOrder);
 				if (false == rc)
@@ -776,14 +776,14 @@ public class GetUserConfigEntry_Req : IDarMsg
 			return false;
 		}
 
-		uint result;
+		uint i;
 		ushort nTemp;
 		ushort fId;
-		ushort id;
+		ushort wireType;
 		ushort type;
 		int len;
 
-		for (result=0; result < optionNum; result++)
+		for (i=0; i < optionNum; i++)
 		{
 			rc = StreamHelper.Load(stream, out nTemp, bRequareByteOrder);
 			if (false == rc)
@@ -794,7 +794,7 @@ public class GetUserConfigEntry_Req : IDarMsg
 			// picks the field, and the type alone is enough to skip a field this class does not
 			// know.
 			fId =  (ushort)(nTemp >> 3);
-			id = (ushort)(nTemp & 7);
+			wireType = (ushort)(nTemp & 7);
 
 			switch( fId )
 			{
@@ -812,15 +812,15 @@ public class GetUserConfigEntry_Req : IDarMsg
 			// leave the stream positioned after them. Types 0 to 3 are fixed widths of 1, 2, 4 and
 			// 8 bytes. Type 4 carries its own int length.
 			default:
-				if ( 0 == id )
+				if ( 0 == wireType )
 					StreamHelper.Skip( stream, 1 );
-				else if ( 1 == id )
+				else if ( 1 == wireType )
 					StreamHelper.Skip( stream, 2 );
-				else if ( 2 == id )
+				else if ( 2 == wireType )
 					StreamHelper.Skip( stream, 4 );
-				else if ( 3 == id )
+				else if ( 3 == wireType )
 					StreamHelper.Skip( stream, 8 );
-				else if ( 4 == id )
+				else if ( 4 == wireType )
 				{
 					// A type-4 payload is prefixed by a 4-byte length read in the same byte order
 					// as the other fields. Only the length read is checked here, not the skip that
@@ -1020,7 +1020,7 @@ public class GetUserConfigEntry_Res : IDarMsg
 		// The loop counter is named optionIndex here because result is a field of this class.
 		UInt32 optionIndex;
 		ushort nTemp;
-		ushort id;
+		ushort wireType;
 		ushort type;
 		int len;
 
@@ -1034,20 +1034,20 @@ public class GetUserConfigEntry_Res : IDarMsg
 
 			// This response defines no optional fields, so each entry is skipped by its wire type
 			// alone.
-			id = (ushort)(nTemp & 7);
-			if (0 == id)
+			wireType = (ushort)(nTemp & 7);
+			if (0 == wireType)
 				StreamHelper.Skip(stream, 1);
 
-			else if (1 == id)
+			else if (1 == wireType)
 				StreamHelper.Skip(stream, 2);
 
-			else if (2 == id)
+			else if (2 == wireType)
 				StreamHelper.Skip(stream, 4);
 
-			else if (3 == id)
+			else if (3 == wireType)
 				StreamHelper.Skip(stream, 8);
 
-			else if (4 == id)
+			else if (4 == wireType)
 			{
 				rc = StreamHelper.Load(stream, out len, bRequareByteOrder);
 				if (false == rc)

@@ -224,25 +224,25 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
                 // 1, 1 skips 2, 2 skips 4, 3 skips 8. Value 4 means an int length prefix followed
                 // by that many bytes. For example, header 0x0013 & 0x0007 = 3, so 8 bytes are
                 // skipped. The higher bits are not used here.
-                ushort nOpLength = (ushort) (nOpHead & 0x0007);
+                ushort wireType = (ushort) (nOpHead & 0x0007);
 
-                if (0 == nOpLength)
+                if (0 == wireType)
                 {
                     StreamHelper.Skip(stream, 1);
                 }
-                else if (1 == nOpLength)
+                else if (1 == wireType)
                 {
                     StreamHelper.Skip(stream, 2);
                 }
-                else if (2 == nOpLength)
+                else if (2 == wireType)
                 {
                     StreamHelper.Skip(stream, 4);
                 }
-                else if (3 == nOpLength)
+                else if (3 == wireType)
                 {
                     StreamHelper.Skip(stream, 8);
                 }
-                else if (4 == nOpLength)
+                else if (4 == wireType)
                 {
                     // For a variable-length field the int prefix is read with the same byte-order
                     // flag as the other fields, and then exactly nL bytes are skipped after it.
@@ -481,25 +481,25 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 
                 // The same three-bit size code as in the other messages: 0→1, 1→2, 2→4 and 3→8
                 // bytes skipped, and 4 means an int length followed by that many bytes.
-                ushort nOpLength = (ushort) (nOpHead & 0x0007);
+                ushort wireType = (ushort) (nOpHead & 0x0007);
 
-                if (0 == nOpLength)
+                if (0 == wireType)
                 {
                     StreamHelper.Skip(stream, 1);
                 }
-                else if (1 == nOpLength)
+                else if (1 == wireType)
                 {
                     StreamHelper.Skip(stream, 2);
                 }
-                else if (2 == nOpLength)
+                else if (2 == wireType)
                 {
                     StreamHelper.Skip(stream, 4);
                 }
-                else if (3 == nOpLength)
+                else if (3 == wireType)
                 {
                     StreamHelper.Skip(stream, 8);
                 }
-                else if (4 == nOpLength)
+                else if (4 == wireType)
                 {
                     int nL = 0;
 
@@ -704,25 +704,25 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 
                 // The low three bits give the skip size: 1, 2, 4 or 8 bytes, or, for code 4, an
                 // int-prefixed length.
-                ushort nOpLength = (ushort) (nOpHead & 0x0007);
+                ushort wireType = (ushort) (nOpHead & 0x0007);
 
-                if (0 == nOpLength)
+                if (0 == wireType)
                 {
                     StreamHelper.Skip(stream, 1);
                 }
-                else if (1 == nOpLength)
+                else if (1 == wireType)
                 {
                     StreamHelper.Skip(stream, 2);
                 }
-                else if (2 == nOpLength)
+                else if (2 == wireType)
                 {
                     StreamHelper.Skip(stream, 4);
                 }
-                else if (3 == nOpLength)
+                else if (3 == wireType)
                 {
                     StreamHelper.Skip(stream, 8);
                 }
-                else if (4 == nOpLength)
+                else if (4 == wireType)
                 {
                     int nL = 0;
 
@@ -915,25 +915,25 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 
                 // Same size code: 0→1, 1→2, 2→4 and 3→8 bytes, and 4 means an int length and then
                 // the data.
-                ushort nOpLength = (ushort) (nOpHead & 0x0007);
+                ushort wireType = (ushort) (nOpHead & 0x0007);
 
-                if (0 == nOpLength)
+                if (0 == wireType)
                 {
                     StreamHelper.Skip(stream, 1);
                 }
-                else if (1 == nOpLength)
+                else if (1 == wireType)
                 {
                     StreamHelper.Skip(stream, 2);
                 }
-                else if (2 == nOpLength)
+                else if (2 == wireType)
                 {
                     StreamHelper.Skip(stream, 4);
                 }
-                else if (3 == nOpLength)
+                else if (3 == wireType)
                 {
                     StreamHelper.Skip(stream, 8);
                 }
-                else if (4 == nOpLength)
+                else if (4 == wireType)
                 {
                     int nL = 0;
 
@@ -1154,25 +1154,25 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
                 }
 
                 // Same size code for skipping unknown optional fields as in the other messages.
-                ushort nOpLength = (ushort) (nOpHead & 0x0007);
+                ushort wireType = (ushort) (nOpHead & 0x0007);
 
-                if (0 == nOpLength)
+                if (0 == wireType)
                 {
                     StreamHelper.Skip(stream, 1);
                 }
-                else if (1 == nOpLength)
+                else if (1 == wireType)
                 {
                     StreamHelper.Skip(stream, 2);
                 }
-                else if (2 == nOpLength)
+                else if (2 == wireType)
                 {
                     StreamHelper.Skip(stream, 4);
                 }
-                else if (3 == nOpLength)
+                else if (3 == wireType)
                 {
                     StreamHelper.Skip(stream, 8);
                 }
-                else if (4 == nOpLength)
+                else if (4 == wireType)
                 {
                     int nL = 0;
 
@@ -1376,25 +1376,25 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
                 }
 
                 // Same size code: 0→1, 1→2, 2→4 and 3→8 bytes, and 4 means an int-prefixed block.
-                ushort nOpLength = (ushort) (nOpHead & 0x0007);
+                ushort wireType = (ushort) (nOpHead & 0x0007);
 
-                if (0 == nOpLength)
+                if (0 == wireType)
                 {
                     StreamHelper.Skip(stream, 1);
                 }
-                else if (1 == nOpLength)
+                else if (1 == wireType)
                 {
                     StreamHelper.Skip(stream, 2);
                 }
-                else if (2 == nOpLength)
+                else if (2 == wireType)
                 {
                     StreamHelper.Skip(stream, 4);
                 }
-                else if (3 == nOpLength)
+                else if (3 == wireType)
                 {
                     StreamHelper.Skip(stream, 8);
                 }
-                else if (4 == nOpLength)
+                else if (4 == wireType)
                 {
                     int nL = 0;
 

@@ -236,16 +236,16 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar {
             // in any order.
             for (uint i = 0; i < count; ++i)
             {
-                ushort hustag;
-                ret = StreamHelper.Load(stream, out hustag, bRequareByteOrder);
+                ushort optionalTag;
+                ret = StreamHelper.Load(stream, out optionalTag, bRequareByteOrder);
                 if (false == ret)
                 {
                     return false;
                 }
                 // The top 13 bits are the field id and the low 3 bits are the wire type that tells
                 // how to skip an unknown field.
-                ushort tag = (ushort)(hustag >> 3);
-                ushort type = (ushort)(hustag & 7);
+                ushort tag = (ushort)(optionalTag >> 3);
+                ushort type = (ushort)(optionalTag & 7);
                 switch (tag)
                 {
                 case 5726:
@@ -532,13 +532,13 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar {
             // type (low 3 bits).
             for (uint i = 0; i < count; ++i)
             {
-                ushort hustag;
-                ret = StreamHelper.Load(stream, out hustag, bRequareByteOrder);
+                ushort optionalTag;
+                ret = StreamHelper.Load(stream, out optionalTag, bRequareByteOrder);
                 if (false == ret)
                 {
                     return false;
                 }
-                ushort type = (ushort)(hustag & 7);
+                ushort type = (ushort)(optionalTag & 7);
                 if (type == 0)
                 {
                     StreamHelper.Skip(stream, 1);
@@ -778,14 +778,14 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar {
             }
             for (uint i = 0; i < count; ++i)
             {
-                ushort hustag;
-                ret = StreamHelper.Load(stream, out hustag, bRequareByteOrder);
+                ushort optionalTag;
+                ret = StreamHelper.Load(stream, out optionalTag, bRequareByteOrder);
                 if (false == ret)
                 {
                     return false;
                 }
                 // All optional fields are unknown to this type and are skipped by wire type.
-                ushort type = (ushort)(hustag & 7);
+                ushort type = (ushort)(optionalTag & 7);
                 if (type == 0)
                 {
                     StreamHelper.Skip(stream, 1);
@@ -1029,14 +1029,14 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar {
             }
             for (uint i = 0; i < count; ++i)
             {
-                ushort hustag;
-                ret = StreamHelper.Load(stream, out hustag, bRequareByteOrder);
+                ushort optionalTag;
+                ret = StreamHelper.Load(stream, out optionalTag, bRequareByteOrder);
                 if (false == ret)
                 {
                     return false;
                 }
                 // All optional fields are unknown here and are skipped by wire type.
-                ushort type = (ushort)(hustag & 7);
+                ushort type = (ushort)(optionalTag & 7);
                 if (type == 0)
                 {
                     StreamHelper.Skip(stream, 1);

@@ -107,23 +107,23 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar {
           if(result == false) {
             return false;
           }
-          UInt16 tmpsize;
+          UInt16 wireType;
           // Only the low three bits select the size. For example, tag 0x0012 gives 2, so four
           // bytes are skipped.
-          tmpsize = (UInt16)((Int32)tmparg & (Int32)0x7);
-          if(0 == (Int32)tmpsize) {
+          wireType = (UInt16)((Int32)tmparg & (Int32)0x7);
+          if(0 == (Int32)wireType) {
             StreamHelper.Skip(stream, 1);
           }
-          else if(1 == (Int32)tmpsize) {
+          else if(1 == (Int32)wireType) {
             StreamHelper.Skip(stream, 2);
           }
-          else if(2 == (Int32)tmpsize) {
+          else if(2 == (Int32)wireType) {
             StreamHelper.Skip(stream, 4);
           }
-          else if(3 == (Int32)tmpsize) {
+          else if(3 == (Int32)wireType) {
             StreamHelper.Skip(stream, 8);
           }
-          else if(4 == (Int32)tmpsize) {
+          else if(4 == (Int32)wireType) {
             // Size code 4 marks a variable-length value. A 32-bit length comes first, then that
             // many bytes.
             Int32 argsize;
@@ -324,21 +324,21 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar {
           if(result == false) {
             return false;
           }
-          UInt16 tmpsize;
-          tmpsize = (UInt16)((Int32)tmparg & (Int32)0x7);
-          if(0 == (Int32)tmpsize) {
+          UInt16 wireType;
+          wireType = (UInt16)((Int32)tmparg & (Int32)0x7);
+          if(0 == (Int32)wireType) {
             StreamHelper.Skip(stream, 1);
           }
-          else if(1 == (Int32)tmpsize) {
+          else if(1 == (Int32)wireType) {
             StreamHelper.Skip(stream, 2);
           }
-          else if(2 == (Int32)tmpsize) {
+          else if(2 == (Int32)wireType) {
             StreamHelper.Skip(stream, 4);
           }
-          else if(3 == (Int32)tmpsize) {
+          else if(3 == (Int32)wireType) {
             StreamHelper.Skip(stream, 8);
           }
-          else if(4 == (Int32)tmpsize) {
+          else if(4 == (Int32)wireType) {
             Int32 argsize;
             result = StreamHelper.Load(stream, out argsize, bRequareByteOrder);
             if(result == false) {
@@ -513,21 +513,21 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar {
           if(result == false) {
             return false;
           }
-          UInt16 tmpsize;
-          tmpsize = (UInt16)((Int32)tmparg & (Int32)0x7);
-          if(0 == (Int32)tmpsize) {
+          UInt16 wireType;
+          wireType = (UInt16)((Int32)tmparg & (Int32)0x7);
+          if(0 == (Int32)wireType) {
             StreamHelper.Skip(stream, 1);
           }
-          else if(1 == (Int32)tmpsize) {
+          else if(1 == (Int32)wireType) {
             StreamHelper.Skip(stream, 2);
           }
-          else if(2 == (Int32)tmpsize) {
+          else if(2 == (Int32)wireType) {
             StreamHelper.Skip(stream, 4);
           }
-          else if(3 == (Int32)tmpsize) {
+          else if(3 == (Int32)wireType) {
             StreamHelper.Skip(stream, 8);
           }
-          else if(4 == (Int32)tmpsize) {
+          else if(4 == (Int32)wireType) {
             Int32 argsize;
             result = StreamHelper.Load(stream, out argsize, bRequareByteOrder);
             if(result == false) {
@@ -700,21 +700,21 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar {
           if(result == false) {
             return false;
           }
-          UInt16 tmpsize;
-          tmpsize = (UInt16)((Int32)tmparg & (Int32)0x7);
-          if(0 == (Int32)tmpsize) {
+          UInt16 wireType;
+          wireType = (UInt16)((Int32)tmparg & (Int32)0x7);
+          if(0 == (Int32)wireType) {
             StreamHelper.Skip(stream, 1);
           }
-          else if(1 == (Int32)tmpsize) {
+          else if(1 == (Int32)wireType) {
             StreamHelper.Skip(stream, 2);
           }
-          else if(2 == (Int32)tmpsize) {
+          else if(2 == (Int32)wireType) {
             StreamHelper.Skip(stream, 4);
           }
-          else if(3 == (Int32)tmpsize) {
+          else if(3 == (Int32)wireType) {
             StreamHelper.Skip(stream, 8);
           }
-          else if(4 == (Int32)tmpsize) {
+          else if(4 == (Int32)wireType) {
             Int32 argsize;
             result = StreamHelper.Load(stream, out argsize, bRequareByteOrder);
             if(result == false) {
@@ -893,21 +893,21 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar {
           if(result == false) {
             return false;
           }
-          UInt16 tmpsize;
-          tmpsize = (UInt16)((Int32)tmparg & (Int32)0x7);
-          if(0 == (Int32)tmpsize) {
+          UInt16 wireType;
+          wireType = (UInt16)((Int32)tmparg & (Int32)0x7);
+          if(0 == (Int32)wireType) {
             StreamHelper.Skip(stream, 1);
           }
-          else if(1 == (Int32)tmpsize) {
+          else if(1 == (Int32)wireType) {
             StreamHelper.Skip(stream, 2);
           }
-          else if(2 == (Int32)tmpsize) {
+          else if(2 == (Int32)wireType) {
             StreamHelper.Skip(stream, 4);
           }
-          else if(3 == (Int32)tmpsize) {
+          else if(3 == (Int32)wireType) {
             StreamHelper.Skip(stream, 8);
           }
-          else if(4 == (Int32)tmpsize) {
+          else if(4 == (Int32)wireType) {
             Int32 argsize;
             result = StreamHelper.Load(stream, out argsize, bRequareByteOrder);
             if(result == false) {

@@ -87,10 +87,10 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 			for(lii=0; lii<optioncount; ++lii)
 			{
 				//{-loadoptioninit-}
-				ushort recordtypesize = 0;
-				if(!StreamHelper.Load(stream, out recordtypesize, bRequareByteOrder))	//{-loadoption-}
+				ushort optionalTag = 0;
+				if(!StreamHelper.Load(stream, out optionalTag, bRequareByteOrder))	//{-loadoption-}
 					return false;
-				ushort recordtype = (ushort)(recordtypesize & 0x07);	//{-loadoptionsize-}
+				ushort recordtype = (ushort)(optionalTag & 0x07);	//{-loadoptionsize-}
 				
 				//{-loadoptionswitch-}
 				if(0 == recordtype)	//{-loadoptioncase-}
@@ -244,10 +244,10 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 			for(lii=0; lii<optioncount; ++lii)
 			{
 				//{-loadoptioninit-}
-				ushort recordtypesize = 0;
-				if(!StreamHelper.Load(stream, out recordtypesize, bRequareByteOrder))	//{-loadoption-}
+				ushort optionalTag = 0;
+				if(!StreamHelper.Load(stream, out optionalTag, bRequareByteOrder))	//{-loadoption-}
 					return false;
-				ushort recordtype = (ushort)(recordtypesize & 0x07);	//{-loadoptionsize-}
+				ushort recordtype = (ushort)(optionalTag & 0x07);	//{-loadoptionsize-}
 				
 				//{-loadoptionswitch-}
 				if(0 == recordtype)	//{-loadoptioncase-}
@@ -384,10 +384,10 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 			for(lii=0; lii<optioncount; ++lii)
 			{
 				//{-loadoptioninit-}
-				ushort recordtypesize = 0;
-				if(!StreamHelper.Load(stream, out recordtypesize, bRequareByteOrder))	//{-loadoption-}
+				ushort optionalTag = 0;
+				if(!StreamHelper.Load(stream, out optionalTag, bRequareByteOrder))	//{-loadoption-}
 					return false;
-				ushort recordtype = (ushort)(recordtypesize & 0x07);	//{-loadoptionsize-}
+				ushort recordtype = (ushort)(optionalTag & 0x07);	//{-loadoptionsize-}
 				
 				//{-loadoptionswitch-}
 				if(0 == recordtype)	//{-loadoptioncase-}
@@ -523,10 +523,10 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 			for(lii=0; lii<optioncount; ++lii)
 			{
 				//{-loadoptioninit-}
-				ushort recordtypesize = 0;
-				if(!StreamHelper.Load(stream, out recordtypesize, bRequareByteOrder))	//{-loadoption-}
+				ushort optionalTag = 0;
+				if(!StreamHelper.Load(stream, out optionalTag, bRequareByteOrder))	//{-loadoption-}
 					return false;
-				ushort recordtype = (ushort)(recordtypesize & 0x07);	//{-loadoptionsize-}
+				ushort recordtype = (ushort)(optionalTag & 0x07);	//{-loadoptionsize-}
 				
 				//{-loadoptionswitch-}
 				if(0 == recordtype)	//{-loadoptioncase-}
@@ -654,10 +654,10 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 			for(lii=0; lii<optioncount; ++lii)
 			{
 				//{-loadoptioninit-}
-				ushort recordtypesize = 0;
-				if(!StreamHelper.Load(stream, out recordtypesize, bRequareByteOrder))	//{-loadoption-}
+				ushort optionalTag = 0;
+				if(!StreamHelper.Load(stream, out optionalTag, bRequareByteOrder))	//{-loadoption-}
 					return false;
-				ushort recordtype = (ushort)(recordtypesize & 0x07);	//{-loadoptionsize-}
+				ushort recordtype = (ushort)(optionalTag & 0x07);	//{-loadoptionsize-}
 				
 				//{-loadoptionswitch-}
 				if(0 == recordtype)	//{-loadoptioncase-}
@@ -796,10 +796,10 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 			for(lii=0; lii<optioncount; ++lii)
 			{
 				//{-loadoptioninit-}
-				ushort recordtypesize = 0;
-				if(!StreamHelper.Load(stream, out recordtypesize, bRequareByteOrder))	//{-loadoption-}
+				ushort optionalTag = 0;
+				if(!StreamHelper.Load(stream, out optionalTag, bRequareByteOrder))	//{-loadoption-}
 					return false;
-				ushort recordtype = (ushort)(recordtypesize & 0x07);	//{-loadoptionsize-}
+				ushort recordtype = (ushort)(optionalTag & 0x07);	//{-loadoptionsize-}
 				
 				//{-loadoptionswitch-}
 				if(0 == recordtype)	//{-loadoptioncase-}

@@ -6,7 +6,7 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 {
     /// <summary>
     /// Request carrying a user key and a list of social-network ids. Save, Load and GetLength must
-    /// list the fields in the same order: seqKey, userKey, fbidList, then the sentinel byte.
+    /// list the fields in the same order: seqKey, userKey, fbidList, then the optionalCount byte.
     /// </summary>
     public class GetUserIdFromFBIdList_Req : IDarMsg
     {
@@ -44,7 +44,7 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
         /// <summary>
         /// The byte count must match exactly what Save writes. Example: with fbidList ["abc", "de"]
         /// and one byte per character, the list takes 4 + (4 + 3) + (4 + 2) = 17 bytes. Adding 4
-        /// for seqKey and 1 for the sentinel gives 22 plus userKey.GetLength().
+        /// for seqKey and 1 for the optionalCount gives 22 plus userKey.GetLength().
         /// </summary>
         public int GetLength()
         {
@@ -67,7 +67,7 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 
             // This trailing byte is present only in the Save form. The WithoutOptional form leaves
             // it out.
-            len += sizeof(byte); // sentinel
+            len += sizeof(byte); // optionalCount
 
             return len;
         }
@@ -81,14 +81,14 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
                     StreamHelper.Save(stream, fbidList[i]);
             }
 
-            // A sentinel of zero tells the reader that no optional fields follow.
-            byte sentinel = 0;
-            StreamHelper.Save(stream, sentinel);
+            // An optionalCount of zero tells the reader that no optional fields follow.
+            byte optionalCount = 0;
+            StreamHelper.Save(stream, optionalCount);
 
             return true;
         }
         /// <summary>
-        /// This writes the same fields as Save but without the sentinel byte. Data written here can
+        /// This writes the same fields as Save but without the optionalCount byte. Data written here can
         /// only be read back by LoadWithoutOptional, and it is one byte shorter than GetLength
         /// reports.
         /// </summary>
@@ -130,12 +130,12 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
                 }
             }
 
-            // The sentinel is the number of optional fields that follow. Each one is skipped, so
+            // The optionalCount is the number of optional fields that follow. Each one is skipped, so
             // newer writers can add fields this reader does not know.
-            byte sentinel;
-            if (!StreamHelper.Load(stream, out sentinel, bRequareByteOrder))
+            byte optionalCount;
+            if (!StreamHelper.Load(stream, out optionalCount, bRequareByteOrder))
                 return false;
-            for (uint i = 0; i < sentinel; ++i)
+            for (uint i = 0; i < optionalCount; ++i)
             {
                 ushort OptionalHeader;
                 if (!StreamHelper.Load(stream, out OptionalHeader, bRequareByteOrder))
@@ -167,8 +167,8 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
             return true;
         }
         /// <summary>
-        /// This is the counterpart of SaveWithoutOptional. It reads no sentinel, so using it on
-        /// data written by Save leaves the sentinel byte unread in the stream.
+        /// This is the counterpart of SaveWithoutOptional. It reads no optionalCount, so using it on
+        /// data written by Save leaves the optionalCount byte unread in the stream.
         /// </summary>
         public bool LoadWithoutOptional(BinaryReader stream, bool bRequareByteOrder)
         {
@@ -239,7 +239,7 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
     /// <summary>
     /// Response to the id lookup. It echoes seqKey, userKey and fbidList, and adds errorCode and
     /// userIdList. The field order is seqKey, errorCode, userKey, fbidList, userIdList, then the
-    /// sentinel.
+    /// optionalCount.
     /// </summary>
     public class GetUserIdFromFBIdList_Res : IDarMsg
     {
@@ -300,7 +300,7 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
             }
             len += userIdList.GetLength(); // userIdList
 
-            len += sizeof(byte); // sentinel
+            len += sizeof(byte); // optionalCount
 
             return len;
         }
@@ -317,13 +317,13 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
             // userIdList is written after fbidList. Load reads it in the same position.
             if (!userIdList.Save(stream)) return false;
 
-            byte sentinel = 0;
-            StreamHelper.Save(stream, sentinel);
+            byte optionalCount = 0;
+            StreamHelper.Save(stream, optionalCount);
 
             return true;
         }
         /// <summary>
-        /// This leaves out the trailing sentinel, so it pairs only with LoadWithoutOptional.
+        /// This leaves out the trailing optionalCount, so it pairs only with LoadWithoutOptional.
         /// </summary>
         public bool SaveWithoutOptional(BinaryWriter stream)
         {
@@ -365,12 +365,12 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
             if (!userIdList.Load(stream, bRequareByteOrder))
                 return false;
 
-            byte sentinel;
-            if (!StreamHelper.Load(stream, out sentinel, bRequareByteOrder))
+            byte optionalCount;
+            if (!StreamHelper.Load(stream, out optionalCount, bRequareByteOrder))
                 return false;
             // Optional fields are skipped by size class, as in the request. A header type of 5 to
             // 7 skips nothing.
-            for (uint i = 0; i < sentinel; ++i)
+            for (uint i = 0; i < optionalCount; ++i)
             {
                 ushort OptionalHeader;
                 if (!StreamHelper.Load(stream, out OptionalHeader, bRequareByteOrder))
@@ -472,7 +472,7 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 {
     /// <summary>
     /// Inbox request holding only seqKey and userKey. Its binary form is seqKey, userKey, then the
-    /// sentinel byte.
+    /// optionalCount byte.
     /// </summary>
     public class GetUserInboxMessageList_Req : IDarMsg
     {
@@ -504,7 +504,7 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
         public IDarMsg NewInstance()
         { return new GetUserInboxMessageList_Req(); }
         /// <summary>
-        /// Example: 4 bytes for seqKey plus 1 for the sentinel, giving 5 plus userKey.GetLength().
+        /// Example: 4 bytes for seqKey plus 1 for the optionalCount, giving 5 plus userKey.GetLength().
         /// </summary>
         public int GetLength()
         {
@@ -513,7 +513,7 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
             len += sizeof(uint); // seqKey
             len += userKey.GetLength(); // userKey
 
-            len += sizeof(byte); // sentinel
+            len += sizeof(byte); // optionalCount
 
             return len;
         }
@@ -522,8 +522,8 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
             StreamHelper.Save(stream, seqKey);
             if (!userKey.Save(stream)) return false;
 
-            byte sentinel = 0;
-            StreamHelper.Save(stream, sentinel);
+            byte optionalCount = 0;
+            StreamHelper.Save(stream, optionalCount);
 
             return true;
         }
@@ -542,11 +542,11 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
             if (!userKey.Load(stream, bRequareByteOrder))
                 return false;
 
-            byte sentinel;
-            if (!StreamHelper.Load(stream, out sentinel, bRequareByteOrder))
+            byte optionalCount;
+            if (!StreamHelper.Load(stream, out optionalCount, bRequareByteOrder))
                 return false;
-            // A sentinel of zero, which is what Save writes, skips the loop entirely.
-            for (uint i = 0; i < sentinel; ++i)
+            // An optionalCount of zero, which is what Save writes, skips the loop entirely.
+            for (uint i = 0; i < optionalCount; ++i)
             {
                 ushort OptionalHeader;
                 if (!StreamHelper.Load(stream, out OptionalHeader, bRequareByteOrder))
@@ -616,7 +616,7 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 {
     /// <summary>
-    /// Inbox response: seqKey, errorCode, userKey and infoList, then the sentinel. infoList writes
+    /// Inbox response: seqKey, errorCode, userKey and infoList, then the optionalCount. infoList writes
     /// and reads its own contents.
     /// </summary>
     public class GetUserInboxMessageList_Res : IDarMsg
@@ -662,7 +662,7 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
             len += userKey.GetLength(); // userKey
             len += infoList.GetLength(); // infoList
 
-            len += sizeof(byte); // sentinel
+            len += sizeof(byte); // optionalCount
 
             return len;
         }
@@ -672,11 +672,11 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
             StreamHelper.Save(stream, errorCode);
             if (!userKey.Save(stream)) return false;
             // infoList.Save can fail. In that case false is returned and nothing after it,
-            // including the sentinel, is written.
+            // including the optionalCount, is written.
             if (!infoList.Save(stream)) return false;
 
-            byte sentinel = 0;
-            StreamHelper.Save(stream, sentinel);
+            byte optionalCount = 0;
+            StreamHelper.Save(stream, optionalCount);
 
             return true;
         }
@@ -698,14 +698,14 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
                 return false;
             if (!userKey.Load(stream, bRequareByteOrder))
                 return false;
-            // infoList must be read before the sentinel because Save writes it first.
+            // infoList must be read before the optionalCount because Save writes it first.
             if (!infoList.Load(stream, bRequareByteOrder))
                 return false;
 
-            byte sentinel;
-            if (!StreamHelper.Load(stream, out sentinel, bRequareByteOrder))
+            byte optionalCount;
+            if (!StreamHelper.Load(stream, out optionalCount, bRequareByteOrder))
                 return false;
-            for (uint i = 0; i < sentinel; ++i)
+            for (uint i = 0; i < optionalCount; ++i)
             {
                 ushort OptionalHeader;
                 if (!StreamHelper.Load(stream, out OptionalHeader, bRequareByteOrder))
@@ -786,7 +786,7 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
 {
     /// <summary>
-    /// Lucky-pocket request with the same layout as the inbox request: seqKey, userKey, sentinel.
+    /// Lucky-pocket request with the same layout as the inbox request: seqKey, userKey, optionalCount.
     /// </summary>
     public class GetUserLuckyPocketInfo_Req : IDarMsg
     {
@@ -821,8 +821,8 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
             len += sizeof(uint); // seqKey
             len += userKey.GetLength(); // userKey
 
-            // The total is 5 bytes plus userKey.GetLength() when the sentinel is included.
-            len += sizeof(byte); // sentinel
+            // The total is 5 bytes plus userKey.GetLength() when the optionalCount is included.
+            len += sizeof(byte); // optionalCount
 
             return len;
         }
@@ -831,13 +831,13 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
             StreamHelper.Save(stream, seqKey);
             if (!userKey.Save(stream)) return false;
 
-            byte sentinel = 0;
-            StreamHelper.Save(stream, sentinel);
+            byte optionalCount = 0;
+            StreamHelper.Save(stream, optionalCount);
 
             return true;
         }
         /// <summary>
-        /// Without the sentinel the output is 4 bytes plus the userKey bytes.
+        /// Without the optionalCount the output is 4 bytes plus the userKey bytes.
         /// </summary>
         public bool SaveWithoutOptional(BinaryWriter stream)
         {
@@ -854,10 +854,10 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar
             if (!userKey.Load(stream, bRequareByteOrder))
                 return false;
 
-            byte sentinel;
-            if (!StreamHelper.Load(stream, out sentinel, bRequareByteOrder))
+            byte optionalCount;
+            if (!StreamHelper.Load(stream, out optionalCount, bRequareByteOrder))
                 return false;
-            for (uint i = 0; i < sentinel; ++i)
+            for (uint i = 0; i < optionalCount; ++i)
             {
                 ushort OptionalHeader;
                 if (!StreamHelper.Load(stream, out OptionalHeader, bRequareByteOrder))

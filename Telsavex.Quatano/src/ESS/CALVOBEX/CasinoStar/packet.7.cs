@@ -78,10 +78,10 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar {
       StreamHelper.Save(stream, stringVal);
 
       // write optional header!
-      byte optionalHeader = 0x00;
+      byte optionalCount = 0x00;
       // A count of 0 tells the reader that no optional fields follow. The byte is still required,
       // because Load always reads it.
-      StreamHelper.Save(stream, optionalHeader);
+      StreamHelper.Save(stream, optionalCount);
       return true;
     }
     /// <summary>
@@ -131,19 +131,19 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar {
         // The low three bits of each field header give the width of its value. The other bits are
         // ignored here because the field is skipped, not interpreted. For example, header 0x0012 &
         // 0x0007 = 2, so 4 bytes are skipped.
-        UInt16 size = (UInt16)(optionalHeader & 0x0007);
-        if (0 == size) { StreamHelper.Skip(stream, 1); continue; }
-        if (1 == size) { StreamHelper.Skip(stream, 2); continue; }
-        if (2 == size) { StreamHelper.Skip(stream, 4); continue; }
-        if (3 == size) { StreamHelper.Skip(stream, 8); continue; }
+        UInt16 wireType = (UInt16)(optionalHeader & 0x0007);
+        if (0 == wireType) { StreamHelper.Skip(stream, 1); continue; }
+        if (1 == wireType) { StreamHelper.Skip(stream, 2); continue; }
+        if (2 == wireType) { StreamHelper.Skip(stream, 4); continue; }
+        if (3 == wireType) { StreamHelper.Skip(stream, 8); continue; }
         // A width code of 4 marks a variable-length value. An Int32 byte count comes first, then
         // that many bytes of value. For example, count 10 means 4 + 10 bytes are consumed after
         // the header.
-        if (4 == size) {
-          int nVarHeadSize = 0;
-          b = StreamHelper.Load(stream, out nVarHeadSize, bRequareByteOrder);
+        if (4 == wireType) {
+          int skipLength = 0;
+          b = StreamHelper.Load(stream, out skipLength, bRequareByteOrder);
           if (false == b) { return false; }
-          StreamHelper.Skip(stream, nVarHeadSize);
+          StreamHelper.Skip(stream, skipLength);
           continue;
         }
       }
@@ -273,8 +273,8 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar {
       }
 
       // write optional header!
-      byte optionalHeader = 0x00;
-      StreamHelper.Save(stream, optionalHeader);
+      byte optionalCount = 0x00;
+      StreamHelper.Save(stream, optionalCount);
       return true;
     }
     public bool SaveWithoutOptional(BinaryWriter stream) {
@@ -323,16 +323,16 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar {
         UInt16 optionalHeader = 0x00;
         b = StreamHelper.Load(stream, out optionalHeader, bRequareByteOrder);
         if (false == b) { return false; }
-        UInt16 size = (UInt16)(optionalHeader & 0x0007);
-        if (0 == size) { StreamHelper.Skip(stream, 1); continue; }
-        if (1 == size) { StreamHelper.Skip(stream, 2); continue; }
-        if (2 == size) { StreamHelper.Skip(stream, 4); continue; }
-        if (3 == size) { StreamHelper.Skip(stream, 8); continue; }
-        if (4 == size) {
-          int nVarHeadSize = 0;
-          b = StreamHelper.Load(stream, out nVarHeadSize, bRequareByteOrder);
+        UInt16 wireType = (UInt16)(optionalHeader & 0x0007);
+        if (0 == wireType) { StreamHelper.Skip(stream, 1); continue; }
+        if (1 == wireType) { StreamHelper.Skip(stream, 2); continue; }
+        if (2 == wireType) { StreamHelper.Skip(stream, 4); continue; }
+        if (3 == wireType) { StreamHelper.Skip(stream, 8); continue; }
+        if (4 == wireType) {
+          int skipLength = 0;
+          b = StreamHelper.Load(stream, out skipLength, bRequareByteOrder);
           if (false == b) { return false; }
-          StreamHelper.Skip(stream, nVarHeadSize);
+          StreamHelper.Skip(stream, skipLength);
           continue;
         }
       }
@@ -429,8 +429,8 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar {
       StreamHelper.Save(stream, gameUid);
 
       // write optional header!
-      byte optionalHeader = 0x00;
-      StreamHelper.Save(stream, optionalHeader);
+      byte optionalCount = 0x00;
+      StreamHelper.Save(stream, optionalCount);
       return true;
     }
     public bool SaveWithoutOptional(BinaryWriter stream) {
@@ -458,16 +458,16 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar {
         UInt16 optionalHeader = 0x00;
         b = StreamHelper.Load(stream, out optionalHeader, bRequareByteOrder);
         if (false == b) { return false; }
-        UInt16 size = (UInt16)(optionalHeader & 0x0007);
-        if (0 == size) { StreamHelper.Skip(stream, 1); continue; }
-        if (1 == size) { StreamHelper.Skip(stream, 2); continue; }
-        if (2 == size) { StreamHelper.Skip(stream, 4); continue; }
-        if (3 == size) { StreamHelper.Skip(stream, 8); continue; }
-        if (4 == size) {
-          int nVarHeadSize = 0;
-          b = StreamHelper.Load(stream, out nVarHeadSize, bRequareByteOrder);
+        UInt16 wireType = (UInt16)(optionalHeader & 0x0007);
+        if (0 == wireType) { StreamHelper.Skip(stream, 1); continue; }
+        if (1 == wireType) { StreamHelper.Skip(stream, 2); continue; }
+        if (2 == wireType) { StreamHelper.Skip(stream, 4); continue; }
+        if (3 == wireType) { StreamHelper.Skip(stream, 8); continue; }
+        if (4 == wireType) {
+          int skipLength = 0;
+          b = StreamHelper.Load(stream, out skipLength, bRequareByteOrder);
           if (false == b) { return false; }
-          StreamHelper.Skip(stream, nVarHeadSize);
+          StreamHelper.Skip(stream, skipLength);
           continue;
         }
       }
@@ -564,8 +564,8 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar {
       }
 
       // write optional header!
-      byte optionalHeader = 0x00;
-      StreamHelper.Save(stream, optionalHeader);
+      byte optionalCount = 0x00;
+      StreamHelper.Save(stream, optionalCount);
       return true;
     }
     public bool SaveWithoutOptional(BinaryWriter stream) {
@@ -601,16 +601,16 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar {
         UInt16 optionalHeader = 0x00;
         b = StreamHelper.Load(stream, out optionalHeader, bRequareByteOrder);
         if (false == b) { return false; }
-        UInt16 size = (UInt16)(optionalHeader & 0x0007);
-        if (0 == size) { StreamHelper.Skip(stream, 1); continue; }
-        if (1 == size) { StreamHelper.Skip(stream, 2); continue; }
-        if (2 == size) { StreamHelper.Skip(stream, 4); continue; }
-        if (3 == size) { StreamHelper.Skip(stream, 8); continue; }
-        if (4 == size) {
-          int nVarHeadSize = 0;
-          b = StreamHelper.Load(stream, out nVarHeadSize, bRequareByteOrder);
+        UInt16 wireType = (UInt16)(optionalHeader & 0x0007);
+        if (0 == wireType) { StreamHelper.Skip(stream, 1); continue; }
+        if (1 == wireType) { StreamHelper.Skip(stream, 2); continue; }
+        if (2 == wireType) { StreamHelper.Skip(stream, 4); continue; }
+        if (3 == wireType) { StreamHelper.Skip(stream, 8); continue; }
+        if (4 == wireType) {
+          int skipLength = 0;
+          b = StreamHelper.Load(stream, out skipLength, bRequareByteOrder);
           if (false == b) { return false; }
-          StreamHelper.Skip(stream, nVarHeadSize);
+          StreamHelper.Skip(stream, skipLength);
           continue;
         }
       }
@@ -693,8 +693,8 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar {
       StreamHelper.Save(stream, cashBonus);
 
       // write optional header!
-      byte optionalHeader = 0x00;
-      StreamHelper.Save(stream, optionalHeader);
+      byte optionalCount = 0x00;
+      StreamHelper.Save(stream, optionalCount);
       return true;
     }
     public bool SaveWithoutOptional(BinaryWriter stream) {
@@ -721,16 +721,16 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar {
         UInt16 optionalHeader = 0x00;
         b = StreamHelper.Load(stream, out optionalHeader, bRequareByteOrder);
         if (false == b) { return false; }
-        UInt16 size = (UInt16)(optionalHeader & 0x0007);
-        if (0 == size) { StreamHelper.Skip(stream, 1); continue; }
-        if (1 == size) { StreamHelper.Skip(stream, 2); continue; }
-        if (2 == size) { StreamHelper.Skip(stream, 4); continue; }
-        if (3 == size) { StreamHelper.Skip(stream, 8); continue; }
-        if (4 == size) {
-          int nVarHeadSize = 0;
-          b = StreamHelper.Load(stream, out nVarHeadSize, bRequareByteOrder);
+        UInt16 wireType = (UInt16)(optionalHeader & 0x0007);
+        if (0 == wireType) { StreamHelper.Skip(stream, 1); continue; }
+        if (1 == wireType) { StreamHelper.Skip(stream, 2); continue; }
+        if (2 == wireType) { StreamHelper.Skip(stream, 4); continue; }
+        if (3 == wireType) { StreamHelper.Skip(stream, 8); continue; }
+        if (4 == wireType) {
+          int skipLength = 0;
+          b = StreamHelper.Load(stream, out skipLength, bRequareByteOrder);
           if (false == b) { return false; }
-          StreamHelper.Skip(stream, nVarHeadSize);
+          StreamHelper.Skip(stream, skipLength);
           continue;
         }
       }

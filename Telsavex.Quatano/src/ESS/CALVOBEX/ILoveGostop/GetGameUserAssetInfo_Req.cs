@@ -171,15 +171,15 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.ILoveGostop
 
             // A count of 0 skips the loop. Each pass consumes one 2-byte tag and then its value.
             for(uint i = 0; i < OptinalField_Max; ++i) {
-                ushort bltinId;
+                ushort optionalTag;
 
-                if(!StreamHelper.Load(stream, out bltinId, bRequareByteOrder)) {                     // field num, type tag.
+                if(!StreamHelper.Load(stream, out optionalTag, bRequareByteOrder)) {                     // field num, type tag.
                     return false;
                 }
 
                 // This reverses the packing in Save: 0xFCF2 gives field 8094 and type 2.
-                ushort field_num = (ushort)(bltinId >> 3);
-                ushort type_tag = (ushort)(bltinId & 0x7);
+                ushort field_num = (ushort)(optionalTag >> 3);
+                ushort type_tag = (ushort)(optionalTag & 0x7);
 
                 switch(field_num) {
                     // assetKey

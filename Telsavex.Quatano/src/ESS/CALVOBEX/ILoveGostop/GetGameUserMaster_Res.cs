@@ -175,14 +175,14 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.ILoveGostop
             // Every optional field is unknown here and is skipped by its type size, so extra
             // fields from a sender still load.
             for(uint i = 0; i < OptinalField_Max; ++i) {
-                ushort bltinId;
+                ushort optionalTag;
 
-                if(!StreamHelper.Load(stream, out bltinId, bRequareByteOrder)) {                     // field num, type tag.
+                if(!StreamHelper.Load(stream, out optionalTag, bRequareByteOrder)) {                     // field num, type tag.
                     return false;
                 }
 
                 // Only the low 3 bits are needed because no optional value is kept.
-                ushort type_tag = (ushort)(bltinId & 0x7);
+                ushort type_tag = (ushort)(optionalTag & 0x7);
 
                 if(type_tag == 0)                           // enum
                 {

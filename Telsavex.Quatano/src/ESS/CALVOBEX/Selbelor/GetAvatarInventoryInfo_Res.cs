@@ -62,8 +62,8 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.Selbelor
             StreamHelper.Save( stream, errorCode);
             if (!userKey.Save( stream )) return false;
             StreamHelper.Save( stream, avatarTypeTotalCount );
-            byte optionalArgumentTag = 0;
-            StreamHelper.Save(stream, optionalArgumentTag);
+            byte optionalCount = 0;
+            StreamHelper.Save(stream, optionalCount);
 
             return true;
         }
@@ -100,30 +100,30 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.Selbelor
             if (bResult == false) return false;
             for (j = 0; j < count; j++)
             {
-                ushort classId;
-                ushort templateId;
-                bResult = StreamHelper.Load(stream, out classId, bRequareByteOrder);
+                ushort optionalTag;
+                ushort wireType;
+                bResult = StreamHelper.Load(stream, out optionalTag, bRequareByteOrder);
                 if (bResult == false) return false;
                 // The low three bits of each field's class id give its encoding, and so how many
                 // bytes to skip. The other bits are ignored here.
-                templateId = (ushort)(classId & 0x07);
-                if (templateId == StreamHelper.eIDarMsgFieldType.eType_bool )
+                wireType = (ushort)(optionalTag & 0x07);
+                if (wireType == StreamHelper.eIDarMsgFieldType.eType_bool )
                 {
                     StreamHelper.Skip(stream, 1);
                 }
-                else if (templateId == StreamHelper.eIDarMsgFieldType.eType_byte )
+                else if (wireType == StreamHelper.eIDarMsgFieldType.eType_byte )
                 {
                     StreamHelper.Skip(stream, 2);
                 }
-                else if (templateId == StreamHelper.eIDarMsgFieldType.eType_uint )
+                else if (wireType == StreamHelper.eIDarMsgFieldType.eType_uint )
                 {
                     StreamHelper.Skip(stream, 4);
                 }
-                else if (templateId == StreamHelper.eIDarMsgFieldType.eType_ulong )
+                else if (wireType == StreamHelper.eIDarMsgFieldType.eType_ulong )
                 {
                     StreamHelper.Skip(stream, 8);
                 }
-                else if (templateId == StreamHelper.eIDarMsgFieldType.eType_string )
+                else if (wireType == StreamHelper.eIDarMsgFieldType.eType_string )
                 {
                     int length;
                     bResult = StreamHelper.Load(stream, out length, bRequareByteOrder);

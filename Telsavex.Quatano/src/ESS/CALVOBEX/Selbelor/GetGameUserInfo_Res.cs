@@ -58,9 +58,9 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.Selbelor
             StreamHelper.Save( stream, errorCode);
             if (!gameIdInfo.Save( stream )) return false;
             if (!gameUserInfo.Save( stream )) return false;
-            byte optionalArgumentTag = 0;
+            byte optionalCount = 0;
             // The zero count byte lets an older or newer reader find the end of the message.
-            StreamHelper.Save(stream, optionalArgumentTag);
+            StreamHelper.Save(stream, optionalCount);
 
             return true;
         }
@@ -95,29 +95,29 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.Selbelor
             if (bResult == false) return false;
             for (j = 0; j < count; j++)
             {
-                ushort classId;
-                ushort templateId;
-                bResult = StreamHelper.Load(stream, out classId, bRequareByteOrder);
+                ushort optionalTag;
+                ushort wireType;
+                bResult = StreamHelper.Load(stream, out optionalTag, bRequareByteOrder);
                 if (bResult == false) return false;
                 // The low three bits decide how many bytes to skip. Unmatched values skip nothing.
-                templateId = (ushort)(classId & 0x07);
-                if (templateId == StreamHelper.eIDarMsgFieldType.eType_bool )
+                wireType = (ushort)(optionalTag & 0x07);
+                if (wireType == StreamHelper.eIDarMsgFieldType.eType_bool )
                 {
                     StreamHelper.Skip(stream, 1);
                 }
-                else if (templateId == StreamHelper.eIDarMsgFieldType.eType_byte )
+                else if (wireType == StreamHelper.eIDarMsgFieldType.eType_byte )
                 {
                     StreamHelper.Skip(stream, 2);
                 }
-                else if (templateId == StreamHelper.eIDarMsgFieldType.eType_uint )
+                else if (wireType == StreamHelper.eIDarMsgFieldType.eType_uint )
                 {
                     StreamHelper.Skip(stream, 4);
                 }
-                else if (templateId == StreamHelper.eIDarMsgFieldType.eType_ulong )
+                else if (wireType == StreamHelper.eIDarMsgFieldType.eType_ulong )
                 {
                     StreamHelper.Skip(stream, 8);
                 }
-                else if (templateId == StreamHelper.eIDarMsgFieldType.eType_string )
+                else if (wireType == StreamHelper.eIDarMsgFieldType.eType_string )
                 {
                     int length;
                     // A variable-length field is skipped by its 4-byte length prefix.

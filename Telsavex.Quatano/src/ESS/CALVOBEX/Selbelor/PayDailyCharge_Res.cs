@@ -95,11 +95,11 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.Selbelor
 			if( !userKey.Load( stream, bRequareByteOrder ) ) return false;
 			if( !gameIdInfo.Load( stream, bRequareByteOrder ) ) return false;
 			if( !dailyChargeInfo.Load( stream, bRequareByteOrder ) ) return false;
-			byte   j;
-			if( !StreamHelper.Load( stream, out j, bRequareByteOrder ) ) return false;
+			byte   optionalCount;
+			if( !StreamHelper.Load( stream, out optionalCount, bRequareByteOrder ) ) return false;
 			// Optional field count written by Save; always 0 from this class, but a newer sender
 			// may append fields that this reader skips.
-			for(  uint i = 0; i < j; ++i )
+			for(  uint i = 0; i < optionalCount; ++i )
 			{
 				ushort iDType;
 				if( !StreamHelper.Load( stream, out iDType, bRequareByteOrder ) ) return false;

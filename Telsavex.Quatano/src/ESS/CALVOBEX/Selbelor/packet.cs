@@ -92,12 +92,12 @@ public class RemoveUserAvatar_Req : IDarMsg
 		// aligned.
 		for(uint i = 0; i < optlength; i++)
 		{
-			ushort idx = 0;
-			if(StreamHelper.Load(stream, out idx, bRequareByteOrder) == false) return false;
-			// Only the low three bits of idx pick how many bytes to skip, and the upper bits are
-			// read but not used here. For example, idx 0x0012 gives form 2, so four bytes are
+			ushort optionalTag = 0;
+			if(StreamHelper.Load(stream, out optionalTag, bRequareByteOrder) == false) return false;
+			// Only the low three bits of optionalTag pick how many bytes to skip, and the upper bits are
+			// read but not used here. For example, optionalTag 0x0012 gives form 2, so four bytes are
 			// skipped.
-			ushort form = (ushort)((long)((ushort)7)&(idx));
+			ushort form = (ushort)((long)((ushort)7)&(optionalTag));
 			if (0 == form)
 			{ // byte
 				StreamHelper.Skip(stream, 1);
@@ -249,11 +249,11 @@ public class RemoveUserAvatar_Res : IDarMsg
 		if(StreamHelper.Load(stream, out optlength, bRequareByteOrder) == false) return false;
 		for(uint i = 0; i < optlength; i++)
 		{
-			ushort idx = 0;
+			ushort optionalTag = 0;
 			// Same optional-field skipping as in the request: the low three bits choose the size,
 			// and form 4 reads a length first.
-			if(StreamHelper.Load(stream, out idx, bRequareByteOrder) == false) return false;
-			ushort form = (ushort)((long)((ushort)7)&(idx));
+			if(StreamHelper.Load(stream, out optionalTag, bRequareByteOrder) == false) return false;
+			ushort form = (ushort)((long)((ushort)7)&(optionalTag));
 			if (0 == form)
 			{ // byte
 				StreamHelper.Skip(stream, 1);
@@ -387,9 +387,9 @@ public class SetGameUserNickname_Req : IDarMsg
 		if(StreamHelper.Load(stream, out optlength, bRequareByteOrder) == false) return false;
 		for(uint i = 0; i < optlength; i++)
 		{
-			ushort idx = 0;
-			if(StreamHelper.Load(stream, out idx, bRequareByteOrder) == false) return false;
-			ushort form = (ushort)((long)((ushort)7)&(idx));
+			ushort optionalTag = 0;
+			if(StreamHelper.Load(stream, out optionalTag, bRequareByteOrder) == false) return false;
+			ushort form = (ushort)((long)((ushort)7)&(optionalTag));
 			if (0 == form)
 			{ // byte
 				StreamHelper.Skip(stream, 1);
@@ -528,9 +528,9 @@ public class SetGameUserNickname_Res : IDarMsg
 		if(StreamHelper.Load(stream, out optlength, bRequareByteOrder) == false) return false;
 		for(uint i = 0; i < optlength; i++)
 		{
-			ushort idx = 0;
-			if(StreamHelper.Load(stream, out idx, bRequareByteOrder) == false) return false;
-			ushort form = (ushort)((long)((ushort)7)&(idx));
+			ushort optionalTag = 0;
+			if(StreamHelper.Load(stream, out optionalTag, bRequareByteOrder) == false) return false;
+			ushort form = (ushort)((long)((ushort)7)&(optionalTag));
 			if (0 == form)
 			{ // byte
 				StreamHelper.Skip(stream, 1);
