@@ -135,7 +135,7 @@ public class PlayTogetherListInfo : IDarMsg
                 {
                     return false;
                 }
-                StreamHelper.Skip(stream, (int)skipLength);
+                StreamHelper.Skip(stream, skipLength);
                 continue;
             }
         }

@@ -110,7 +110,7 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar {
           UInt16 wireType;
           // Only the low three bits select the size. For example, tag 0x0012 gives 2, so four
           // bytes are skipped.
-          wireType = (UInt16)((Int32)tmparg & (Int32)0x7);
+          wireType = (UInt16)((Int32)tmparg & 0x7);
           if(0 == (Int32)wireType) {
             StreamHelper.Skip(stream, 1);
           }
@@ -325,7 +325,7 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar {
             return false;
           }
           UInt16 wireType;
-          wireType = (UInt16)((Int32)tmparg & (Int32)0x7);
+          wireType = (UInt16)((Int32)tmparg & 0x7);
           if(0 == (Int32)wireType) {
             StreamHelper.Skip(stream, 1);
           }
@@ -514,7 +514,7 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar {
             return false;
           }
           UInt16 wireType;
-          wireType = (UInt16)((Int32)tmparg & (Int32)0x7);
+          wireType = (UInt16)((Int32)tmparg & 0x7);
           if(0 == (Int32)wireType) {
             StreamHelper.Skip(stream, 1);
           }
@@ -701,7 +701,7 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar {
             return false;
           }
           UInt16 wireType;
-          wireType = (UInt16)((Int32)tmparg & (Int32)0x7);
+          wireType = (UInt16)((Int32)tmparg & 0x7);
           if(0 == (Int32)wireType) {
             StreamHelper.Skip(stream, 1);
           }
@@ -894,7 +894,7 @@ namespace Telsavex.Quatano.ESS.CALVOBEX.CasinoStar {
             return false;
           }
           UInt16 wireType;
-          wireType = (UInt16)((Int32)tmparg & (Int32)0x7);
+          wireType = (UInt16)((Int32)tmparg & 0x7);
           if(0 == (Int32)wireType) {
             StreamHelper.Skip(stream, 1);
           }
