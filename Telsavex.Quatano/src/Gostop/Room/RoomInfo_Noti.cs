@@ -197,36 +197,36 @@ namespace Telsavex.Quatano.Gostop.Room
 		public bool Save(BinaryWriter stream)
 		{
 			bool flag = clRoomInfo.Save(stream);
-			int value;
+			int count;
 			if (!flag)
 			{
 				flag = false;
 			}
 			else
 			{
-				value = lstGamePlayerInfo.Count;
-				StreamHelper.Save(stream, value);
-				int num = 0;
-				while (num < value)
+				count = lstGamePlayerInfo.Count;
+				StreamHelper.Save(stream, count);
+				int index = 0;
+				while (index < count)
 				{
-					flag = lstGamePlayerInfo[num].Save(stream);
+					flag = lstGamePlayerInfo[index].Save(stream);
 					if (!flag)
 					{
 						return false;
 					}
-					num++;
+					index++;
 				}
-				value = lstReserveOrderInfo.Count;
-				StreamHelper.Save(stream, value);
-				num = 0;
-				while (num < value)
+				count = lstReserveOrderInfo.Count;
+				StreamHelper.Save(stream, count);
+				index = 0;
+				while (index < count)
 				{
-					flag = lstReserveOrderInfo[num].Save(stream);
+					flag = lstReserveOrderInfo[index].Save(stream);
 					if (!flag)
 					{
 						return false;
 					}
-					num++;
+					index++;
 				}
 				flag = clGostopRoomInfo.Save(stream);
 				if (!flag)
@@ -235,98 +235,98 @@ namespace Telsavex.Quatano.Gostop.Room
 				}
 				else
 				{
-					value = lstGostopGamePlayerInfo.Count;
-					StreamHelper.Save(stream, value);
-					num = 0;
-					while (num < value)
+					count = lstGostopGamePlayerInfo.Count;
+					StreamHelper.Save(stream, count);
+					index = 0;
+					while (index < count)
 					{
-						flag = lstGostopGamePlayerInfo[num].Save(stream);
+						flag = lstGostopGamePlayerInfo[index].Save(stream);
 						if (!flag)
 						{
 							return false;
 						}
-						num++;
+						index++;
 					}
-					value = lstPracticePlayerInfo.Count;
-					StreamHelper.Save(stream, value);
-					num = 0;
-					while (num < value)
+					count = lstPracticePlayerInfo.Count;
+					StreamHelper.Save(stream, count);
+					index = 0;
+					while (index < count)
 					{
-						flag = lstPracticePlayerInfo[num].Save(stream);
+						flag = lstPracticePlayerInfo[index].Save(stream);
 						if (!flag)
 						{
 							return false;
 						}
-						num++;
+						index++;
 					}
-					value = lstGostopPracticePlayerInfo.Count;
-					StreamHelper.Save(stream, value);
-					num = 0;
-					while (num < value)
+					count = lstGostopPracticePlayerInfo.Count;
+					StreamHelper.Save(stream, count);
+					index = 0;
+					while (index < count)
 					{
-						flag = lstGostopPracticePlayerInfo[num].Save(stream);
+						flag = lstGostopPracticePlayerInfo[index].Save(stream);
 						if (!flag)
 						{
 							return false;
 						}
-						num++;
+						index++;
 					}
-					value = lstViewerInfo.Count;
-					StreamHelper.Save(stream, value);
-					num = 0;
-					while (num < value)
+					count = lstViewerInfo.Count;
+					StreamHelper.Save(stream, count);
+					index = 0;
+					while (index < count)
 					{
-						flag = lstViewerInfo[num].Save(stream);
+						flag = lstViewerInfo[index].Save(stream);
 						if (!flag)
 						{
 							return false;
 						}
-						num++;
+						index++;
 					}
-					value = lstGostopViewerInfo.Count;
-					StreamHelper.Save(stream, value);
-					num = 0;
-					while (num < value)
+					count = lstGostopViewerInfo.Count;
+					StreamHelper.Save(stream, count);
+					index = 0;
+					while (index < count)
 					{
-						flag = lstGostopViewerInfo[num].Save(stream);
+						flag = lstGostopViewerInfo[index].Save(stream);
 						if (!flag)
 						{
 							return false;
 						}
-						num++;
+						index++;
 					}
 					StreamHelper.Save(stream, PracticePlayerId.Count);
-					num = 0;
-					while (num < PracticePlayerId.Count)
+					index = 0;
+					while (index < PracticePlayerId.Count)
 					{
-						StreamHelper.Save(stream, PracticePlayerId[num]);
-						num++;
+						StreamHelper.Save(stream, PracticePlayerId[index]);
+						index++;
 					}
 					StreamHelper.Save(stream, BoardCard.Count);
-					num = 0;
-					while (num < BoardCard.Count)
+					index = 0;
+					while (index < BoardCard.Count)
 					{
-						StreamHelper.Save(stream, BoardCard[num]);
-						num++;
+						StreamHelper.Save(stream, BoardCard[index]);
+						index++;
 					}
 					StreamHelper.Save(stream, DeckCardNum);
-					value = msinfo.Count;
-					StreamHelper.Save(stream, value);
-					num = 0;
-					while (num < value)
+					count = msinfo.Count;
+					StreamHelper.Save(stream, count);
+					index = 0;
+					while (index < count)
 					{
-						flag = msinfo[num].Save(stream);
+						flag = msinfo[index].Save(stream);
 						if (!flag)
 						{
 							return false;
 						}
-						num++;
+						index++;
 					}
 					// The trailing byte is the number of optional fields that follow. This writer
 					// never sends any, so it is always zero. Load reads it and skips that many
 					// tagged fields, and GetLength counts it as the final single byte.
-					byte value2 = 0;
-					StreamHelper.Save(stream, value2);
+					byte optionalCount = 0;
+					StreamHelper.Save(stream, optionalCount);
 					flag = true;
 				}
 			}
@@ -340,36 +340,36 @@ namespace Telsavex.Quatano.Gostop.Room
 		public bool SaveWithoutOptional(BinaryWriter stream)
 		{
 			bool flag = clRoomInfo.Save(stream);
-			int value;
+			int count;
 			if (!flag)
 			{
 				flag = false;
 			}
 			else
 			{
-				value = lstGamePlayerInfo.Count;
-				StreamHelper.Save(stream, value);
-				int num = 0;
-				while (num < value)
+				count = lstGamePlayerInfo.Count;
+				StreamHelper.Save(stream, count);
+				int index = 0;
+				while (index < count)
 				{
-					flag = lstGamePlayerInfo[num].Save(stream);
+					flag = lstGamePlayerInfo[index].Save(stream);
 					if (!flag)
 					{
 						return false;
 					}
-					num++;
+					index++;
 				}
-				value = lstReserveOrderInfo.Count;
-				StreamHelper.Save(stream, value);
-				num = 0;
-				while (num < value)
+				count = lstReserveOrderInfo.Count;
+				StreamHelper.Save(stream, count);
+				index = 0;
+				while (index < count)
 				{
-					flag = lstReserveOrderInfo[num].Save(stream);
+					flag = lstReserveOrderInfo[index].Save(stream);
 					if (!flag)
 					{
 						return false;
 					}
-					num++;
+					index++;
 				}
 				flag = clGostopRoomInfo.Save(stream);
 				if (!flag)
@@ -378,92 +378,92 @@ namespace Telsavex.Quatano.Gostop.Room
 				}
 				else
 				{
-					value = lstGostopGamePlayerInfo.Count;
-					StreamHelper.Save(stream, value);
-					num = 0;
-					while (num < value)
+					count = lstGostopGamePlayerInfo.Count;
+					StreamHelper.Save(stream, count);
+					index = 0;
+					while (index < count)
 					{
-						flag = lstGostopGamePlayerInfo[num].Save(stream);
+						flag = lstGostopGamePlayerInfo[index].Save(stream);
 						if (!flag)
 						{
 							return false;
 						}
-						num++;
+						index++;
 					}
-					value = lstPracticePlayerInfo.Count;
-					StreamHelper.Save(stream, value);
-					num = 0;
-					while (num < value)
+					count = lstPracticePlayerInfo.Count;
+					StreamHelper.Save(stream, count);
+					index = 0;
+					while (index < count)
 					{
-						flag = lstPracticePlayerInfo[num].Save(stream);
+						flag = lstPracticePlayerInfo[index].Save(stream);
 						if (!flag)
 						{
 							return false;
 						}
-						num++;
+						index++;
 					}
-					value = lstGostopPracticePlayerInfo.Count;
-					StreamHelper.Save(stream, value);
-					num = 0;
-					while (num < value)
+					count = lstGostopPracticePlayerInfo.Count;
+					StreamHelper.Save(stream, count);
+					index = 0;
+					while (index < count)
 					{
-						flag = lstGostopPracticePlayerInfo[num].Save(stream);
+						flag = lstGostopPracticePlayerInfo[index].Save(stream);
 						if (!flag)
 						{
 							return false;
 						}
-						num++;
+						index++;
 					}
-					value = lstViewerInfo.Count;
-					StreamHelper.Save(stream, value);
-					num = 0;
-					while (num < value)
+					count = lstViewerInfo.Count;
+					StreamHelper.Save(stream, count);
+					index = 0;
+					while (index < count)
 					{
-						flag = lstViewerInfo[num].Save(stream);
+						flag = lstViewerInfo[index].Save(stream);
 						if (!flag)
 						{
 							return false;
 						}
-						num++;
+						index++;
 					}
-					value = lstGostopViewerInfo.Count;
-					StreamHelper.Save(stream, value);
-					num = 0;
-					while (num < value)
+					count = lstGostopViewerInfo.Count;
+					StreamHelper.Save(stream, count);
+					index = 0;
+					while (index < count)
 					{
-						flag = lstGostopViewerInfo[num].Save(stream);
+						flag = lstGostopViewerInfo[index].Save(stream);
 						if (!flag)
 						{
 							return false;
 						}
-						num++;
+						index++;
 					}
 					StreamHelper.Save(stream, PracticePlayerId.Count);
-					num = 0;
-					while (num < PracticePlayerId.Count)
+					index = 0;
+					while (index < PracticePlayerId.Count)
 					{
-						StreamHelper.Save(stream, PracticePlayerId[num]);
-						num++;
+						StreamHelper.Save(stream, PracticePlayerId[index]);
+						index++;
 					}
 					StreamHelper.Save(stream, BoardCard.Count);
-					num = 0;
-					while (num < BoardCard.Count)
+					index = 0;
+					while (index < BoardCard.Count)
 					{
-						StreamHelper.Save(stream, BoardCard[num]);
-						num++;
+						StreamHelper.Save(stream, BoardCard[index]);
+						index++;
 					}
 					StreamHelper.Save(stream, DeckCardNum);
-					value = msinfo.Count;
-					StreamHelper.Save(stream, value);
-					num = 0;
-					while (num < value)
+					count = msinfo.Count;
+					StreamHelper.Save(stream, count);
+					index = 0;
+					while (index < count)
 					{
-						flag = msinfo[num].Save(stream);
+						flag = msinfo[index].Save(stream);
 						if (!flag)
 						{
 							return false;
 						}
-						num++;
+						index++;
 					}
 					flag = true;
 				}
@@ -795,13 +795,13 @@ namespace Telsavex.Quatano.Gostop.Room
 			{
 				return false;
 			}
-			int num = 0;
-			flag = StreamHelper.Load(stream, out num, bRequareByteOrder);
+			int count = 0;
+			flag = StreamHelper.Load(stream, out count, bRequareByteOrder);
 			if (!flag)
 			{
 				return false;
 			}
-			for (int i = 0; i < num; i++)
+			for (int i = 0; i < count; i++)
 			{
 				Telsavex.Quatano.Service.Room._GamePlayerInfo item = new Telsavex.Quatano.Service.Room._GamePlayerInfo();
 				flag = item.Load(stream, bRequareByteOrder);
@@ -811,13 +811,13 @@ namespace Telsavex.Quatano.Gostop.Room
 				}
 				lstGamePlayerInfo.Add(item);
 			}
-			num = 0;
-			flag = StreamHelper.Load(stream, out num, bRequareByteOrder);
+			count = 0;
+			flag = StreamHelper.Load(stream, out count, bRequareByteOrder);
 			if (!flag)
 			{
 				return false;
 			}
-			for (int i = 0; i < num; i++)
+			for (int i = 0; i < count; i++)
 			{
 				Telsavex.Quatano.Service.Room._ReserveSitdownOrder item2 = new Telsavex.Quatano.Service.Room._ReserveSitdownOrder();
 				flag = item2.Load(stream, bRequareByteOrder);
@@ -832,13 +832,13 @@ namespace Telsavex.Quatano.Gostop.Room
 			{
 				return false;
 			}
-			num = 0;
-			flag = StreamHelper.Load(stream, out num, bRequareByteOrder);
+			count = 0;
+			flag = StreamHelper.Load(stream, out count, bRequareByteOrder);
 			if (!flag)
 			{
 				return false;
 			}
-			for (int i = 0; i < num; i++)
+			for (int i = 0; i < count; i++)
 			{
 				_GamePlayerInfo item3 = new _GamePlayerInfo();
 				flag = item3.Load(stream, bRequareByteOrder);
@@ -848,13 +848,13 @@ namespace Telsavex.Quatano.Gostop.Room
 				}
 				lstGostopGamePlayerInfo.Add(item3);
 			}
-			num = 0;
-			flag = StreamHelper.Load(stream, out num, bRequareByteOrder);
+			count = 0;
+			flag = StreamHelper.Load(stream, out count, bRequareByteOrder);
 			if (!flag)
 			{
 				return false;
 			}
-			for (int i = 0; i < num; i++)
+			for (int i = 0; i < count; i++)
 			{
 				Telsavex.Quatano.Service.Room._GamePlayerInfo item4 = new Telsavex.Quatano.Service.Room._GamePlayerInfo();
 				flag = item4.Load(stream, bRequareByteOrder);
@@ -864,13 +864,13 @@ namespace Telsavex.Quatano.Gostop.Room
 				}
 				lstPracticePlayerInfo.Add(item4);
 			}
-			num = 0;
-			flag = StreamHelper.Load(stream, out num, bRequareByteOrder);
+			count = 0;
+			flag = StreamHelper.Load(stream, out count, bRequareByteOrder);
 			if (!flag)
 			{
 				return false;
 			}
-			for (int i = 0; i < num; i++)
+			for (int i = 0; i < count; i++)
 			{
 				_GamePlayerInfo item5 = new _GamePlayerInfo();
 				flag = item5.Load(stream, bRequareByteOrder);
@@ -880,13 +880,13 @@ namespace Telsavex.Quatano.Gostop.Room
 				}
 				lstGostopPracticePlayerInfo.Add(item5);
 			}
-			num = 0;
-			flag = StreamHelper.Load(stream, out num, bRequareByteOrder);
+			count = 0;
+			flag = StreamHelper.Load(stream, out count, bRequareByteOrder);
 			if (!flag)
 			{
 				return false;
 			}
-			for (int i = 0; i < num; i++)
+			for (int i = 0; i < count; i++)
 			{
 				Telsavex.Quatano.Service.Room._GamePlayerInfo item6 = new Telsavex.Quatano.Service.Room._GamePlayerInfo();
 				flag = item6.Load(stream, bRequareByteOrder);
@@ -896,13 +896,13 @@ namespace Telsavex.Quatano.Gostop.Room
 				}
 				lstViewerInfo.Add(item6);
 			}
-			num = 0;
-			flag = StreamHelper.Load(stream, out num, bRequareByteOrder);
+			count = 0;
+			flag = StreamHelper.Load(stream, out count, bRequareByteOrder);
 			if (!flag)
 			{
 				return false;
 			}
-			for (int i = 0; i < num; i++)
+			for (int i = 0; i < count; i++)
 			{
 				_GamePlayerInfo item7 = new _GamePlayerInfo();
 				flag = item7.Load(stream, bRequareByteOrder);
@@ -912,13 +912,13 @@ namespace Telsavex.Quatano.Gostop.Room
 				}
 				lstGostopViewerInfo.Add(item7);
 			}
-			num = 0;
-			flag = StreamHelper.Load(stream, out num, bRequareByteOrder);
+			count = 0;
+			flag = StreamHelper.Load(stream, out count, bRequareByteOrder);
 			if (!flag)
 			{
 				return false;
 			}
-			for (int i = 0; i < num; i++)
+			for (int i = 0; i < count; i++)
 			{
 				string item8 = "";
 				flag = StreamHelper.Load(stream, out item8, bRequareByteOrder);
@@ -928,13 +928,13 @@ namespace Telsavex.Quatano.Gostop.Room
 				}
 				PracticePlayerId.Add(item8);
 			}
-			num = 0;
-			flag = StreamHelper.Load(stream, out num, bRequareByteOrder);
+			count = 0;
+			flag = StreamHelper.Load(stream, out count, bRequareByteOrder);
 			if (!flag)
 			{
 				return false;
 			}
-			for (int i = 0; i < num; i++)
+			for (int i = 0; i < count; i++)
 			{
 				uint item9 = 0u;
 				flag = StreamHelper.Load(stream, out item9, bRequareByteOrder);
@@ -949,13 +949,13 @@ namespace Telsavex.Quatano.Gostop.Room
 			{
 				return false;
 			}
-			num = 0;
-			flag = StreamHelper.Load(stream, out num, bRequareByteOrder);
+			count = 0;
+			flag = StreamHelper.Load(stream, out count, bRequareByteOrder);
 			if (!flag)
 			{
 				return false;
 			}
-			for (int i = 0; i < num; i++)
+			for (int i = 0; i < count; i++)
 			{
 				MissionInfo missionInfo = new MissionInfo();
 				flag = missionInfo.Load(stream, bRequareByteOrder);

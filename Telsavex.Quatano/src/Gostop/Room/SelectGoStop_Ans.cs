@@ -42,13 +42,13 @@ namespace Telsavex.Quatano.Gostop.Room
         }
         public int GetLength()
         {
-            int num = 0;
-            num += 4;
-            num += 4;
-            num += StreamHelper.defaultEncoder_.GetByteCount(this.strPlayerId);
-            num++;
-            num += 4;
-            return num + 1;
+            int length = 0;
+            length += 4;
+            length += 4;
+            length += StreamHelper.defaultEncoder_.GetByteCount(this.strPlayerId);
+            length++;
+            length += 4;
+            return length + 1;
         }
 
         public bool Save(BinaryWriter stream)
@@ -57,8 +57,8 @@ namespace Telsavex.Quatano.Gostop.Room
             StreamHelper.Save(stream, this.strPlayerId);
             StreamHelper.Save(stream, this.bSelectStop);
             StreamHelper.Save(stream, this.GoNum);
-            byte num = 0;
-            StreamHelper.Save(stream, num);
+            byte optionalCount = 0;
+            StreamHelper.Save(stream, optionalCount);
             return true;
         }
         public bool SaveWithoutOptional(BinaryWriter stream)

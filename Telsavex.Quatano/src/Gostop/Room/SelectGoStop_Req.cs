@@ -39,13 +39,13 @@ namespace Telsavex.Quatano.Gostop.Room
         }
         public int GetLength()
         {
-            int num = 0;
-            num += 4;
-            num += StreamHelper.defaultEncoder_.GetByteCount(this.strPlayerId);
-            num += 4;
-            num += StreamHelper.defaultEncoder_.GetByteCount(this.strGameId);
-            num++;
-            return num + 1;
+            int length = 0;
+            length += 4;
+            length += StreamHelper.defaultEncoder_.GetByteCount(this.strPlayerId);
+            length += 4;
+            length += StreamHelper.defaultEncoder_.GetByteCount(this.strGameId);
+            length++;
+            return length + 1;
         }
 
         public bool Save(BinaryWriter stream)
@@ -53,8 +53,8 @@ namespace Telsavex.Quatano.Gostop.Room
             StreamHelper.Save(stream, this.strPlayerId);
             StreamHelper.Save(stream, this.strGameId);
             StreamHelper.Save(stream, this.bSelectStop);
-            byte num = 0;
-            StreamHelper.Save(stream, num);
+            byte optionalCount = 0;
+            StreamHelper.Save(stream, optionalCount);
             return true;
         }
         public bool SaveWithoutOptional(BinaryWriter stream)

@@ -36,19 +36,19 @@ namespace Telsavex.Quatano.Gostop.Room
         }
         public int GetLength()
         {
-            int num = 0;
-            num += 4;
-            num += StreamHelper.defaultEncoder_.GetByteCount(this.PlayerId);
-            num += 4;
-            return num + 1;
+            int length = 0;
+            length += 4;
+            length += StreamHelper.defaultEncoder_.GetByteCount(this.PlayerId);
+            length += 4;
+            return length + 1;
         }
 
         public bool Save(BinaryWriter stream)
         {
             StreamHelper.Save(stream, this.PlayerId);
             StreamHelper.Save(stream, this.AfterMul);
-            byte num = 0;
-            StreamHelper.Save(stream, num);
+            byte optionalCount = 0;
+            StreamHelper.Save(stream, optionalCount);
             return true;
         }
         public bool SaveWithoutOptional(BinaryWriter stream)

@@ -39,15 +39,15 @@ namespace Telsavex.Quatano.Shiva.MS.Info {
         /// SaveWithoutOptional writes one byte less than this.
         /// </summary>
         public int GetLength() {
-            int num;
-            num = 0;
-            num = (int)(num + 4);
-            num = num + Telsavex.Quatano.StreamHelper.defaultEncoder_.GetByteCount(this.rosterJID);
-            num = (int)(num + 4);
-            num = num + Telsavex.Quatano.StreamHelper.defaultEncoder_.GetByteCount(this.groupName);
-            num = (int)(num + 4);
-            num = (int)(num + 1);
-            return (int)num;
+            int length;
+            length = 0;
+            length = length + 4;
+            length = length + Telsavex.Quatano.StreamHelper.defaultEncoder_.GetByteCount(this.rosterJID);
+            length = length + 4;
+            length = length + Telsavex.Quatano.StreamHelper.defaultEncoder_.GetByteCount(this.groupName);
+            length = length + 4;
+            length = length + 1;
+            return length;
         }
         /// <summary>
         /// Fields go out in declaration order, followed by a zero optional-field count. Both Load
@@ -211,15 +211,15 @@ namespace Telsavex.Quatano.Shiva.MS.Info {
         /// 5 bytes; two 28-byte elements give 4+56+1 = 61.
         /// </summary>
         public int GetLength() {
-            int num;
+            int length;
             int dar__sequence__size___;
-            num = 0;
-            num = (int)(num + 4);
+            length = 0;
+            length = length + 4;
             for (dar__sequence__size___ = (int)0; (bool)(dar__sequence__size___ < this.results.Count); dar__sequence__size___++) {
-                num = num + this.results[dar__sequence__size___].GetLength();
+                length = length + this.results[dar__sequence__size___].GetLength();
             }
-            num = (int)(num + 1);
-            return (int)num;
+            length = length + 1;
+            return length;
         }
         public bool Save(System.IO.BinaryWriter stream) {
             System.Int32 dar__sequence__size___;
@@ -402,14 +402,14 @@ namespace Telsavex.Quatano.Shiva.MS.Info {
         /// 6 bytes gives 4+4+6+4+1 = 19.
         /// </summary>
         public int GetLength() {
-            int num;
-            num = 0;
-            num = (int)(num + 4);
-            num = (int)(num + 4);
-            num = num + Telsavex.Quatano.StreamHelper.defaultEncoder_.GetByteCount(this.masterRevision);
-            num = (int)(num + 4);
-            num = (int)(num + 1);
-            return (int)num;
+            int length;
+            length = 0;
+            length = length + 4;
+            length = length + 4;
+            length = length + Telsavex.Quatano.StreamHelper.defaultEncoder_.GetByteCount(this.masterRevision);
+            length = length + 4;
+            length = length + 1;
+            return length;
         }
         public bool Save(System.IO.BinaryWriter stream) {
             System.Int32 dar__temp__element___;
@@ -550,15 +550,15 @@ namespace Telsavex.Quatano.Shiva.MS.Info {
         /// An empty list takes 5 bytes. Three revisions of 19 bytes each give 4+57+1 = 62.
         /// </summary>
         public int GetLength() {
-            int num;
+            int length;
             int dar__sequence__size___;
-            num = 0;
-            num = (int)(num + 4);
+            length = 0;
+            length = length + 4;
             for (dar__sequence__size___ = (int)0; (bool)(dar__sequence__size___ < this.revisions.Count); dar__sequence__size___++) {
-                num = num + this.revisions[dar__sequence__size___].GetLength();
+                length = length + this.revisions[dar__sequence__size___].GetLength();
             }
-            num = (int)(num + 1);
-            return (int)num;
+            length = length + 1;
+            return length;
         }
         public bool Save(System.IO.BinaryWriter stream) {
             System.Int32 dar__sequence__size___;
@@ -754,20 +754,20 @@ namespace Telsavex.Quatano.Shiva.MS.Info {
         /// lengths include their own trailing bytes.
         /// </summary>
         public int GetLength() {
-            int num;
-            num = 0;
-            num = (int)(num + 4);
-            num = num + Telsavex.Quatano.StreamHelper.defaultEncoder_.GetByteCount(this.userJID);
-            num = (int)(num + 4);
-            num = num + Telsavex.Quatano.StreamHelper.defaultEncoder_.GetByteCount(this.suid);
-            num = (int)(num + 4);
-            num = num + Telsavex.Quatano.StreamHelper.defaultEncoder_.GetByteCount(this.rosterMemo);
-            num = (int)(num + 4);
-            num = (int)(num + 4);
-            num = (int)(num + this.presence.GetLength());
-            num = (int)(num + this.profile.GetLength());
-            num = (int)(num + 1);
-            return (int)num;
+            int length;
+            length = 0;
+            length = length + 4;
+            length = length + Telsavex.Quatano.StreamHelper.defaultEncoder_.GetByteCount(this.userJID);
+            length = length + 4;
+            length = length + Telsavex.Quatano.StreamHelper.defaultEncoder_.GetByteCount(this.suid);
+            length = length + 4;
+            length = length + Telsavex.Quatano.StreamHelper.defaultEncoder_.GetByteCount(this.rosterMemo);
+            length = length + 4;
+            length = length + 4;
+            length = length + this.presence.GetLength();
+            length = length + this.profile.GetLength();
+            length = length + 1;
+            return length;
         }
         public bool Save(System.IO.BinaryWriter stream) {
             System.Int32 dar__temp__element___;
