@@ -109,25 +109,25 @@ namespace Telsavex.Quatano.Odin.HostManager
 				
 				// The low three bits of the tag give the value's width; 0x0013 & 7 = 3 means an
 				// 8-byte value follows.
-				ushort bOption = (ushort)(option & (2 * 2 * 2 - 1));
+				ushort wireType = (ushort)(option & (2 * 2 * 2 - 1));
 				
-				if (0 == bOption)
+				if (0 == wireType)
 				{
 					StreamHelper.Skip(stream, 1);
 				}
-				else if (1 == bOption)
+				else if (1 == wireType)
 				{
 					StreamHelper.Skip(stream, 2);
 				}
-				else if (2 == bOption)
+				else if (2 == wireType)
 				{
 					StreamHelper.Skip(stream, 4);
 				}
-				else if (3 == bOption)
+				else if (3 == wireType)
 				{
 					StreamHelper.Skip(stream, 8);
 				}
-				else if (4 == bOption)				
+				else if (4 == wireType)				
 				{
 					// Type 4 values carry an int length prefix, so the size is read before
 					// skipping that many bytes.

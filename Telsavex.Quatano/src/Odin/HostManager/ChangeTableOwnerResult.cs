@@ -108,25 +108,25 @@ namespace Telsavex.Quatano.Odin.HostManager
 				
 				// Masking with 7 keeps the tag's width code; tag 0x0022 gives 2, so 4 bytes are
 				// skipped.
-				ushort bOption = (ushort)(option & (2 * 2 * 2 - 1));
+				ushort wireType = (ushort)(option & (2 * 2 * 2 - 1));
 				
-				if (0 == bOption)
+				if (0 == wireType)
 				{
 					StreamHelper.Skip(stream, 1);
 				}
-				else if (1 == bOption)
+				else if (1 == wireType)
 				{
 					StreamHelper.Skip(stream, 2);
 				}
-				else if (2 == bOption)
+				else if (2 == wireType)
 				{
 					StreamHelper.Skip(stream, 4);
 				}
-				else if (3 == bOption)
+				else if (3 == wireType)
 				{
 					StreamHelper.Skip(stream, 8);
 				}
-				else if (4 == bOption)				
+				else if (4 == wireType)				
 				{
 					// Width code 4 means an int length precedes the value, and that many bytes are
 					// skipped.

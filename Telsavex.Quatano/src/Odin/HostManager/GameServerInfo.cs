@@ -149,14 +149,14 @@ namespace Telsavex.Quatano.Odin.HostManager {
 				channelCodeList.Add(field__channelCodeList);
 			}
 
-			byte buff = 0;
-			retval = StreamHelper.Load(stream, out buff, bRequareByteOrder);
+			byte optionalCount = 0;
+			retval = StreamHelper.Load(stream, out optionalCount, bRequareByteOrder);
 			if(retval == false) return false;
 
 			// Each optional field starts with a 2-byte head whose low 3 bits set its size: 0 is 1
 			// byte, 1 is 2, 2 is 4, 3 is 8, and 4 is a 4-byte length followed by that many bytes.
 			// Types 5 to 7 skip nothing.
-			for (uint i=0; i<buff; ++i) {
+			for (uint i=0; i<optionalCount; ++i) {
 				ushort head = 0;
 				retval = StreamHelper.Load(stream, out head, bRequareByteOrder);
 				if(retval == false) return false;

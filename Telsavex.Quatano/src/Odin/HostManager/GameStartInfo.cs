@@ -97,11 +97,11 @@ namespace Telsavex.Quatano.Odin.HostManager {
 			retval = userList.Load(stream, bRequareByteOrder);
 			if(retval == false) return false;
 
-			byte buff = 0;
-			retval = StreamHelper.Load(stream, out buff, bRequareByteOrder);
+			byte optionalCount = 0;
+			retval = StreamHelper.Load(stream, out optionalCount, bRequareByteOrder);
 			if(retval == false) return false;
 
-			for (uint i=0; i<buff; ++i) {
+			for (uint i=0; i<optionalCount; ++i) {
 				ushort head = 0;
 				retval = StreamHelper.Load(stream, out head, bRequareByteOrder);
 				if(retval == false) return false;

@@ -84,8 +84,8 @@ namespace Telsavex.Quatano.Odin.HostManager
                     return false;
             }
             // end mark-data
-            byte optional_type = 0;
-            StreamHelper.Save(stream, optional_type);
+            byte optionalCount = 0;
+            StreamHelper.Save(stream, optionalCount);
             return true;
         }
 
@@ -127,16 +127,16 @@ namespace Telsavex.Quatano.Odin.HostManager
             }
             {
                 // optional-data process
-                byte optional_type_;
+                byte optionalCount;
                 // This byte counts the optional entries that follow the fixed fields. Each entry
                 // is a ushort info word followed by its data. Save always writes 0, so data
                 // written by this class has no entries, but input that has them is stepped over
                 // without keeping their values.
-                if (false == StreamHelper.Load(stream, out optional_type_, bRequareByteOrder))
+                if (false == StreamHelper.Load(stream, out optionalCount, bRequareByteOrder))
                     return false;
                 // The count is a single byte, so there are at most 255 optional entries per
                 // message.
-                for (uint process_len_ = 0; process_len_ < optional_type_; ++process_len_)
+                for (uint i = 0; i < optionalCount; ++i)
                 {
                     ushort optional_data_info_;
                     if (false == StreamHelper.Load(stream, out optional_data_info_, bRequareByteOrder))
@@ -144,28 +144,28 @@ namespace Telsavex.Quatano.Odin.HostManager
                     // Only the low three bits of the info word choose how many bytes an unknown
                     // entry takes, and the upper bits are not used here. For example, an info word
                     // of 0x0013 gives 0x13 & 7 = 3, so eight bytes are skipped.
-                    ushort optional_data_index_ = (ushort)(optional_data_info_ & 7);
-                    if (0 == optional_data_index_)
+                    ushort wireType = (ushort)(optional_data_info_ & 7);
+                    if (0 == wireType)
                     {
                         // byte-data skip
                         StreamHelper.Skip(stream, 1);
                     }
-                    else if (1 == optional_data_index_)
+                    else if (1 == wireType)
                     {
                         // word-data skip
                         StreamHelper.Skip(stream, 2);
                     }
-                    else if (2 == optional_data_index_)
+                    else if (2 == wireType)
                     {
                         // double-data skip
                         StreamHelper.Skip(stream, 4);
                     }
-                    else if (3 == optional_data_index_)
+                    else if (3 == wireType)
                     {
                         // quad-data data skip
                         StreamHelper.Skip(stream, 8);
                     }
-                    else if (4 == optional_data_index_)
+                    else if (4 == wireType)
                     {
                         // variable data skip
                         int optional_data_content_length_ = 0; // optional-data length
@@ -332,8 +332,8 @@ namespace Telsavex.Quatano.Odin.HostManager
             StreamHelper.Save(stream, tableOwnerFbId);
             StreamHelper.Save(stream, tableOwnerAccountSite);
             // end mark-data
-            byte optional_type = 0;
-            StreamHelper.Save(stream, optional_type);
+            byte optionalCount = 0;
+            StreamHelper.Save(stream, optionalCount);
             return true;
         }
 
@@ -366,36 +366,36 @@ namespace Telsavex.Quatano.Odin.HostManager
                 return false;
             {
                 // optional-data process
-                byte optional_type_;
-                if (false == StreamHelper.Load(stream, out optional_type_, bRequareByteOrder))
+                byte optionalCount;
+                if (false == StreamHelper.Load(stream, out optionalCount, bRequareByteOrder))
                     return false;
-                for (uint process_len_ = 0; process_len_ < optional_type_; ++process_len_)
+                for (uint i = 0; i < optionalCount; ++i)
                 {
                     ushort optional_data_info_;
                     if (false == StreamHelper.Load(stream, out optional_data_info_, bRequareByteOrder))
                         return false;
-                    ushort optional_data_index_ = (ushort)(optional_data_info_ & 7);
-                    if (0 == optional_data_index_)
+                    ushort wireType = (ushort)(optional_data_info_ & 7);
+                    if (0 == wireType)
                     {
                         // byte-data skip
                         StreamHelper.Skip(stream, 1);
                     }
-                    else if (1 == optional_data_index_)
+                    else if (1 == wireType)
                     {
                         // word-data skip
                         StreamHelper.Skip(stream, 2);
                     }
-                    else if (2 == optional_data_index_)
+                    else if (2 == wireType)
                     {
                         // double-data skip
                         StreamHelper.Skip(stream, 4);
                     }
-                    else if (3 == optional_data_index_)
+                    else if (3 == wireType)
                     {
                         // quad-data data skip
                         StreamHelper.Skip(stream, 8);
                     }
-                    else if (4 == optional_data_index_)
+                    else if (4 == wireType)
                     {
                         // variable data skip
                         int optional_data_content_length_ = 0; // optional-data length
@@ -545,8 +545,8 @@ namespace Telsavex.Quatano.Odin.HostManager
             StreamHelper.Save(stream, rewards);
             StreamHelper.Save(stream, promotionDesc);
             // end mark-data
-            byte optional_type = 0;
-            StreamHelper.Save(stream, optional_type);
+            byte optionalCount = 0;
+            StreamHelper.Save(stream, optionalCount);
             return true;
         }
 
@@ -581,36 +581,36 @@ namespace Telsavex.Quatano.Odin.HostManager
                 return false;
             {
                 // optional-data process
-                byte optional_type_;
-                if (false == StreamHelper.Load(stream, out optional_type_, bRequareByteOrder))
+                byte optionalCount;
+                if (false == StreamHelper.Load(stream, out optionalCount, bRequareByteOrder))
                     return false;
-                for (uint process_len_ = 0; process_len_ < optional_type_; ++process_len_)
+                for (uint i = 0; i < optionalCount; ++i)
                 {
                     ushort optional_data_info_;
                     if (false == StreamHelper.Load(stream, out optional_data_info_, bRequareByteOrder))
                         return false;
-                    ushort optional_data_index_ = (ushort)(optional_data_info_ & 7);
-                    if (0 == optional_data_index_)
+                    ushort wireType = (ushort)(optional_data_info_ & 7);
+                    if (0 == wireType)
                     {
                         // byte-data skip
                         StreamHelper.Skip(stream, 1);
                     }
-                    else if (1 == optional_data_index_)
+                    else if (1 == wireType)
                     {
                         // word-data skip
                         StreamHelper.Skip(stream, 2);
                     }
-                    else if (2 == optional_data_index_)
+                    else if (2 == wireType)
                     {
                         // double-data skip
                         StreamHelper.Skip(stream, 4);
                     }
-                    else if (3 == optional_data_index_)
+                    else if (3 == wireType)
                     {
                         // quad-data data skip
                         StreamHelper.Skip(stream, 8);
                     }
-                    else if (4 == optional_data_index_)
+                    else if (4 == wireType)
                     {
                         // variable data skip
                         int optional_data_content_length_ = 0; // optional-data length
@@ -743,8 +743,8 @@ namespace Telsavex.Quatano.Odin.HostManager
                     return false;
             }
             // end mark-data
-            byte optional_type = 0;
-            StreamHelper.Save(stream, optional_type);
+            byte optionalCount = 0;
+            StreamHelper.Save(stream, optionalCount);
             return true;
         }
 
@@ -784,36 +784,36 @@ namespace Telsavex.Quatano.Odin.HostManager
             }
             {
                 // optional-data process
-                byte optional_type_;
-                if (false == StreamHelper.Load(stream, out optional_type_, bRequareByteOrder))
+                byte optionalCount;
+                if (false == StreamHelper.Load(stream, out optionalCount, bRequareByteOrder))
                     return false;
-                for (uint process_len_ = 0; process_len_ < optional_type_; ++process_len_)
+                for (uint i = 0; i < optionalCount; ++i)
                 {
                     ushort optional_data_info_;
                     if (false == StreamHelper.Load(stream, out optional_data_info_, bRequareByteOrder))
                         return false;
-                    ushort optional_data_index_ = (ushort)(optional_data_info_ & 7);
-                    if (0 == optional_data_index_)
+                    ushort wireType = (ushort)(optional_data_info_ & 7);
+                    if (0 == wireType)
                     {
                         // byte-data skip
                         StreamHelper.Skip(stream, 1);
                     }
-                    else if (1 == optional_data_index_)
+                    else if (1 == wireType)
                     {
                         // word-data skip
                         StreamHelper.Skip(stream, 2);
                     }
-                    else if (2 == optional_data_index_)
+                    else if (2 == wireType)
                     {
                         // double-data skip
                         StreamHelper.Skip(stream, 4);
                     }
-                    else if (3 == optional_data_index_)
+                    else if (3 == wireType)
                     {
                         // quad-data data skip
                         StreamHelper.Skip(stream, 8);
                     }
-                    else if (4 == optional_data_index_)
+                    else if (4 == wireType)
                     {
                         // variable data skip
                         int optional_data_content_length_ = 0; // optional-data length
@@ -951,8 +951,8 @@ namespace Telsavex.Quatano.Odin.HostManager
             StreamHelper.Save(stream, revenueRank);
             StreamHelper.Save(stream, tableEventRank);
             // end mark-data
-            byte optional_type = 0;
-            StreamHelper.Save(stream, optional_type);
+            byte optionalCount = 0;
+            StreamHelper.Save(stream, optionalCount);
             return true;
         }
 
@@ -977,36 +977,36 @@ namespace Telsavex.Quatano.Odin.HostManager
                 return false;
             {
                 // optional-data process
-                byte optional_type_;
-                if (false == StreamHelper.Load(stream, out optional_type_, bRequareByteOrder))
+                byte optionalCount;
+                if (false == StreamHelper.Load(stream, out optionalCount, bRequareByteOrder))
                     return false;
-                for (uint process_len_ = 0; process_len_ < optional_type_; ++process_len_)
+                for (uint i = 0; i < optionalCount; ++i)
                 {
                     ushort optional_data_info_;
                     if (false == StreamHelper.Load(stream, out optional_data_info_, bRequareByteOrder))
                         return false;
-                    ushort optional_data_index_ = (ushort)(optional_data_info_ & 7);
-                    if (0 == optional_data_index_)
+                    ushort wireType = (ushort)(optional_data_info_ & 7);
+                    if (0 == wireType)
                     {
                         // byte-data skip
                         StreamHelper.Skip(stream, 1);
                     }
-                    else if (1 == optional_data_index_)
+                    else if (1 == wireType)
                     {
                         // word-data skip
                         StreamHelper.Skip(stream, 2);
                     }
-                    else if (2 == optional_data_index_)
+                    else if (2 == wireType)
                     {
                         // double-data skip
                         StreamHelper.Skip(stream, 4);
                     }
-                    else if (3 == optional_data_index_)
+                    else if (3 == wireType)
                     {
                         // quad-data data skip
                         StreamHelper.Skip(stream, 8);
                     }
-                    else if (4 == optional_data_index_)
+                    else if (4 == wireType)
                     {
                         // variable data skip
                         int optional_data_content_length_ = 0; // optional-data length

@@ -89,13 +89,13 @@ namespace Telsavex.Quatano.Odin.HostManager {
 			retval = StreamHelper.Load(stream, out Max, bRequareByteOrder);
 			if(retval == false) return false;
 
-			byte buff = 0;
-			retval = StreamHelper.Load(stream, out buff, bRequareByteOrder);
+			byte optionalCount = 0;
+			retval = StreamHelper.Load(stream, out optionalCount, bRequareByteOrder);
 			if(retval == false) return false;
 
 			// Same skip rule as the other messages: the head's low 3 bits give the size of each
 			// unknown field.
-			for (uint i=0; i<buff; ++i) {
+			for (uint i=0; i<optionalCount; ++i) {
 				ushort head = 0;
 				retval = StreamHelper.Load(stream, out head, bRequareByteOrder);
 				if(retval == false) return false;

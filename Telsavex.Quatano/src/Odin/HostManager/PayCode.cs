@@ -106,11 +106,11 @@ namespace Telsavex.Quatano.Odin.HostManager {
 		/// </summary>
 		public bool Load(BinaryReader stream, bool bRequareByteOrder)
 		{
-			byte buff = 0;
-			bool retval = StreamHelper.Load(stream, out buff, bRequareByteOrder);
+			byte optionalCount = 0;
+			bool retval = StreamHelper.Load(stream, out optionalCount, bRequareByteOrder);
 			if(retval == false) return false;
 
-			for (uint i=0; i<buff; ++i) {
+			for (uint i=0; i<optionalCount; ++i) {
 				ushort head = 0;
 				retval = StreamHelper.Load(stream, out head, bRequareByteOrder);
 				if(retval == false) return false;

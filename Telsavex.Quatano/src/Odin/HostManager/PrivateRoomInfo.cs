@@ -105,9 +105,9 @@ namespace Telsavex.Quatano.Odin.HostManager
 			if (!themeInfo.Save(stream))
 				return false;
 			// Always writes a count of zero, so no optional fields follow from this writer.
-			byte byteCountOptional;
-			byteCountOptional = 0;
-			StreamHelper.Save(stream, byteCountOptional);
+			byte optionalCount;
+			optionalCount = 0;
+			StreamHelper.Save(stream, optionalCount);
 			return true;
 		}
 
@@ -153,41 +153,41 @@ namespace Telsavex.Quatano.Odin.HostManager
 			if (!themeInfo.Load(stream, bRequareByteOrder))
 				return false;
 			// This counts optional fields, not bytes, so at most 255 fields are skipped.
-			byte byteCountOptional;
-			byteCountOptional = 0;
-			if(!StreamHelper.Load(stream, out byteCountOptional, bRequareByteOrder))
+			byte optionalCount;
+			optionalCount = 0;
+			if(!StreamHelper.Load(stream, out optionalCount, bRequareByteOrder))
 				return false;
 			uint loopOptional;
 			loopOptional = 0;
 			ushort headOptional;
-			ushort idOptional;
+			ushort wireType;
 			int lenOptional;
-			while(loopOptional < byteCountOptional)
+			while(loopOptional < optionalCount)
 			{
 				headOptional = 0;
 				if(!StreamHelper.Load(stream, out headOptional, bRequareByteOrder))
 					return false;
 				// The low three bits give the field's width: 0 to 3 mean 1, 2, 4 or 8 bytes, and 4
-				// means an int length followed by that many bytes. Ids 5 to 7 consume only the
+				// means an int length followed by that many bytes. Types 5 to 7 consume only the
 				// head.
-				idOptional = (ushort)(headOptional & 0x7);
-				if(0 == idOptional)
+				wireType = (ushort)(headOptional & 0x7);
+				if(0 == wireType)
 				{
 					StreamHelper.Skip(stream, 1);
 				}
-				else if(1 == idOptional)
+				else if(1 == wireType)
 				{
 					StreamHelper.Skip(stream, 2);
 				}
-				else if(2 == idOptional)
+				else if(2 == wireType)
 				{
 					StreamHelper.Skip(stream, 4);
 				}
-				else if(3 == idOptional)
+				else if(3 == wireType)
 				{
 					StreamHelper.Skip(stream, 8);
 				}
-				else if(4 == idOptional)
+				else if(4 == wireType)
 				{
 					lenOptional = 0;
 					if(!StreamHelper.Load(stream, out lenOptional, bRequareByteOrder))

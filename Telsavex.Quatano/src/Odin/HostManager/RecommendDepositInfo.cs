@@ -65,10 +65,10 @@ namespace Telsavex.Quatano.Odin.HostManager
 		{
 			StreamHelper.Save(stream, Min);
 			StreamHelper.Save(stream, Max);
-			byte byteCountOptional;
-			byteCountOptional = 0;
+			byte optionalCount;
+			optionalCount = 0;
 			// A zero count means no optional fields follow.
-			StreamHelper.Save(stream, byteCountOptional);
+			StreamHelper.Save(stream, optionalCount);
 			return true;
 		}
 
@@ -88,42 +88,42 @@ namespace Telsavex.Quatano.Odin.HostManager
 				return false;
 			if(!StreamHelper.Load(stream, out Max, bRequareByteOrder))
 				return false;
-			byte byteCountOptional;
-			byteCountOptional = 0;
+			byte optionalCount;
+			optionalCount = 0;
 			// Optional fields are skipped by width, so trailing fields this reader does not know
 			// are passed over.
-			if(!StreamHelper.Load(stream, out byteCountOptional, bRequareByteOrder))
+			if(!StreamHelper.Load(stream, out optionalCount, bRequareByteOrder))
 				return false;
 			uint loopOptional;
 			loopOptional = 0;
 			ushort headOptional;
-			ushort idOptional;
+			ushort wireType;
 			int lenOptional;
-			while(loopOptional < byteCountOptional)
+			while(loopOptional < optionalCount)
 			{
 				headOptional = 0;
 				if(!StreamHelper.Load(stream, out headOptional, bRequareByteOrder))
 					return false;
 				// The width comes from the low three bits of the head. The rest of the head is not
 				// used here.
-				idOptional = (ushort)(headOptional & 0x7);
-				if(0 == idOptional)
+				wireType = (ushort)(headOptional & 0x7);
+				if(0 == wireType)
 				{
 					StreamHelper.Skip(stream, 1);
 				}
-				else if(1 == idOptional)
+				else if(1 == wireType)
 				{
 					StreamHelper.Skip(stream, 2);
 				}
-				else if(2 == idOptional)
+				else if(2 == wireType)
 				{
 					StreamHelper.Skip(stream, 4);
 				}
-				else if(3 == idOptional)
+				else if(3 == wireType)
 				{
 					StreamHelper.Skip(stream, 8);
 				}
-				else if(4 == idOptional)
+				else if(4 == wireType)
 				{
 					lenOptional = 0;
 					if(!StreamHelper.Load(stream, out lenOptional, bRequareByteOrder))

@@ -63,9 +63,9 @@ namespace Telsavex.Quatano.Odin.HostManager
 		{
 			if (!changeTableInfo.Save(stream))
 				return false;
-			byte byteCountOptional;
-			byteCountOptional = 0;
-			StreamHelper.Save(stream, byteCountOptional);
+			byte optionalCount;
+			optionalCount = 0;
+			StreamHelper.Save(stream, optionalCount);
 			return true;
 		}
 
@@ -84,40 +84,40 @@ namespace Telsavex.Quatano.Odin.HostManager
 			// A failure inside the table info stops the load before the count byte is read.
 			if (!changeTableInfo.Load(stream, bRequareByteOrder))
 				return false;
-			byte byteCountOptional;
-			byteCountOptional = 0;
-			if(!StreamHelper.Load(stream, out byteCountOptional, bRequareByteOrder))
+			byte optionalCount;
+			optionalCount = 0;
+			if(!StreamHelper.Load(stream, out optionalCount, bRequareByteOrder))
 				return false;
 			uint loopOptional;
 			loopOptional = 0;
 			ushort headOptional;
-			ushort idOptional;
+			ushort wireType;
 			int lenOptional;
-			while(loopOptional < byteCountOptional)
+			while(loopOptional < optionalCount)
 			{
 				headOptional = 0;
 				if(!StreamHelper.Load(stream, out headOptional, bRequareByteOrder))
 					return false;
-				// Only the low three bits choose how many bytes to skip. Id 4 reads an int length
+				// Only the low three bits choose how many bytes to skip. Type 4 reads an int length
 				// first.
-				idOptional = (ushort)(headOptional & 0x7);
-				if(0 == idOptional)
+				wireType = (ushort)(headOptional & 0x7);
+				if(0 == wireType)
 				{
 					StreamHelper.Skip(stream, 1);
 				}
-				else if(1 == idOptional)
+				else if(1 == wireType)
 				{
 					StreamHelper.Skip(stream, 2);
 				}
-				else if(2 == idOptional)
+				else if(2 == wireType)
 				{
 					StreamHelper.Skip(stream, 4);
 				}
-				else if(3 == idOptional)
+				else if(3 == wireType)
 				{
 					StreamHelper.Skip(stream, 8);
 				}
-				else if(4 == idOptional)
+				else if(4 == wireType)
 				{
 					lenOptional = 0;
 					if(!StreamHelper.Load(stream, out lenOptional, bRequareByteOrder))

@@ -63,10 +63,10 @@ namespace Telsavex.Quatano.Odin.HostManager
 		{
 			if (!closeTableInfo.Save(stream))
 				return false;
-			byte byteCountOptional;
-			byteCountOptional = 0;
+			byte optionalCount;
+			optionalCount = 0;
 			// A zero count: this writer never emits optional fields.
-			StreamHelper.Save(stream, byteCountOptional);
+			StreamHelper.Save(stream, optionalCount);
 			return true;
 		}
 
@@ -84,40 +84,40 @@ namespace Telsavex.Quatano.Odin.HostManager
 		{
 			if (!closeTableInfo.Load(stream, bRequareByteOrder))
 				return false;
-			byte byteCountOptional;
-			byteCountOptional = 0;
+			byte optionalCount;
+			optionalCount = 0;
 			// If this byte is missing, the whole load fails even though the table info was already
 			// read.
-			if(!StreamHelper.Load(stream, out byteCountOptional, bRequareByteOrder))
+			if(!StreamHelper.Load(stream, out optionalCount, bRequareByteOrder))
 				return false;
 			uint loopOptional;
 			loopOptional = 0;
 			ushort headOptional;
-			ushort idOptional;
+			ushort wireType;
 			int lenOptional;
-			while(loopOptional < byteCountOptional)
+			while(loopOptional < optionalCount)
 			{
 				headOptional = 0;
 				if(!StreamHelper.Load(stream, out headOptional, bRequareByteOrder))
 					return false;
-				idOptional = (ushort)(headOptional & 0x7);
-				if(0 == idOptional)
+				wireType = (ushort)(headOptional & 0x7);
+				if(0 == wireType)
 				{
 					StreamHelper.Skip(stream, 1);
 				}
-				else if(1 == idOptional)
+				else if(1 == wireType)
 				{
 					StreamHelper.Skip(stream, 2);
 				}
-				else if(2 == idOptional)
+				else if(2 == wireType)
 				{
 					StreamHelper.Skip(stream, 4);
 				}
-				else if(3 == idOptional)
+				else if(3 == wireType)
 				{
 					StreamHelper.Skip(stream, 8);
 				}
-				else if(4 == idOptional)
+				else if(4 == wireType)
 				{
 					lenOptional = 0;
 					if(!StreamHelper.Load(stream, out lenOptional, bRequareByteOrder))

@@ -76,10 +76,10 @@ namespace Telsavex.Quatano.Odin.HostManager
 			StreamHelper.Save(stream, tuid);
 			StreamHelper.Save(stream, tableOwnerUid);
 			StreamHelper.Save(stream, revenueMoney);
-			byte byteCountOptional;
-			byteCountOptional = 0;
+			byte optionalCount;
+			optionalCount = 0;
 			// A zero count means no optional fields follow.
-			StreamHelper.Save(stream, byteCountOptional);
+			StreamHelper.Save(stream, optionalCount);
 			return true;
 		}
 
@@ -102,40 +102,40 @@ namespace Telsavex.Quatano.Odin.HostManager
 				return false;
 			if(!StreamHelper.Load(stream, out revenueMoney, bRequareByteOrder))
 				return false;
-			byte byteCountOptional;
-			byteCountOptional = 0;
-			if(!StreamHelper.Load(stream, out byteCountOptional, bRequareByteOrder))
+			byte optionalCount;
+			optionalCount = 0;
+			if(!StreamHelper.Load(stream, out optionalCount, bRequareByteOrder))
 				return false;
 			uint loopOptional;
 			loopOptional = 0;
 			ushort headOptional;
-			ushort idOptional;
+			ushort wireType;
 			int lenOptional;
-			while(loopOptional < byteCountOptional)
+			while(loopOptional < optionalCount)
 			{
 				headOptional = 0;
 				if(!StreamHelper.Load(stream, out headOptional, bRequareByteOrder))
 					return false;
 				// The low three bits pick the skip: 1, 2, 4 or 8 bytes, or an int length and then
-				// that many bytes. Ids 5 to 7 skip nothing after the head.
-				idOptional = (ushort)(headOptional & 0x7);
-				if(0 == idOptional)
+				// that many bytes. Types 5 to 7 skip nothing after the head.
+				wireType = (ushort)(headOptional & 0x7);
+				if(0 == wireType)
 				{
 					StreamHelper.Skip(stream, 1);
 				}
-				else if(1 == idOptional)
+				else if(1 == wireType)
 				{
 					StreamHelper.Skip(stream, 2);
 				}
-				else if(2 == idOptional)
+				else if(2 == wireType)
 				{
 					StreamHelper.Skip(stream, 4);
 				}
-				else if(3 == idOptional)
+				else if(3 == wireType)
 				{
 					StreamHelper.Skip(stream, 8);
 				}
-				else if(4 == idOptional)
+				else if(4 == wireType)
 				{
 					lenOptional = 0;
 					if(!StreamHelper.Load(stream, out lenOptional, bRequareByteOrder))

@@ -64,9 +64,9 @@ namespace Telsavex.Quatano.Odin.HostManager
 		{
 			StreamHelper.Save(stream, Small);
 			StreamHelper.Save(stream, Big);
-			byte byteCountOptional;
-			byteCountOptional = 0;
-			StreamHelper.Save(stream, byteCountOptional);
+			byte optionalCount;
+			optionalCount = 0;
+			StreamHelper.Save(stream, optionalCount);
 			return true;
 		}
 
@@ -87,41 +87,41 @@ namespace Telsavex.Quatano.Odin.HostManager
 				return false;
 			if(!StreamHelper.Load(stream, out Big, bRequareByteOrder))
 				return false;
-			byte byteCountOptional;
-			byteCountOptional = 0;
+			byte optionalCount;
+			optionalCount = 0;
 			// Load needs this byte. A 16-byte body from SaveWithoutOptional either fails here or
 			// reads into whatever follows it.
-			if(!StreamHelper.Load(stream, out byteCountOptional, bRequareByteOrder))
+			if(!StreamHelper.Load(stream, out optionalCount, bRequareByteOrder))
 				return false;
 			uint loopOptional;
 			loopOptional = 0;
 			ushort headOptional;
-			ushort idOptional;
+			ushort wireType;
 			int lenOptional;
-			while(loopOptional < byteCountOptional)
+			while(loopOptional < optionalCount)
 			{
 				headOptional = 0;
 				if(!StreamHelper.Load(stream, out headOptional, bRequareByteOrder))
 					return false;
 				// Only the low three bits matter, and the upper bits of the head are ignored.
-				idOptional = (ushort)(headOptional & 0x7);
-				if(0 == idOptional)
+				wireType = (ushort)(headOptional & 0x7);
+				if(0 == wireType)
 				{
 					StreamHelper.Skip(stream, 1);
 				}
-				else if(1 == idOptional)
+				else if(1 == wireType)
 				{
 					StreamHelper.Skip(stream, 2);
 				}
-				else if(2 == idOptional)
+				else if(2 == wireType)
 				{
 					StreamHelper.Skip(stream, 4);
 				}
-				else if(3 == idOptional)
+				else if(3 == wireType)
 				{
 					StreamHelper.Skip(stream, 8);
 				}
-				else if(4 == idOptional)
+				else if(4 == wireType)
 				{
 					// A length-prefixed field: the int gives how many bytes to skip after it.
 					lenOptional = 0;

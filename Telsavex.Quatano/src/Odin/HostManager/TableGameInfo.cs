@@ -112,8 +112,8 @@ namespace Telsavex.Quatano.Odin.HostManager
 
             // The trailing byte counts optional fields; this type has none, so it is always
             // written as zero. GetLength reserves the one byte for it.
-            byte optionalBits = 0;
-            StreamHelper.Save(stream, optionalBits);
+            byte optionalCount = 0;
+            StreamHelper.Save(stream, optionalCount);
 
             return true;
         }
@@ -199,8 +199,8 @@ namespace Telsavex.Quatano.Odin.HostManager
 
             // Reading this count and skipping each field lets a reader take messages from senders
             // that append optional fields it does not know.
-            byte optionalBits = 0;
-            res = StreamHelper.Load(stream, out optionalBits, bRequareByteOrder);
+            byte optionalCount = 0;
+            res = StreamHelper.Load(stream, out optionalCount, bRequareByteOrder);
             if (!res)
             {
                 return false;
@@ -210,33 +210,33 @@ namespace Telsavex.Quatano.Odin.HostManager
             // to skip: 0 to 3 mean 1, 2, 4 or 8 bytes, and 4 means an int length follows with that
             // many bytes after it. Tag values 5 to 7 skip nothing, so the stream stays in step
             // only if senders never use them.
-            for (uint i = 0; i < optionalBits; i++)
+            for (uint i = 0; i < optionalCount; i++)
             {
-                ushort optionalLength = 0;
-                res = StreamHelper.Load(stream, out optionalLength, bRequareByteOrder);
+                ushort optionalTag = 0;
+                res = StreamHelper.Load(stream, out optionalTag, bRequareByteOrder);
                 if (!res)
                 {
                     return false;
                 }
 
-                ushort newOpLen = (ushort)(optionalLength & 0x07);
-                if (0 == newOpLen)
+                ushort wireType = (ushort)(optionalTag & 0x07);
+                if (0 == wireType)
                 {
                     StreamHelper.Skip(stream, 1);
                 }
-                else if (1 == newOpLen)
+                else if (1 == wireType)
                 {
                     StreamHelper.Skip(stream, 2);
                 }
-                else if (2 == newOpLen)
+                else if (2 == wireType)
                 {
                     StreamHelper.Skip(stream, 4);
                 }
-                else if (3 == newOpLen)
+                else if (3 == wireType)
                 {
                     StreamHelper.Skip(stream, 8);
                 }
-                else if (4 == newOpLen)
+                else if (4 == wireType)
                 {
                     int length = 0;
                     res = StreamHelper.Load(stream, out length, bRequareByteOrder);

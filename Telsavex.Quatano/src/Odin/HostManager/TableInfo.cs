@@ -497,14 +497,14 @@ public class TableInfo : IDarMsg
 		// which lets newer writers append fields without breaking this reader.
 		for (uint c_idx = 0; c_idx < c_count; ++c_idx)
 		{
-			ushort c__dataType = 0;
-			if (!StreamHelper.Load(stream, out c__dataType, bRequareByteOrder))
+			ushort optionalTag = 0;
+			if (!StreamHelper.Load(stream, out optionalTag, bRequareByteOrder))
 			{
 				return false;
 			}
 			// Only bits 0 to 2 select the payload size, so a tag of 0x000A is treated as type 2
 			// and skips four bytes; the upper bits are ignored here.
-			ushort c_dataType = (ushort)(c__dataType & 7);
+			ushort c_dataType = (ushort)(optionalTag & 7);
 			if (0 == c_dataType)
 			{
 				StreamHelper.Skip(stream, sizeof(SByte));

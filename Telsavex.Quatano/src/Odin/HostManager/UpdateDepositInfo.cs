@@ -71,7 +71,7 @@ namespace Telsavex.Quatano.Odin.HostManager
             Length += 8;
             Length += 4;
             Length += StreamHelper.defaultEncoder_.GetByteCount(payDesc);
-            Length++; // VarHeaderLength
+            Length++; // optionalCount
             Length += 2; // VarHeader
             Length++; // bCasinoGuaranteeMinusMoney
             return Length;
@@ -86,8 +86,8 @@ namespace Telsavex.Quatano.Odin.HostManager
             {
                 // Exactly one optional field follows, so the count is 1. Adding another tagged
                 // field means raising this count and GetLength together.
-                byte VarHeaderLength = (byte)1;
-                StreamHelper.Save(stream, VarHeaderLength);
+                byte optionalCount = (byte)1;
+                StreamHelper.Save(stream, optionalCount);
             }
             {
                 // The tag goes in the upper 13 bits and the size code in the low 3. Here 5472 << 3
@@ -137,10 +137,10 @@ namespace Telsavex.Quatano.Odin.HostManager
                 bSuccess = StreamHelper.Load(stream, out payDesc, bRequareByteOrder);
                 if (!bSuccess) { return false; }
             }
-            byte VarHeaderLength = 0;
-            bSuccess = StreamHelper.Load(stream, out VarHeaderLength, bRequareByteOrder);
+            byte optionalCount = 0;
+            bSuccess = StreamHelper.Load(stream, out optionalCount, bRequareByteOrder);
             if (!bSuccess) { return false; }
-            for (uint index = 0; index < VarHeaderLength; ++index)
+            for (uint index = 0; index < optionalCount; ++index)
             {
                 ushort VarHeader;
                 bSuccess = StreamHelper.Load(stream, out VarHeader, bRequareByteOrder);
@@ -148,7 +148,7 @@ namespace Telsavex.Quatano.Odin.HostManager
                 // Splits the header the same way Save built it: tag = header >> 3, size code =
                 // header & 7.
                 ushort VarHeaderType = (ushort)(VarHeader >> 3);
-                ushort VarHeaderSize = (ushort)(VarHeader & 0x7);
+                ushort wireType = (ushort)(VarHeader & 0x7);
                 switch (VarHeaderType)
                 {
                 case 5472: // bCasinoGuaranteeMinusMoney
@@ -160,28 +160,28 @@ namespace Telsavex.Quatano.Odin.HostManager
                     // Unknown tags are skipped by their size code so newer senders can add fields.
                     // Codes 0 to 3 mean 1, 2, 4 or 8 bytes; code 4 means an int length prefix
                     // followed by that many bytes.
-                    if (0 == VarHeaderSize)
+                    if (0 == wireType)
                     {
                         StreamHelper.Skip(stream, 1); // UInt8
                     }
-                    else if (1 == VarHeaderSize)
+                    else if (1 == wireType)
                     {
                         StreamHelper.Skip(stream, 2); // UInt16
                     }
-                    else if (2 == VarHeaderSize)
+                    else if (2 == wireType)
                     {
                         StreamHelper.Skip(stream, 4); // UInt32
                     }
-                    else if (3 == VarHeaderSize)
+                    else if (3 == wireType)
                     {
                         StreamHelper.Skip(stream, 8); // UInt64
                     }
-                    else if (4 == VarHeaderSize)
+                    else if (4 == wireType)
                     {
-                        int NextVarHeaderLength = 0;
-                        bSuccess = StreamHelper.Load(stream, out NextVarHeaderLength, bRequareByteOrder);
+                        int skipLength = 0;
+                        bSuccess = StreamHelper.Load(stream, out skipLength, bRequareByteOrder);
                         if (!bSuccess) { return false; }
-                        StreamHelper.Skip(stream, NextVarHeaderLength);
+                        StreamHelper.Skip(stream, skipLength);
                     }
                     else
                     {

@@ -116,40 +116,40 @@ namespace Telsavex.Quatano.Odin.HostManager
                 bSuccess = StreamHelper.Load(stream, out reason, bRequareByteOrder);
                 if (!bSuccess) { return false; }
             }
-            byte VarHeaderLength = 0;
-            bSuccess = StreamHelper.Load(stream, out VarHeaderLength, bRequareByteOrder);
+            byte optionalCount = 0;
+            bSuccess = StreamHelper.Load(stream, out optionalCount, bRequareByteOrder);
             if (!bSuccess) { return false; }
-            for (uint index = 0; index < VarHeaderLength; ++index)
+            for (uint index = 0; index < optionalCount; ++index)
             {
                 ushort VarHeader;
                 bSuccess = StreamHelper.Load(stream, out VarHeader, bRequareByteOrder);
                 if (!bSuccess) { return false; }
                 // The tag bits are ignored here because this message defines no optional fields.
-                ushort VarHeaderSize = (ushort)(VarHeader & 0x7);
-                if (0 == VarHeaderSize)
+                ushort wireType = (ushort)(VarHeader & 0x7);
+                if (0 == wireType)
                 {
                     StreamHelper.Skip(stream, 1); // UInt8
                 }
-                else if (1 == VarHeaderSize)
+                else if (1 == wireType)
                 {
                     StreamHelper.Skip(stream, 2); // UInt16
                 }
-                else if (2 == VarHeaderSize)
+                else if (2 == wireType)
                 {
                     StreamHelper.Skip(stream, 4); // UInt32
                 }
-                else if (3 == VarHeaderSize)
+                else if (3 == wireType)
                 {
                     StreamHelper.Skip(stream, 8); // UInt64
                 }
-                else if (4 == VarHeaderSize)
+                else if (4 == wireType)
                 {
                     // A size code of 4 carries its own int length, and that many bytes are
                     // skipped.
-                    int NextVarHeaderLength = 0;
-                    bSuccess = StreamHelper.Load(stream, out NextVarHeaderLength, bRequareByteOrder);
+                    int skipLength = 0;
+                    bSuccess = StreamHelper.Load(stream, out skipLength, bRequareByteOrder);
                     if (!bSuccess) { return false; }
-                    StreamHelper.Skip(stream, NextVarHeaderLength);
+                    StreamHelper.Skip(stream, skipLength);
                 }
                 else
                 {

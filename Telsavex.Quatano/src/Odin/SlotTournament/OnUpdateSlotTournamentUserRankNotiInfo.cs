@@ -113,8 +113,8 @@ namespace Telsavex.Quatano.Odin.SlotTournament {
 			}
 
 			// save optional fields
-			byte optionKey = 1;
-			StreamHelper.Save(stream, optionKey);
+			byte optionalCount = 1;
+			StreamHelper.Save(stream, optionalCount);
 			// The reader splits this word into a tag and a type: 64850 >> 3 is 8106, which Load
 			// matches, and 64850 & 7 is 2, the 4-byte type.
 			ushort optionFieldLength = 64850; // these constants is determined when compile.
@@ -197,19 +197,19 @@ namespace Telsavex.Quatano.Odin.SlotTournament {
 			}
 
 			// load optional fields
-			byte optionMaxKey = 0;
-			if (!StreamHelper.Load(stream, out optionMaxKey, bRequareByteOrder)) {
+			byte optionalCount = 0;
+			if (!StreamHelper.Load(stream, out optionalCount, bRequareByteOrder)) {
 				return false;
 			}
 			// Each optional field starts with a ushort whose high 13 bits are the tag and whose
 			// low 3 bits are the type.
-			for(var optidx = 0u; optidx < optionMaxKey; optidx++) {
-				ushort byOption = 0;
-				if (!StreamHelper.Load(stream, out byOption, bRequareByteOrder)) {
+			for(var optidx = 0u; optidx < optionalCount; optidx++) {
+				ushort optionalTag = 0;
+				if (!StreamHelper.Load(stream, out optionalTag, bRequareByteOrder)) {
 					return false;
 				}
-				ushort TagNum = (ushort)( byOption >> 3 ); // shift 3.
-				ushort type = (ushort)( byOption & 7 ); // low 3 bits.
+				ushort TagNum = (ushort)( optionalTag >> 3 ); // shift 3.
+				ushort type = (ushort)( optionalTag & 7 ); // low 3 bits.
 				switch(TagNum) {
 				// The known tag is read directly. The continue skips the size-based skipping
 				// below.

@@ -92,8 +92,8 @@ namespace Telsavex.Quatano.Odin.SlotTournament {
 			StreamHelper.Save(stream, this.gameUserState);
 
 			// save optional fields
-			byte optionKey = 0;
-			StreamHelper.Save(stream, optionKey);
+			byte optionalCount = 0;
+			StreamHelper.Save(stream, optionalCount);
 
 			return true;
 		}
@@ -140,17 +140,17 @@ namespace Telsavex.Quatano.Odin.SlotTournament {
 			}
 
 			// load optional fields
-			byte optionMaxKey = 0;
-			if (!StreamHelper.Load(stream, out optionMaxKey, bRequareByteOrder)) {
+			byte optionalCount = 0;
+			if (!StreamHelper.Load(stream, out optionalCount, bRequareByteOrder)) {
 				return false;
 			}
 			// No known tags, so each field is skipped by its type bits.
-			for(var optidx = 0u; optidx < optionMaxKey; optidx++) {
-				ushort byOption = 0;
-				if (!StreamHelper.Load(stream, out byOption, bRequareByteOrder)) {
+			for(var optidx = 0u; optidx < optionalCount; optidx++) {
+				ushort optionalTag = 0;
+				if (!StreamHelper.Load(stream, out optionalTag, bRequareByteOrder)) {
 					return false;
 				}
-				ushort type = (ushort)( byOption & 7 ); // low 3 bits.
+				ushort type = (ushort)( optionalTag & 7 ); // low 3 bits.
 				if( 0 == type ) {
 					StreamHelper.Skip(stream, 1);
 				} else if( 1 == type ) {

@@ -100,9 +100,9 @@ public class ChangeItemNotiInfoWithWatcherInfo : IDarMsg
 		if(!StreamHelper.Load(stream, out optionalCount, bRequareByteOrder))return false;
 		for(uint optionalIndex = 0; optionalIndex < optionalCount; optionalIndex++)
 		{
-			ushort protocolOrder;
-			if(!StreamHelper.Load(stream, out protocolOrder, bRequareByteOrder)) return false;
-			ushort option = (ushort)(protocolOrder&0x7);
+			ushort optionalTag;
+			if(!StreamHelper.Load(stream, out optionalTag, bRequareByteOrder)) return false;
+			ushort option = (ushort)(optionalTag&0x7);
 			if(0==option)
 			{
 				StreamHelper.Skip(stream, 1);

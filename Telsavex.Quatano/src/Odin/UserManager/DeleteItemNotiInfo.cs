@@ -73,7 +73,7 @@ namespace Telsavex.Quatano.Odin.UserManager
 			if (!hr)
 				return (false);
 
-			// Number of optional fields to skip. Each one starts with a ushort guide.
+			// Number of optional fields to skip. Each one starts with a ushort tag.
 			byte optionalFieldSize = 0;
 			hr = StreamHelper.Load(stream, out optionalFieldSize, bRequareByteOrder);
 			if (!hr)
@@ -82,26 +82,26 @@ namespace Telsavex.Quatano.Odin.UserManager
 			uint skipFieldIndex;
 			for (skipFieldIndex = 0; skipFieldIndex < optionalFieldSize; ++skipFieldIndex)
 			{
-				ushort guide;
-				hr = StreamHelper.Load(stream, out guide, bRequareByteOrder);
+				ushort optionalTag;
+				hr = StreamHelper.Load(stream, out optionalTag, bRequareByteOrder);
 				if (!hr)
 					return (false);
 
 				// The low three bits give the payload width: 0 to 3 mean 1, 2, 4 or 8 bytes, and 4
 				// means an int length followed by that many bytes.
-				ushort skipLength = (ushort)(guide & 0x0007);
-				if (0 == skipLength)
+				ushort wireType = (ushort)(optionalTag & 0x0007);
+				if (0 == wireType)
 					StreamHelper.Skip(stream, 1);
 				else 
-				if (1 == skipLength)
+				if (1 == wireType)
 					StreamHelper.Skip(stream, 2);
 				else
-				if (2 == skipLength)
+				if (2 == wireType)
 					StreamHelper.Skip(stream, 4);
 				else
-				if (3 == skipLength)
+				if (3 == wireType)
 					StreamHelper.Skip(stream, 8);
-				else if (4 == skipLength)
+				else if (4 == wireType)
 				{
 					int tmp;
 					hr = StreamHelper.Load(stream, out tmp, bRequareByteOrder);

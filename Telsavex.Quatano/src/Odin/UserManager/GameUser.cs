@@ -96,7 +96,7 @@ namespace Telsavex.Quatano.Odin.UserManager
 			hr = gameUserAssetInfo.Load(stream, bRequareByteOrder);
 			if (!hr) return (false);
 
-			// Read after all nested members. Each guide's low three bits select how many payload
+			// Read after all nested members. Each tag's low three bits select how many payload
 			// bytes to skip, as in DeleteItemNotiInfo.
 			byte optionalFieldSize = 0;
 			hr = StreamHelper.Load(stream, out optionalFieldSize, bRequareByteOrder);
@@ -106,24 +106,24 @@ namespace Telsavex.Quatano.Odin.UserManager
 			uint skipFieldIndex;
 			for (skipFieldIndex = 0; skipFieldIndex < optionalFieldSize; ++skipFieldIndex)
 			{
-				ushort guide;
-				hr = StreamHelper.Load(stream, out guide, bRequareByteOrder);
+				ushort optionalTag;
+				hr = StreamHelper.Load(stream, out optionalTag, bRequareByteOrder);
 				if (!hr)
 					return (false);
 
-				ushort skipLength = (ushort)(guide & 0x0007);
-				if (0 == skipLength)
+				ushort wireType = (ushort)(optionalTag & 0x0007);
+				if (0 == wireType)
 					StreamHelper.Skip(stream, 1);
 				else 
-				if (1 == skipLength)
+				if (1 == wireType)
 					StreamHelper.Skip(stream, 2);
 				else
-				if (2 == skipLength)
+				if (2 == wireType)
 					StreamHelper.Skip(stream, 4);
 				else
-				if (3 == skipLength)
+				if (3 == wireType)
 					StreamHelper.Skip(stream, 8);
-				else if (4 == skipLength)
+				else if (4 == wireType)
 				{
 					int tmp;
 					hr = StreamHelper.Load(stream, out tmp, bRequareByteOrder);

@@ -245,14 +245,14 @@ namespace Telsavex.Quatano.Odin.UserManager
 
 			for( uint i = 0; i < optionalCount; i++ )
 			{
-				ushort offset = 0;
-				bRet = StreamHelper.Load( stream, out offset, bRequareByteOrder );
+				ushort optionalTag = 0;
+				bRet = StreamHelper.Load( stream, out optionalTag, bRequareByteOrder );
 				if( bRet == false )
 					return false;
 
 				// Only the low three bits of the tag are used, and they select how many bytes to
 				// skip.
-				ushort type = (ushort) ( offset & 0x0007 );
+				ushort type = (ushort) ( optionalTag & 0x0007 );
 
 				// Types 0 to 3 are fixed widths of 1, 2, 4 and 8 bytes.
 				if( type == 0 ) StreamHelper.Skip( stream, 1 );

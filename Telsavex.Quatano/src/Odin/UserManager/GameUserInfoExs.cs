@@ -97,9 +97,9 @@ namespace Telsavex.Quatano.Odin.UserManager
 
 			// optional info save here
 
-			byte count2 = 0;
+			byte optionalCount = 0;
 
-			StreamHelper.Save( stream, count2 );
+			StreamHelper.Save( stream, optionalCount );
 
 			return true;
 		}
@@ -167,12 +167,12 @@ namespace Telsavex.Quatano.Odin.UserManager
 
 			for( uint i = 0; i < optionalCount; i++ )
 			{
-				ushort offset = 0;
-				bRet = StreamHelper.Load( stream, out offset, bRequareByteOrder );
+				ushort optionalTag = 0;
+				bRet = StreamHelper.Load( stream, out optionalTag, bRequareByteOrder );
 				if( bRet == false )
 					return false;
 
-				ushort type = (ushort) ( offset & 0x0007 );
+				ushort type = (ushort) ( optionalTag & 0x0007 );
 
 				if( type == 0 ) StreamHelper.Skip( stream, 1 );
 				else if( type == 1 ) StreamHelper.Skip( stream, 2 );

@@ -190,12 +190,12 @@ namespace Telsavex.Quatano.Odin.UserManager
 
 			for( uint i = 0; i < optionalCount; i++ )
 			{
-				ushort offset = 0;
-				bRet = StreamHelper.Load( stream, out offset, bRequareByteOrder );
+				ushort optionalTag = 0;
+				bRet = StreamHelper.Load( stream, out optionalTag, bRequareByteOrder );
 				if( bRet == false )
 					return false;
 
-				ushort type = (ushort) ( offset & 0x0007 );
+				ushort type = (ushort) ( optionalTag & 0x0007 );
 
 				if( type == 0 ) StreamHelper.Skip( stream, 1 );
 				else if( type == 1 ) StreamHelper.Skip( stream, 2 );

@@ -231,7 +231,7 @@ namespace Telsavex.Quatano.Odin.UserManager
 				// The upper bits select the field and the low 3 bits tell how to skip it if the
 				// field is unknown.
 				ushort opt_item_type = (ushort)(opt_item_tag >> 3);
-				ushort opt_item_compound = (ushort)(opt_item_tag & 7);
+				ushort wireType = (ushort)(opt_item_tag & 7);
 				switch (opt_item_type)
 				{
 				case 0x0ACC:		// itemName
@@ -263,23 +263,23 @@ namespace Telsavex.Quatano.Odin.UserManager
 				// Unknown fields from newer senders are skipped by kind: 0 to 3 are fixed widths
 				// of 1, 2, 4 and 8 bytes, and 4 is a 4-byte size followed by that many bytes.
 				default:		// unknown compound
-					if (0 == opt_item_compound)
+					if (0 == wireType)
 					{
 						StreamHelper.Skip(stream, 1);
 					}
-					else if (1 == opt_item_compound)
+					else if (1 == wireType)
 					{
 						StreamHelper.Skip(stream, 2);
 					}
-					else if (2 == opt_item_compound)
+					else if (2 == wireType)
 					{
 						StreamHelper.Skip(stream, 4);
 					}
-					else if (3 == opt_item_compound)
+					else if (3 == wireType)
 					{
 						StreamHelper.Skip(stream, 8);
 					}
-					else if (4 == opt_item_compound)
+					else if (4 == wireType)
 					{
 						int opt_item_size = 0;
 						ret = StreamHelper.Load(stream, out opt_item_size, bRequareByteOrder);

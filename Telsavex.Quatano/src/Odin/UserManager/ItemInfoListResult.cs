@@ -133,24 +133,24 @@ namespace Telsavex.Quatano.Odin.UserManager
 				ret = StreamHelper.Load(stream, out opt_item_tag, bRequareByteOrder);
 				if (! ret)
 					return false;
-				ushort opt_item_compound = (ushort)(opt_item_tag & 7);
-				if (0 == opt_item_compound)
+				ushort wireType = (ushort)(opt_item_tag & 7);
+				if (0 == wireType)
 				{
 					StreamHelper.Skip(stream, 1);
 				}
-				else if (1 == opt_item_compound)
+				else if (1 == wireType)
 				{
 					StreamHelper.Skip(stream, 2);
 				}
-				else if (2 == opt_item_compound)
+				else if (2 == wireType)
 				{
 					StreamHelper.Skip(stream, 4);
 				}
-				else if (3 == opt_item_compound)
+				else if (3 == wireType)
 				{
 					StreamHelper.Skip(stream, 8);
 				}
-				else if (4 == opt_item_compound)
+				else if (4 == wireType)
 				{
 					int opt_item_size = 0;
 					ret = StreamHelper.Load(stream, out opt_item_size, bRequareByteOrder);

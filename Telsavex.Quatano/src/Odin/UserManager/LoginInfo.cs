@@ -131,17 +131,17 @@ public class LoginInfo : IDarMsg
 
 				// The low three bits give the value's size: 0 to 3 mean 1, 2, 4 or 8 bytes, and 4
 				// means an Int32 byte count followed by that many bytes.
-				ushort id = (ushort)(id_length & 0x0007);
+				ushort wireType = (ushort)(id_length & 0x0007);
 
-				if( 0 == id) 
+				if( 0 == wireType) 
 					StreamHelper.Skip( stream, 1 );
-				else if( 1 == id) 
+				else if( 1 == wireType) 
 					StreamHelper.Skip( stream, 2 );
-				else if( 2 == id) 
+				else if( 2 == wireType) 
 					StreamHelper.Skip( stream, 4 );
-				else if( 3 == id) 
+				else if( 3 == wireType) 
 					StreamHelper.Skip( stream, 8 );
-				else if( 4 == id) 
+				else if( 4 == wireType) 
 				{
 					int length;
 					bresult = StreamHelper.Load( stream, out length, bRequareByteOrder );

@@ -70,28 +70,28 @@ namespace Telsavex.Quatano.Odin.UserManager
 				{
 					return false;
 				}
-				ushort opt_size = (ushort)(opt_desc & 7);
-				if (0 == opt_size)
+				ushort wireType = (ushort)(opt_desc & 7);
+				if (0 == wireType)
 				{
 					StreamHelper.Skip(stream, 1);
 					continue;
 				}
-				if (1 == opt_size)
+				if (1 == wireType)
 				{
 					StreamHelper.Skip(stream, 2);
 					continue;
 				}
-				if (2 == opt_size)
+				if (2 == wireType)
 				{
 					StreamHelper.Skip(stream, 4);
 					continue;
 				}
-				if (3 == opt_size)
+				if (3 == wireType)
 				{
 					StreamHelper.Skip(stream, 8);
 					continue;
 				}
-				if (4 == opt_size)
+				if (4 == wireType)
 				{
 					int size = 0;
 					if (!StreamHelper.Load(stream, out size, bRequareByteOrder))

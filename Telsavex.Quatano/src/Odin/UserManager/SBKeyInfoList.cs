@@ -90,18 +90,18 @@ namespace Telsavex.Quatano.Odin.UserManager
     if (!StreamHelper.Load(stream , out optionalCount , bRequareByteOrder)) { return false; }
     for (uint _i = 0 ; _i < optionalCount; ++_i)
     {
-      ushort index = 0;
-      if (!StreamHelper.Load(stream , out index , bRequareByteOrder)) { return false; }
+      ushort optionalTag = 0;
+      if (!StreamHelper.Load(stream , out optionalTag , bRequareByteOrder)) { return false; }
       
-      // The low three bits of the index give the wire size of an unknown optional field so it can
+      // The low three bits of the tag give the wire size of an unknown optional field so it can
       // be skipped without knowing its type.
-      ushort tagIndex = (ushort)(index & 0x0007);
-      if (0 == tagIndex) { StreamHelper.Skip(stream , 1);	continue; }
-      if (1 == tagIndex) { StreamHelper.Skip(stream , 2);	continue; }
-      if (2 == tagIndex) { StreamHelper.Skip(stream , 4);	continue; }
-      if (3 == tagIndex) { StreamHelper.Skip(stream , 8);	continue; }
+      ushort wireType = (ushort)(optionalTag & 0x0007);
+      if (0 == wireType) { StreamHelper.Skip(stream , 1);	continue; }
+      if (1 == wireType) { StreamHelper.Skip(stream , 2);	continue; }
+      if (2 == wireType) { StreamHelper.Skip(stream , 4);	continue; }
+      if (3 == wireType) { StreamHelper.Skip(stream , 8);	continue; }
       // Tag 4 marks a length-prefixed field: an int size followed by that many bytes.
-      if (4 == tagIndex) 
+      if (4 == wireType) 
       {
 	        int size = 0;
 	        if (!StreamHelper.Load(stream , out size , bRequareByteOrder)) { return false; }

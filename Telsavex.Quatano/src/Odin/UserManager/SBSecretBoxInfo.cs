@@ -75,18 +75,18 @@ namespace Telsavex.Quatano.Odin.UserManager
     byte optionalCount = 0;
     if (!StreamHelper.Load(stream , out optionalCount , bRequareByteOrder)) { return false; }
     // Unknown optional fields at this level are skipped by the size class in the low three bits of
-    // their index.
+    // their tag.
     for (uint _i = 0 ; _i < optionalCount; ++_i)
     {
-      ushort index = 0;
-      if (!StreamHelper.Load(stream , out index , bRequareByteOrder)) { return false; }
+      ushort optionalTag = 0;
+      if (!StreamHelper.Load(stream , out optionalTag , bRequareByteOrder)) { return false; }
       
-      ushort tagIndex = (ushort)(index & 0x0007);
-      if (0 == tagIndex) { StreamHelper.Skip(stream , 1);	continue; }
-      if (1 == tagIndex) { StreamHelper.Skip(stream , 2);	continue; }
-      if (2 == tagIndex) { StreamHelper.Skip(stream , 4);	continue; }
-      if (3 == tagIndex) { StreamHelper.Skip(stream , 8);	continue; }
-      if (4 == tagIndex) 
+      ushort wireType = (ushort)(optionalTag & 0x0007);
+      if (0 == wireType) { StreamHelper.Skip(stream , 1);	continue; }
+      if (1 == wireType) { StreamHelper.Skip(stream , 2);	continue; }
+      if (2 == wireType) { StreamHelper.Skip(stream , 4);	continue; }
+      if (3 == wireType) { StreamHelper.Skip(stream , 8);	continue; }
+      if (4 == wireType) 
       {
 	        int size = 0;
 	        if (!StreamHelper.Load(stream , out size , bRequareByteOrder)) { return false; }

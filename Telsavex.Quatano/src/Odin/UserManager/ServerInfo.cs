@@ -126,21 +126,21 @@ namespace Telsavex.Quatano.Odin.UserManager
 
     byte optionalCount = 0;
     if (!StreamHelper.Load(stream , out optionalCount , bRequareByteOrder)) { return false; }
-    // Unknown optional fields are skipped by the size class in the low three bits of their index,
+    // Unknown optional fields are skipped by the size class in the low three bits of their tag,
     // which keeps old readers working with newer writers.
     for (uint _i = 0 ; _i < optionalCount; ++_i)
     {
-      ushort index = 0;
-      if (!StreamHelper.Load(stream , out index , bRequareByteOrder)) { return false; }
+      ushort optionalTag = 0;
+      if (!StreamHelper.Load(stream , out optionalTag , bRequareByteOrder)) { return false; }
       
-      ushort tagIndex = (ushort)(index & 0x0007);
-      if (0 == tagIndex) { StreamHelper.Skip(stream , 1);	continue; }
-      if (1 == tagIndex) { StreamHelper.Skip(stream , 2);	continue; }
-      if (2 == tagIndex) { StreamHelper.Skip(stream , 4);	continue; }
-      if (3 == tagIndex) { StreamHelper.Skip(stream , 8);	continue; }
+      ushort wireType = (ushort)(optionalTag & 0x0007);
+      if (0 == wireType) { StreamHelper.Skip(stream , 1);	continue; }
+      if (1 == wireType) { StreamHelper.Skip(stream , 2);	continue; }
+      if (2 == wireType) { StreamHelper.Skip(stream , 4);	continue; }
+      if (3 == wireType) { StreamHelper.Skip(stream , 8);	continue; }
       // Tag 4 fields carry an int length before their bytes; tags 5 to 7 have no skip and read no
       // payload.
-      if (4 == tagIndex) 
+      if (4 == wireType) 
       {
 	        int size = 0;
 	        if (!StreamHelper.Load(stream , out size , bRequareByteOrder)) { return false; }

@@ -174,7 +174,7 @@ public class UpdateMainPotNotiInfo : IDarMsg {
 			// tag의 상위 13비트 읽기 to Field Id
 			ushort Id = (ushort)(tag >> 3);
 			// tag의 하위 3비트 읽기 to Length
-			ushort Length = (ushort)(tag & 0x07);
+			ushort wireType = (ushort)(tag & 0x07);
 
 			switch(Id)
 			{
@@ -191,23 +191,23 @@ public class UpdateMainPotNotiInfo : IDarMsg {
 					break;
 			}
 
-			if(Length == 0)		// uint8
+			if(wireType == 0)		// uint8
 			{
 				StreamHelper.Skip(stream, sizeof(byte));
 			}
-			else if(Length == 1)		// uint16
+			else if(wireType == 1)		// uint16
 			{
 				StreamHelper.Skip(stream, sizeof(ushort));
 			}
-			else if(Length == 2)		// uint32
+			else if(wireType == 2)		// uint32
 			{
 				StreamHelper.Skip(stream, sizeof(uint));
 			}
-			else if(Length == 3)		// uint64
+			else if(wireType == 3)		// uint64
 			{
 				StreamHelper.Skip(stream, sizeof(long));
 			}
-			else if(Length == 4)		// utf8
+			else if(wireType == 4)		// utf8
 			{
 				int cBytes = 0;
 

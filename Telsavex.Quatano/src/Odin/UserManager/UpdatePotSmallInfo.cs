@@ -55,8 +55,8 @@ namespace Telsavex.Quatano.Odin.UserManager
             StreamHelper.Save(stream, addMoney);
             StreamHelper.Save(stream, payCode);
             // Zero means no optional fields follow; readers of this message still expect the byte.
-            byte optional_descriptor_ = 0;
-            StreamHelper.Save(stream, optional_descriptor_);
+            byte optionalCount = 0;
+            StreamHelper.Save(stream, optionalCount);
             return true;
         }
         public bool SaveWithoutOptional(BinaryWriter stream)
@@ -84,33 +84,33 @@ namespace Telsavex.Quatano.Odin.UserManager
             // accept senders that append new fields.
             for (uint i = 0; i < _optional_count; i++)
             {
-                ushort _flag = 0;
-                if (!StreamHelper.Load(stream, out _flag, bRequareByteOrder))
+                ushort optionalTag = 0;
+                if (!StreamHelper.Load(stream, out optionalTag, bRequareByteOrder))
                 {
                     return false;
                 }
-                // The low three bits of the flag give the field's width class; ids 5 to 7 match no
+                // The low three bits of the tag give the field's width class; types 5 to 7 match no
                 // branch and nothing is skipped, so later bytes would be misread.
-                ushort _optional_id = (ushort)(_flag & 0x0007);
-                if (0 == _optional_id)
+                ushort wireType = (ushort)(optionalTag & 0x0007);
+                if (0 == wireType)
                 {
                     StreamHelper.Skip(stream, sizeof(byte));
                 }
-                else if (1 == _optional_id)
+                else if (1 == wireType)
                 {
                     StreamHelper.Skip(stream, sizeof(short));
                 }
-                else if (2 == _optional_id)
+                else if (2 == wireType)
                 {
                     StreamHelper.Skip(stream, sizeof(int));
                 }
-                else if (3 == _optional_id)
+                else if (3 == wireType)
                 {
                     StreamHelper.Skip(stream, sizeof(long));
                 }
-                else if (4 == _optional_id)
+                else if (4 == wireType)
                 {
-                    // Id 4 is variable length: a 4-byte length followed by that many bytes to
+                    // Type 4 is variable length: a 4-byte length followed by that many bytes to
                     // skip.
                     int _optional_length = 0;
                     if (!StreamHelper.Load(stream, out _optional_length, bRequareByteOrder))

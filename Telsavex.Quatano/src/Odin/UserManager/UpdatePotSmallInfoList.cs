@@ -66,8 +66,8 @@ namespace Telsavex.Quatano.Odin.UserManager
                     return false;
                 }
             }
-            byte optional_descriptor_ = 0;
-            StreamHelper.Save(stream, optional_descriptor_);
+            byte optionalCount = 0;
+            StreamHelper.Save(stream, optionalCount);
             return true;
         }
         public bool SaveWithoutOptional(BinaryWriter stream)
@@ -110,29 +110,29 @@ namespace Telsavex.Quatano.Odin.UserManager
             }
             for (uint i = 0; i < _optional_count; i++)
             {
-                ushort _flag = 0;
-                if (!StreamHelper.Load(stream, out _flag, bRequareByteOrder))
+                ushort optionalTag = 0;
+                if (!StreamHelper.Load(stream, out optionalTag, bRequareByteOrder))
                 {
                     return false;
                 }
-                ushort _optional_id = (ushort)(_flag & 0x0007);
-                if (0 == _optional_id)
+                ushort wireType = (ushort)(optionalTag & 0x0007);
+                if (0 == wireType)
                 {
                     StreamHelper.Skip(stream, sizeof(byte));
                 }
-                else if (1 == _optional_id)
+                else if (1 == wireType)
                 {
                     StreamHelper.Skip(stream, sizeof(short));
                 }
-                else if (2 == _optional_id)
+                else if (2 == wireType)
                 {
                     StreamHelper.Skip(stream, sizeof(int));
                 }
-                else if (3 == _optional_id)
+                else if (3 == wireType)
                 {
                     StreamHelper.Skip(stream, sizeof(long));
                 }
-                else if (4 == _optional_id)
+                else if (4 == wireType)
                 {
                     int _optional_length = 0;
                     if (!StreamHelper.Load(stream, out _optional_length, bRequareByteOrder))

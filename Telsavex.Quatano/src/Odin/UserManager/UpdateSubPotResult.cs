@@ -68,8 +68,8 @@ namespace Telsavex.Quatano.Odin.UserManager
             StreamHelper.Save(stream, subPotMoney);
             StreamHelper.Save(stream, totPotMoney);
             // Zero optional fields; the byte is still required because Load reads it.
-            byte optional_descriptor_ = 0;
-            StreamHelper.Save(stream, optional_descriptor_);
+            byte optionalCount = 0;
+            StreamHelper.Save(stream, optionalCount);
             return true;
         }
         public bool SaveWithoutOptional(BinaryWriter stream)
@@ -108,32 +108,32 @@ namespace Telsavex.Quatano.Odin.UserManager
             // follows.
             for (uint i = 0; i < _optional_count; i++)
             {
-                ushort _flag = 0;
-                if (!StreamHelper.Load(stream, out _flag, bRequareByteOrder))
+                ushort optionalTag = 0;
+                if (!StreamHelper.Load(stream, out optionalTag, bRequareByteOrder))
                 {
                     return false;
                 }
                 // Flags 5 to 7 match no branch and leave their data unread.
-                ushort _optional_id = (ushort)(_flag & 0x0007);
-                if (0 == _optional_id)
+                ushort wireType = (ushort)(optionalTag & 0x0007);
+                if (0 == wireType)
                 {
                     StreamHelper.Skip(stream, sizeof(byte));
                 }
-                else if (1 == _optional_id)
+                else if (1 == wireType)
                 {
                     StreamHelper.Skip(stream, sizeof(short));
                 }
-                else if (2 == _optional_id)
+                else if (2 == wireType)
                 {
                     StreamHelper.Skip(stream, sizeof(int));
                 }
-                else if (3 == _optional_id)
+                else if (3 == wireType)
                 {
                     StreamHelper.Skip(stream, sizeof(long));
                 }
-                else if (4 == _optional_id)
+                else if (4 == wireType)
                 {
-                    // Id 4 carries its own 4-byte length; that many bytes are skipped.
+                    // Type 4 carries its own 4-byte length; that many bytes are skipped.
                     int _optional_length = 0;
                     if (!StreamHelper.Load(stream, out _optional_length, bRequareByteOrder))
                     {

@@ -88,8 +88,8 @@ namespace Telsavex.Quatano.Odin.UserManager
 					return false;
 			}
 			// has optional
-			byte optional_resultList = 0;
-			StreamHelper.Save(stream, optional_resultList);
+			byte optionalCount = 0;
+			StreamHelper.Save(stream, optionalCount);
 			// end resultList
 			return true;
 		}
@@ -134,18 +134,18 @@ namespace Telsavex.Quatano.Odin.UserManager
 				resultList.Add(tempVar);
 			}
 			// has optional
-			byte optional_resultList;
-			if(!StreamHelper.Load(stream, out optional_resultList, bRequareByteOrder))
+			byte optionalCount;
+			if(!StreamHelper.Load(stream, out optionalCount, bRequareByteOrder))
 				return false;
-			// Each optional entry starts with a 16-bit flag whose low three bits give the size
+			// Each optional entry starts with a 16-bit tag whose low three bits give the size
 			// class of the value that follows; the entry is skipped, not read, so later fields
 			// written by a newer sender still leave the stream positioned at the end of this
 			// message.
-			for(UInt32 opt_index = 0; opt_index < optional_resultList; ++opt_index) {
-				UInt16 flag;
-				if(!StreamHelper.Load(stream, out flag, bRequareByteOrder))
+			for(UInt32 opt_index = 0; opt_index < optionalCount; ++opt_index) {
+				UInt16 optionalTag;
+				if(!StreamHelper.Load(stream, out optionalTag, bRequareByteOrder))
 					return false;
-				UInt16 opt_type = (UInt16)(flag & 0x0007/*111b*/);
+				UInt16 opt_type = (UInt16)(optionalTag & 0x0007/*111b*/);
 				if(0 == opt_type) StreamHelper.Skip(stream, 1); // byte
 				else if(1 == opt_type) StreamHelper.Skip(stream, 2); // short
 				else if(2 == opt_type) StreamHelper.Skip(stream, 4); // int

@@ -60,8 +60,8 @@ namespace Telsavex.Quatano.Odin.UserManager
 				return false;
 			// Zero optional entries follow, but the count byte itself is always written so Load
 			// can read it.
-			byte optional_child = 0;
-			StreamHelper.Save(stream, optional_child);
+			byte optionalCount = 0;
+			StreamHelper.Save(stream, optionalCount);
 			return true;
 		}
 		public Boolean SaveWithoutOptional(BinaryWriter stream) {
@@ -75,16 +75,16 @@ namespace Telsavex.Quatano.Odin.UserManager
 				return false;
 			if(!userId.Load(stream, bRequareByteOrder))
 				return false;
-			byte optional_child;
-			if(!StreamHelper.Load(stream, out optional_child, bRequareByteOrder))
+			byte optionalCount;
+			if(!StreamHelper.Load(stream, out optionalCount, bRequareByteOrder))
 				return false;
 			// Unknown optional entries are skipped by their type bits so a message with newer
 			// fields still leaves the stream at its end; type 4 carries its own 32-bit length.
-			for(UInt32 opt_index = 0; opt_index < optional_child; ++opt_index) {
-				UInt16 flag;
-				if(!StreamHelper.Load(stream, out flag, bRequareByteOrder))
+			for(UInt32 opt_index = 0; opt_index < optionalCount; ++opt_index) {
+				UInt16 optionalTag;
+				if(!StreamHelper.Load(stream, out optionalTag, bRequareByteOrder))
 					return false;
-				UInt16 opt_type = (UInt16)(flag & 0x0007/*111b*/);
+				UInt16 opt_type = (UInt16)(optionalTag & 0x0007/*111b*/);
 				if(0 == opt_type) StreamHelper.Skip(stream, 1); // byte
 				else if(1 == opt_type) StreamHelper.Skip(stream, 2); // short
 				else if(2 == opt_type) StreamHelper.Skip(stream, 4); // int

@@ -65,8 +65,8 @@ namespace Telsavex.Quatano.Odin.UserManager
 			}
 			if(!notiInfo.Save(stream))
 				return false;
-			byte optional_child = 0;
-			StreamHelper.Save(stream, optional_child);
+			byte optionalCount = 0;
+			StreamHelper.Save(stream, optionalCount);
 			return true;
 		}
 		public Boolean SaveWithoutOptional(BinaryWriter stream) {
@@ -97,16 +97,16 @@ namespace Telsavex.Quatano.Odin.UserManager
 			}
 			if(!notiInfo.Load(stream, bRequareByteOrder))
 				return false;
-			byte optional_child;
-			if(!StreamHelper.Load(stream, out optional_child, bRequareByteOrder))
+			byte optionalCount;
+			if(!StreamHelper.Load(stream, out optionalCount, bRequareByteOrder))
 				return false;
 			// Unknown optional entries are skipped by their low three type bits; type 4 is a
 			// 32-bit length followed by that many bytes.
-			for(UInt32 opt_index = 0; opt_index < optional_child; ++opt_index) {
-				UInt16 flag;
-				if(!StreamHelper.Load(stream, out flag, bRequareByteOrder))
+			for(UInt32 opt_index = 0; opt_index < optionalCount; ++opt_index) {
+				UInt16 optionalTag;
+				if(!StreamHelper.Load(stream, out optionalTag, bRequareByteOrder))
 					return false;
-				UInt16 opt_type = (UInt16)(flag & 0x0007/*111b*/);
+				UInt16 opt_type = (UInt16)(optionalTag & 0x0007/*111b*/);
 				if(0 == opt_type) StreamHelper.Skip(stream, 1); // byte
 				else if(1 == opt_type) StreamHelper.Skip(stream, 2); // short
 				else if(2 == opt_type) StreamHelper.Skip(stream, 4); // int

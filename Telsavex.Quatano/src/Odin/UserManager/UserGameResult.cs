@@ -110,8 +110,8 @@ namespace Telsavex.Quatano.Odin.UserManager
 			StreamHelper.Save(stream, maxWinStreak);
 			StreamHelper.Save(stream, netProfitMoney);
 			// has optional
-			byte optional_biggestJackpotMoney = 0;
-			StreamHelper.Save(stream, optional_biggestJackpotMoney);
+			byte optionalCount = 0;
+			StreamHelper.Save(stream, optionalCount);
 			return true;
 		}
 		/// <summary>
@@ -155,17 +155,17 @@ namespace Telsavex.Quatano.Odin.UserManager
 			if(!StreamHelper.Load(stream, out netProfitMoney, bRequareByteOrder))
 				return false;
 			// has optional
-			byte optional_netProfitMoney;
-			if(!StreamHelper.Load(stream, out optional_netProfitMoney, bRequareByteOrder))
+			byte optionalCount;
+			if(!StreamHelper.Load(stream, out optionalCount, bRequareByteOrder))
 				return false;
-			// Each entry is a 16-bit flag whose low three bits choose how many bytes to skip: 1,
+			// Each entry is a 16-bit tag whose low three bits choose how many bytes to skip: 1,
 			// 2, 4 or 8, or a 32-bit length then that many bytes for type 4; other types skip
 			// nothing.
-			for(UInt32 opt_index = 0; opt_index < optional_netProfitMoney; ++opt_index) {
-				UInt16 flag;
-				if(!StreamHelper.Load(stream, out flag, bRequareByteOrder))
+			for(UInt32 opt_index = 0; opt_index < optionalCount; ++opt_index) {
+				UInt16 optionalTag;
+				if(!StreamHelper.Load(stream, out optionalTag, bRequareByteOrder))
 					return false;
-				UInt16 opt_type = (UInt16)(flag & 0x0007/*111b*/);
+				UInt16 opt_type = (UInt16)(optionalTag & 0x0007/*111b*/);
 				if(0 == opt_type) StreamHelper.Skip(stream, 1); // byte
 				else if(1 == opt_type) StreamHelper.Skip(stream, 2); // short
 				else if(2 == opt_type) StreamHelper.Skip(stream, 4); // int

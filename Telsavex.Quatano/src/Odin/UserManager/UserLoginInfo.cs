@@ -177,8 +177,8 @@ namespace Telsavex.Quatano.Odin.UserManager
             // previous values. A count of zero leaves all three unchanged.
             for (uint i = 0; i < optionalFieldCount; ++i)
             {
-                System.UInt16 optional = 0;
-                ret = StreamHelper.Load(stream, out optional, bRequareByteOrder);
+                System.UInt16 optionalTag = 0;
+                ret = StreamHelper.Load(stream, out optionalTag, bRequareByteOrder);
                 if (!ret)
                 {
                     return false;
@@ -186,10 +186,10 @@ namespace Telsavex.Quatano.Odin.UserManager
 
                 // The high bits select the field and the low three bits give the width code used
                 // to skip unknown fields.
-                System.UInt16 wireType = (System.UInt16)((uint)optional >> 3);
-                System.UInt16 wireTag = (System.UInt16)((uint)optional & 7);
+                System.UInt16 fieldId = (System.UInt16)((uint)optionalTag >> 3);
+                System.UInt16 wireType = (System.UInt16)((uint)optionalTag & 7);
 
-                switch (wireType)
+                switch (fieldId)
                 {
                     case 726:
                         {
@@ -226,23 +226,23 @@ namespace Telsavex.Quatano.Odin.UserManager
                     // reads a 4-byte length and skips that many bytes.
                     default:
                         {
-                            if (0 == wireTag)
+                            if (0 == wireType)
                             {
                                 StreamHelper.Skip(stream, 1);
                             }
-                            else if (1 == wireTag)
+                            else if (1 == wireType)
                             {
                                 StreamHelper.Skip(stream, 2);
                             }
-                            else if (2 == wireTag)
+                            else if (2 == wireType)
                             {
                                 StreamHelper.Skip(stream, 4);
                             }
-                            else if (3 == wireTag)
+                            else if (3 == wireType)
                             {
                                 StreamHelper.Skip(stream, 8);
                             }
-                            else if (4 == wireTag)
+                            else if (4 == wireType)
                             {
                                 int valueLen = 0;
                                 ret = StreamHelper.Load(stream, out valueLen, bRequareByteOrder);

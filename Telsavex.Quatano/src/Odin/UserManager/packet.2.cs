@@ -93,8 +93,8 @@ public  class  UserLoginNotiInfo :   IDarMsg
 		 
 		// This type defines no optional fields, so the count is always written as zero. Readers of
 		// the full form still expect this byte.
-		byte opt_map = 0;
-		StreamHelper.Save(stream, opt_map);
+		byte optionalCount = 0;
+		StreamHelper.Save(stream, optionalCount);
 			
 
 		return true;
@@ -141,14 +141,14 @@ public  class  UserLoginNotiInfo :   IDarMsg
 			return false;
 		}
 
-		byte opt_map = 0;
+		byte optionalCount = 0;
 		// Zero entries, as Save writes, ends the read here.
-		if(false == StreamHelper.Load(stream, out opt_map, bRequareByteOrder))
+		if(false == StreamHelper.Load(stream, out optionalCount, bRequareByteOrder))
 		{
 			return false;
 		}
 		// The count is a single byte, so at most 255 entries can follow.
-		for(uint opt_map_index = 0; opt_map_index < opt_map; opt_map_index++)
+		for(uint opt_map_index = 0; opt_map_index < optionalCount; opt_map_index++)
 		{
 			ushort opt_header = 0;
 			if(false == StreamHelper.Load(stream, out opt_header, bRequareByteOrder))
@@ -322,8 +322,8 @@ public  class  UserLoginNotiInfoWithWatcherInfo :   IDarMsg
 			return false;		
 		}
 
-		byte opt_map = 0;
-		StreamHelper.Save(stream, opt_map);
+		byte optionalCount = 0;
+		StreamHelper.Save(stream, optionalCount);
 			
 
 		return true;
@@ -380,12 +380,12 @@ public  class  UserLoginNotiInfoWithWatcherInfo :   IDarMsg
 		    return false;
 		}
 
-		byte opt_map = 0;
-		if(false == StreamHelper.Load(stream, out opt_map, bRequareByteOrder))
+		byte optionalCount = 0;
+		if(false == StreamHelper.Load(stream, out optionalCount, bRequareByteOrder))
 		{
 			return false;
 		}
-		for(uint opt_map_index = 0; opt_map_index < opt_map; opt_map_index++)
+		for(uint opt_map_index = 0; opt_map_index < optionalCount; opt_map_index++)
 		{
 			ushort opt_header = 0;
 			if(false == StreamHelper.Load(stream, out opt_header, bRequareByteOrder))
@@ -559,8 +559,8 @@ public  class  UserLogoutNotiInfo :   IDarMsg
 
 		StreamHelper.Save(stream, isFirstLogin);
 		 
-		byte opt_map = 0;
-		StreamHelper.Save(stream, opt_map);
+		byte optionalCount = 0;
+		StreamHelper.Save(stream, optionalCount);
 			
 
 		return true;
@@ -602,12 +602,12 @@ public  class  UserLogoutNotiInfo :   IDarMsg
 			return false;
 		}
 
-		byte opt_map = 0;
-		if(false == StreamHelper.Load(stream, out opt_map, bRequareByteOrder))
+		byte optionalCount = 0;
+		if(false == StreamHelper.Load(stream, out optionalCount, bRequareByteOrder))
 		{
 			return false;
 		}
-		for(uint opt_map_index = 0; opt_map_index < opt_map; opt_map_index++)
+		for(uint opt_map_index = 0; opt_map_index < optionalCount; opt_map_index++)
 		{
 			ushort opt_header = 0;
 			if(false == StreamHelper.Load(stream, out opt_header, bRequareByteOrder))
@@ -765,8 +765,8 @@ public  class  UserLogoutNotiInfoWithWatcherInfo :   IDarMsg
 			return false;		
 		}
 
-		byte opt_map = 0;
-		StreamHelper.Save(stream, opt_map);
+		byte optionalCount = 0;
+		StreamHelper.Save(stream, optionalCount);
 			
 
 		return true;
@@ -819,12 +819,12 @@ public  class  UserLogoutNotiInfoWithWatcherInfo :   IDarMsg
 		    return false;
 		}
 
-		byte opt_map = 0;
-		if(false == StreamHelper.Load(stream, out opt_map, bRequareByteOrder))
+		byte optionalCount = 0;
+		if(false == StreamHelper.Load(stream, out optionalCount, bRequareByteOrder))
 		{
 			return false;
 		}
-		for(uint opt_map_index = 0; opt_map_index < opt_map; opt_map_index++)
+		for(uint opt_map_index = 0; opt_map_index < optionalCount; opt_map_index++)
 		{
 			ushort opt_header = 0;
 			if(false == StreamHelper.Load(stream, out opt_header, bRequareByteOrder))
@@ -979,8 +979,8 @@ public  class  UserRankInfo :   IDarMsg
 		
 		StreamHelper.Save(stream, totalCoinRank);
 		 
-		byte opt_map = 0;
-		StreamHelper.Save(stream, opt_map);
+		byte optionalCount = 0;
+		StreamHelper.Save(stream, optionalCount);
 			
 
 		return true;
@@ -1008,12 +1008,12 @@ public  class  UserRankInfo :   IDarMsg
 			return false;
 		}
 
-		byte opt_map = 0;
-		if(false == StreamHelper.Load(stream, out opt_map, bRequareByteOrder))
+		byte optionalCount = 0;
+		if(false == StreamHelper.Load(stream, out optionalCount, bRequareByteOrder))
 		{
 			return false;
 		}
-		for(uint opt_map_index = 0; opt_map_index < opt_map; opt_map_index++)
+		for(uint opt_map_index = 0; opt_map_index < optionalCount; opt_map_index++)
 		{
 			ushort opt_header = 0;
 			if(false == StreamHelper.Load(stream, out opt_header, bRequareByteOrder))
@@ -1143,8 +1143,8 @@ public  class  UserVIPPointInfo :   IDarMsg
 		
 		StreamHelper.Save(stream, vipPoint);
 		 
-		byte opt_map = 0;
-		StreamHelper.Save(stream, opt_map);
+		byte optionalCount = 0;
+		StreamHelper.Save(stream, optionalCount);
 			
 
 		return true;
@@ -1172,12 +1172,12 @@ public  class  UserVIPPointInfo :   IDarMsg
 			return false;
 		}
 
-		byte opt_map = 0;
-		if(false == StreamHelper.Load(stream, out opt_map, bRequareByteOrder))
+		byte optionalCount = 0;
+		if(false == StreamHelper.Load(stream, out optionalCount, bRequareByteOrder))
 		{
 			return false;
 		}
-		for(uint opt_map_index = 0; opt_map_index < opt_map; opt_map_index++)
+		for(uint opt_map_index = 0; opt_map_index < optionalCount; opt_map_index++)
 		{
 			ushort opt_header = 0;
 			if(false == StreamHelper.Load(stream, out opt_header, bRequareByteOrder))

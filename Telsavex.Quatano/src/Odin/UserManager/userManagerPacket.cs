@@ -93,8 +93,8 @@ namespace Telsavex.Quatano.Odin.UserManager
             StreamHelper.Save(stream, totPotMoney);
             // No optional fields are defined, so the count is 0. Load still accepts and skips
             // optional fields written by a newer sender.
-            byte optionalLength = 0;
-            StreamHelper.Save(stream, optionalLength);
+            byte optionalCount = 0;
+            StreamHelper.Save(stream, optionalCount);
             return true;
         }
 
@@ -142,33 +142,33 @@ namespace Telsavex.Quatano.Odin.UserManager
             
             if(!StreamHelper.Load(stream, out totPotMoney, bRequareByteOrder))
                 return false;
-            byte optionalLength = 0;
-            if(!StreamHelper.Load(stream, out optionalLength, bRequareByteOrder))
+            byte optionalCount = 0;
+            if(!StreamHelper.Load(stream, out optionalCount, bRequareByteOrder))
                     return false;
 
             // Optional fields are only skipped here. The tag's field number is ignored because
             // this message has none of its own.
-            for(uint i = 0; i < optionalLength; i++)
+            for(uint i = 0; i < optionalCount; i++)
             {
                 ushort tag = 0;
                 if(!StreamHelper.Load(stream, out tag, bRequareByteOrder))
                     return false;
                 // Only the low three bits, the wire type, are needed to know how many bytes to
                 // skip.
-                ushort fid = (ushort)(tag & 0x07);
-                if (0 == fid) 
+                ushort wireType = (ushort)(tag & 0x07);
+                if (0 == wireType) 
                 {
                     StreamHelper.Skip(stream, 1);
-                } else if(1 == fid) 
+                } else if(1 == wireType) 
                 {
                     StreamHelper.Skip(stream, 2);
-                } else if(2 == fid) 
+                } else if(2 == wireType) 
                 {
                     StreamHelper.Skip(stream, 4);
-                } else if(3 == fid) 
+                } else if(3 == wireType) 
                 {
                     StreamHelper.Skip(stream, 8);
-                } else if(4 == fid)
+                } else if(4 == wireType)
                 {
                     // For wire type 4, a 4-byte length precedes the payload. A payload of length 0
                     // skips nothing.
@@ -294,8 +294,8 @@ namespace Telsavex.Quatano.Odin.UserManager
             
             StreamHelper.Save(stream, curCnt);
             // The count byte is written even when it is zero, because Load always reads one.
-            byte optionalLength = 0;
-            StreamHelper.Save(stream, optionalLength);
+            byte optionalCount = 0;
+            StreamHelper.Save(stream, optionalCount);
             return true;
         }
 
@@ -315,29 +315,29 @@ namespace Telsavex.Quatano.Odin.UserManager
             
             if(!StreamHelper.Load(stream, out curCnt, bRequareByteOrder))
                 return false;
-            byte optionalLength = 0;
-            if(!StreamHelper.Load(stream, out optionalLength, bRequareByteOrder))
+            byte optionalCount = 0;
+            if(!StreamHelper.Load(stream, out optionalCount, bRequareByteOrder))
                     return false;
 
-            for(uint i = 0; i < optionalLength; i++)
+            for(uint i = 0; i < optionalCount; i++)
             {
                 ushort tag = 0;
                 if(!StreamHelper.Load(stream, out tag, bRequareByteOrder))
                     return false;
-                ushort fid = (ushort)(tag & 0x07);
-                if (0 == fid) 
+                ushort wireType = (ushort)(tag & 0x07);
+                if (0 == wireType) 
                 {
                     StreamHelper.Skip(stream, 1);
-                } else if(1 == fid) 
+                } else if(1 == wireType) 
                 {
                     StreamHelper.Skip(stream, 2);
-                } else if(2 == fid) 
+                } else if(2 == wireType) 
                 {
                     StreamHelper.Skip(stream, 4);
-                } else if(3 == fid) 
+                } else if(3 == wireType) 
                 {
                     StreamHelper.Skip(stream, 8);
-                } else if(4 == fid)
+                } else if(4 == wireType)
                 {
                     int length = 0;
                     if(!StreamHelper.Load(stream, out length, bRequareByteOrder))
@@ -470,8 +470,8 @@ namespace Telsavex.Quatano.Odin.UserManager
             StreamHelper.Save(stream, isComplete);
             // This count must equal the number of tag/value pairs that follow. Load iterates
             // exactly this many times, so a mismatch shifts every later read.
-            byte optionalLength = 1;
-            StreamHelper.Save(stream, optionalLength);
+            byte optionalCount = 1;
+            StreamHelper.Save(stream, optionalCount);
             // The tag is (field << 3) | wireType, so (1064 << 3) | 2 = 8512 | 2 = 8514. A field
             // number above 8191 would not fit in the ushort tag. Wire type 2 tells older readers
             // to skip exactly 4 bytes, which matches the int written next.
@@ -516,11 +516,11 @@ namespace Telsavex.Quatano.Odin.UserManager
             
             if(!StreamHelper.Load(stream, out isComplete, bRequareByteOrder))
                 return false;
-            byte optionalLength = 0;
-            if(!StreamHelper.Load(stream, out optionalLength, bRequareByteOrder))
+            byte optionalCount = 0;
+            if(!StreamHelper.Load(stream, out optionalCount, bRequareByteOrder))
                     return false;
 
-            for(uint i = 0; i < optionalLength; i++)
+            for(uint i = 0; i < optionalCount; i++)
             {
                 ushort tag = 0;
                 if(!StreamHelper.Load(stream, out tag, bRequareByteOrder))
@@ -528,7 +528,7 @@ namespace Telsavex.Quatano.Odin.UserManager
                 // The tag packs the field number above the low three bits, which hold the wire
                 // type. For 8514 this gives field 1064 and wire type 2.
                 ushort field = (ushort)(tag >> 3);
-                ushort fid = (ushort)(tag & 0x07);
+                ushort wireType = (ushort)(tag & 0x07);
                 switch(field)
                 {
                     // A known field is read into its member and the loop continues, so the generic
@@ -544,19 +544,19 @@ namespace Telsavex.Quatano.Odin.UserManager
                 // Wire types 0 to 3 are fixed widths of 1, 2, 4 and 8 bytes. Wire type 4 is a
                 // 4-byte length followed by that many bytes. Any other wire type advances nothing
                 // beyond the tag.
-                if (0 == fid) 
+                if (0 == wireType) 
                 {
                     StreamHelper.Skip(stream, 1);
-                } else if(1 == fid) 
+                } else if(1 == wireType) 
                 {
                     StreamHelper.Skip(stream, 2);
-                } else if(2 == fid) 
+                } else if(2 == wireType) 
                 {
                     StreamHelper.Skip(stream, 4);
-                } else if(3 == fid) 
+                } else if(3 == wireType) 
                 {
                     StreamHelper.Skip(stream, 8);
-                } else if(4 == fid)
+                } else if(4 == wireType)
                 {
                     int length = 0;
                     if(!StreamHelper.Load(stream, out length, bRequareByteOrder))
@@ -695,8 +695,8 @@ namespace Telsavex.Quatano.Odin.UserManager
             // The string goes out as a length prefix followed by its encoded bytes. Load reads it
             // back in the same form, so both sides must agree on the encoder.
             StreamHelper.Save(stream, senderFBId);
-            byte optionalLength = 0;
-            StreamHelper.Save(stream, optionalLength);
+            byte optionalCount = 0;
+            StreamHelper.Save(stream, optionalCount);
             return true;
         }
 
@@ -726,29 +726,29 @@ namespace Telsavex.Quatano.Odin.UserManager
             
             if(!StreamHelper.Load(stream, out senderFBId, bRequareByteOrder))
                 return false;
-            byte optionalLength = 0;
-            if(!StreamHelper.Load(stream, out optionalLength, bRequareByteOrder))
+            byte optionalCount = 0;
+            if(!StreamHelper.Load(stream, out optionalCount, bRequareByteOrder))
                     return false;
 
-            for(uint i = 0; i < optionalLength; i++)
+            for(uint i = 0; i < optionalCount; i++)
             {
                 ushort tag = 0;
                 if(!StreamHelper.Load(stream, out tag, bRequareByteOrder))
                     return false;
-                ushort fid = (ushort)(tag & 0x07);
-                if (0 == fid) 
+                ushort wireType = (ushort)(tag & 0x07);
+                if (0 == wireType) 
                 {
                     StreamHelper.Skip(stream, 1);
-                } else if(1 == fid) 
+                } else if(1 == wireType) 
                 {
                     StreamHelper.Skip(stream, 2);
-                } else if(2 == fid) 
+                } else if(2 == wireType) 
                 {
                     StreamHelper.Skip(stream, 4);
-                } else if(3 == fid) 
+                } else if(3 == wireType) 
                 {
                     StreamHelper.Skip(stream, 8);
-                } else if(4 == fid)
+                } else if(4 == wireType)
                 {
                     int length = 0;
                     if(!StreamHelper.Load(stream, out length, bRequareByteOrder))
