@@ -102,8 +102,8 @@ namespace Telsavex.Quatano.Gostop.Room
 
 			// This writer never emits optional fields, so the count is always 0. Load still
 			// expects this byte.
-			byte length1 = 0;//field length
-			StreamHelper.Save(stream, length1);
+			byte optionalCount = 0;//field length
+			StreamHelper.Save(stream, optionalCount);
 
 			return true;
 		}
@@ -195,14 +195,14 @@ namespace Telsavex.Quatano.Gostop.Room
 			// type. Types 0 to 3 skip 1, 2, 4 or 8 bytes, and type 4 reads an int length and skips
 			// that many bytes. The values are passed over, not kept, so fields with no member here
 			// can still be read past.
-			byte length1 = 0;
-			if (!StreamHelper.Load(stream, out length1, bRequareByteOrder))
+			byte optionalCount = 0;
+			if (!StreamHelper.Load(stream, out optionalCount, bRequareByteOrder))
 			{
 				return false;
 			}
 
 			uint pos1;
-			for (pos1 = 0; pos1 < length1; ++pos1)
+			for (pos1 = 0; pos1 < optionalCount; ++pos1)
 			{
 				UInt16 header = 0;
 				if (! StreamHelper.Load(stream, out header,  bRequareByteOrder))

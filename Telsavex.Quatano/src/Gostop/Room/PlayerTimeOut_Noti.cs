@@ -63,8 +63,8 @@ namespace Telsavex.Quatano.Gostop.Room
 			StreamHelper.Save(stream, RemainSec);
 
 			// Always 0 here. Load reads it back as the number of optional fields to skip.
-			byte length1 = 0;//field length
-			StreamHelper.Save(stream, length1);
+			byte optionalCount = 0;//field length
+			StreamHelper.Save(stream, optionalCount);
 
 			return true;
 		}
@@ -92,8 +92,8 @@ namespace Telsavex.Quatano.Gostop.Room
 				return false;
 			}
 
-			byte length1 = 0;
-			if (!StreamHelper.Load(stream, out length1, bRequareByteOrder))
+			byte optionalCount = 0;
+			if (!StreamHelper.Load(stream, out optionalCount, bRequareByteOrder))
 			{
 				return false;
 			}
@@ -101,7 +101,7 @@ namespace Telsavex.Quatano.Gostop.Room
 			// The low three bits of each header decide how many bytes are skipped. Nothing is
 			// stored.
 			uint pos1;
-			for (pos1 = 0; pos1 < length1; ++pos1)
+			for (pos1 = 0; pos1 < optionalCount; ++pos1)
 			{
 				UInt16 header = 0;
 				if (! StreamHelper.Load(stream, out header,  bRequareByteOrder))

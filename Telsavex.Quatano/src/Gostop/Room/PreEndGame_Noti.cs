@@ -101,8 +101,8 @@ namespace Telsavex.Quatano.Gostop.Room
 			StreamHelper.Save(stream, LastCard);
 			StreamHelper.Save(stream, bLimitWinMoney);
 
-			byte length1 = 0;//field length
-			StreamHelper.Save(stream, length1);
+			byte optionalCount = 0;//field length
+			StreamHelper.Save(stream, optionalCount);
 
 			return true;
 		}
@@ -170,14 +170,14 @@ namespace Telsavex.Quatano.Gostop.Room
 				return false;
 			}
 
-			byte length1 = 0;
-			if (!StreamHelper.Load(stream, out length1, bRequareByteOrder))
+			byte optionalCount = 0;
+			if (!StreamHelper.Load(stream, out optionalCount, bRequareByteOrder))
 			{
 				return false;
 			}
 
 			uint pos1;
-			for (pos1 = 0; pos1 < length1; ++pos1)
+			for (pos1 = 0; pos1 < optionalCount; ++pos1)
 			{
 				UInt16 header = 0;
 				if (! StreamHelper.Load(stream, out header,  bRequareByteOrder))

@@ -57,8 +57,8 @@ namespace Telsavex.Quatano.Gostop.Room
 			StreamHelper.Save(stream, PlayerId);
 
 			// Always 0 here. Load still reads it and skips that many optional fields.
-			byte length1 = 0;//field length
-			StreamHelper.Save(stream, length1);
+			byte optionalCount = 0;//field length
+			StreamHelper.Save(stream, optionalCount);
 
 			return true;
 		}
@@ -82,8 +82,8 @@ namespace Telsavex.Quatano.Gostop.Room
 				return false;
 			}
 
-			byte length1 = 0;
-			if (!StreamHelper.Load(stream, out length1, bRequareByteOrder))
+			byte optionalCount = 0;
+			if (!StreamHelper.Load(stream, out optionalCount, bRequareByteOrder))
 			{
 				return false;
 			}
@@ -91,7 +91,7 @@ namespace Telsavex.Quatano.Gostop.Room
 			// Optional fields are skipped by the wire type in the low three bits of each header,
 			// and nothing is kept.
 			uint pos1;
-			for (pos1 = 0; pos1 < length1; ++pos1)
+			for (pos1 = 0; pos1 < optionalCount; ++pos1)
 			{
 				UInt16 header = 0;
 				if (! StreamHelper.Load(stream, out header,  bRequareByteOrder))

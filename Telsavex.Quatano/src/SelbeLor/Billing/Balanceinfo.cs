@@ -75,14 +75,14 @@ public class Balanceinfo :IDarMsg{
 			return false;
 		}
 		// load with ignore unknown optional
-		byte lastOption=0;
-		bLoaded = StreamHelper.Load( stream, out lastOption, bRequareByteOrder);
+		byte optionalCount=0;
+		bLoaded = StreamHelper.Load( stream, out optionalCount, bRequareByteOrder);
 		if( !bLoaded ) {
 			return false;
 		}
 		// Each optional field is skipped by its type bits; the count byte before them allows at
 		// most 255.
-		for( uint i=0; i<lastOption ; ++i ) {
+		for( uint i=0; i<optionalCount ; ++i ) {
 			// option body type ;3bit
 			// option tag       ;13bit 
 			ushort tagdata = 0;

@@ -192,33 +192,33 @@ namespace Telsavex.Quatano.SelbeLor.Shop
                 // can still be read.
                 for(uint i = 0; i < optMemberCnt; ++i ) 
                 {
-                    ushort memberIndex = 0;
-                    bRet = StreamHelper.Load(stream, out memberIndex, bRequareByteOrder);
+                    ushort optionalTag = 0;
+                    bRet = StreamHelper.Load(stream, out optionalTag, bRequareByteOrder);
                     if(bRet == false)
                     {
                         return false;
                     }
                     // The low three bits give the member's size: 0 is 1 byte, 1 is 2, 2 is 4 and 3
                     // is 8. A value of 4 means an int length followed by that many bytes. For
-                    // example, index 0x0013 has low bits 3, so 8 bytes are skipped.
-                    ushort byteEnd = (ushort)(memberIndex & 0x0007);
-                    if( 0x0000 == byteEnd )
+                    // example, tag 0x0013 has low bits 3, so 8 bytes are skipped.
+                    ushort wireType = (ushort)(optionalTag & 0x0007);
+                    if( 0x0000 == wireType )
                     {
                         StreamHelper.Skip(stream, 1);
                     }
-                    else if(0x0001 == byteEnd )
+                    else if(0x0001 == wireType )
                     {
                         StreamHelper.Skip(stream, 2);
                     }
-                    else if( 0x0002 == byteEnd )
+                    else if( 0x0002 == wireType )
                     {
                         StreamHelper.Skip(stream, 4);
                     }
-                    else if( 0x0003 == byteEnd )
+                    else if( 0x0003 == wireType )
                     {
                         StreamHelper.Skip(stream, 8);
                     }
-                    else if( 0x0004 == byteEnd )
+                    else if( 0x0004 == wireType )
                     {
                         int optsize = 0;
                         bRet = StreamHelper.Load(stream, out optsize, bRequareByteOrder);

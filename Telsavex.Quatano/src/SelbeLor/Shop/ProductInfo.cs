@@ -267,36 +267,36 @@ namespace Telsavex.Quatano.SelbeLor.Shop
                 {
                     return false;
                 }
-                // Optional members are read past and discarded. The low three bits of the index
+                // Optional members are read past and discarded. The low three bits of the tag
                 // give 1, 2, 4 or 8 bytes for the values 0 to 3, and 4 means an int length
-                // followed by that many bytes. For example, index 0x0004 with a length of 10
-                // consumes 4 + 10 bytes after the index.
+                // followed by that many bytes. For example, tag 0x0004 with a length of 10
+                // consumes 4 + 10 bytes after the tag.
                 for(uint i = 0; i < optMemberCnt; ++i ) 
                 {
-                    ushort memberIndex = 0;
-                    bRet = StreamHelper.Load(stream, out memberIndex, bRequareByteOrder);
+                    ushort optionalTag = 0;
+                    bRet = StreamHelper.Load(stream, out optionalTag, bRequareByteOrder);
                     if(bRet == false)
                     {
                         return false;
                     }
-                    ushort byteEnd = (ushort)(memberIndex & 0x0007);
-                    if( 0x0000 == byteEnd )
+                    ushort wireType = (ushort)(optionalTag & 0x0007);
+                    if( 0x0000 == wireType )
                     {
                         StreamHelper.Skip(stream, 1);
                     }
-                    else if(0x0001 == byteEnd )
+                    else if(0x0001 == wireType )
                     {
                         StreamHelper.Skip(stream, 2);
                     }
-                    else if( 0x0002 == byteEnd )
+                    else if( 0x0002 == wireType )
                     {
                         StreamHelper.Skip(stream, 4);
                     }
-                    else if( 0x0003 == byteEnd )
+                    else if( 0x0003 == wireType )
                     {
                         StreamHelper.Skip(stream, 8);
                     }
-                    else if( 0x0004 == byteEnd )
+                    else if( 0x0004 == wireType )
                     {
                         int optsize = 0;
                         bRet = StreamHelper.Load(stream, out optsize, bRequareByteOrder);

@@ -105,23 +105,23 @@ namespace Telsavex.Quatano.Shiva.MS.Info
 			}
 			// Trailer: a byte giving how many unknown optional fields follow. Each one is skipped
 			// so that whatever comes after the message stays aligned.
-			byte OPTIONAL_FLAG = 0;
-			ret = StreamHelper.Load( stream, out OPTIONAL_FLAG, bRequareByteOrder );
+			byte optionalCount = 0;
+			ret = StreamHelper.Load( stream, out optionalCount, bRequareByteOrder );
 			if ( false == ret ) return false;
-			for ( uint optional_index = 0; optional_index < OPTIONAL_FLAG; ++optional_index )
+			for ( uint optional_index = 0; optional_index < optionalCount; ++optional_index )
 			{
 				ushort OPTIONAL_ID = 0;
 				ret = StreamHelper.Load( stream, out OPTIONAL_ID, bRequareByteOrder );
 				if ( false == ret ) return false;
 				// Only the low three bits of the tag decide how much to skip: 0 to 3 mean 1, 2, 4
 				// or 8 bytes, and 4 means an int length followed by that many bytes.
-				ushort id = (ushort)( OPTIONAL_ID & 0x0007 );
+				ushort wireType = (ushort)( OPTIONAL_ID & 0x0007 );
 
-				if (0 == id)			{ StreamHelper.Skip( stream, 1 ); }
-				else if (1 == id)		{ StreamHelper.Skip( stream, 2 ); }
-				else if (2 == id)		{ StreamHelper.Skip( stream, 4 ); }
-				else if (3 == id)		{ StreamHelper.Skip( stream, 8 ); }
-				else if (4 == id)		{ int size = 0; ret = StreamHelper.Load( stream, out size, bRequareByteOrder ); if ( false == ret ) return false; StreamHelper.Skip( stream, size ); }
+				if (0 == wireType)			{ StreamHelper.Skip( stream, 1 ); }
+				else if (1 == wireType)		{ StreamHelper.Skip( stream, 2 ); }
+				else if (2 == wireType)		{ StreamHelper.Skip( stream, 4 ); }
+				else if (3 == wireType)		{ StreamHelper.Skip( stream, 8 ); }
+				else if (4 == wireType)		{ int size = 0; ret = StreamHelper.Load( stream, out size, bRequareByteOrder ); if ( false == ret ) return false; StreamHelper.Skip( stream, size ); }
 
 			}
 

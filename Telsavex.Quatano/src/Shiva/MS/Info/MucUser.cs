@@ -193,28 +193,28 @@ namespace Telsavex.Quatano.Shiva.MS.Info
 				{
 					return false;
 				}
-				ushort us = (ushort)(ushortTag & 0x07);
-				if (0 == us)
+				ushort wireType = (ushort)(ushortTag & 0x07);
+				if (0 == wireType)
 				{
 					//byte
 					StreamHelper.Skip(stream, 1);
 				}
-				else if (1 == us)
+				else if (1 == wireType)
 				{
 					//ushort
 					StreamHelper.Skip(stream, 2);
 				}
-				else if (2 == us)
+				else if (2 == wireType)
 				{
 					//4byte
 					StreamHelper.Skip(stream, 4);
 				}
-				else if (3 == us)
+				else if (3 == wireType)
 				{
 					//bit64
 					StreamHelper.Skip(stream, 8);
 				}
-				else if (4 == us)
+				else if (4 == wireType)
 				{
 					int nBufLen = 0;
 					if (!StreamHelper.Load(stream, out nBufLen, bRequareByteOrder))

@@ -75,8 +75,8 @@ namespace Telsavex.Quatano.Shiva.MS.Info
 				if(gameInfos[i].Save(stream) == false) return false;
 			}
 			// No optional fields are ever written, so this count is always zero.
-			var optionalMask = (byte)(0);
-			StreamHelper.Save(stream, optionalMask);
+			var optionalCount = (byte)(0);
+			StreamHelper.Save(stream, optionalCount);
 			return true;
 		}
 
@@ -110,14 +110,14 @@ namespace Telsavex.Quatano.Shiva.MS.Info
 				gameInfos.Add(poobj);
 			}
 			}
-			var optionalMask = (byte)(0);
-			if( StreamHelper.Load(stream, out optionalMask, bRequareByteOrder) == false) return false;
+			var optionalCount = (byte)(0);
+			if( StreamHelper.Load(stream, out optionalCount, bRequareByteOrder) == false) return false;
 			UInt32 index = 0;
 			// The byte counts trailing optional fields. Each field has a UInt16 tag whose low
 			// three bits pick the bytes skipped: 1, 2, 4 or 8, or for type 4 an Int32 size and
 			// then that many bytes. Fields this type does not define are passed over instead of
 			// being misread.
-			while(index < optionalMask){
+			while(index < optionalCount){
 				var fieldType = (UInt16)(0);
 				if( StreamHelper.Load(stream, out fieldType, bRequareByteOrder) == false) return false;
 				var Type = (UInt16)(fieldType & 7);

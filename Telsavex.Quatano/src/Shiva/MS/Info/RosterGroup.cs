@@ -50,8 +50,8 @@ namespace Telsavex.Quatano.Shiva.MS.Info
 		{
 			StreamHelper.Save(stream, groupName);
 			StreamHelper.Save(stream, rank);
-			var optionalMask = (byte)(0);
-			StreamHelper.Save(stream, optionalMask);
+			var optionalCount = (byte)(0);
+			StreamHelper.Save(stream, optionalCount);
 			return true;
 		}
 
@@ -70,12 +70,12 @@ namespace Telsavex.Quatano.Shiva.MS.Info
 		{
 			if( StreamHelper.Load(stream, out groupName, bRequareByteOrder) == false) return false;
 			if( StreamHelper.Load(stream, out rank, bRequareByteOrder) == false) return false;
-			var optionalMask = (byte)(0);
-			if( StreamHelper.Load(stream, out optionalMask, bRequareByteOrder) == false) return false;
+			var optionalCount = (byte)(0);
+			if( StreamHelper.Load(stream, out optionalCount, bRequareByteOrder) == false) return false;
 			UInt32 index = 0;
 			// Each tag's low three bits choose how many bytes to skip. Type 4 reads an Int32 size
 			// first.
-			while(index < optionalMask){
+			while(index < optionalCount){
 				var fieldType = (UInt16)(0);
 				if( StreamHelper.Load(stream, out fieldType, bRequareByteOrder) == false) return false;
 				var Type = (UInt16)(fieldType & 7);

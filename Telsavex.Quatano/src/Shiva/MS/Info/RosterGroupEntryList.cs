@@ -64,8 +64,8 @@ namespace Telsavex.Quatano.Shiva.MS.Info
 			for( var i=0; i<lengthOfentrys; ++i )
 				if(entrys[i].Save(stream) == false) return false;
 			}
-			var optionalMask = (byte)(0);
-			StreamHelper.Save(stream, optionalMask);
+			var optionalCount = (byte)(0);
+			StreamHelper.Save(stream, optionalCount);
 			return true;
 		}
 
@@ -95,12 +95,12 @@ namespace Telsavex.Quatano.Shiva.MS.Info
 				entrys.Add(poobj);
 			}
 			}
-			var optionalMask = (byte)(0);
-			if( StreamHelper.Load(stream, out optionalMask, bRequareByteOrder) == false) return false;
+			var optionalCount = (byte)(0);
+			if( StreamHelper.Load(stream, out optionalCount, bRequareByteOrder) == false) return false;
 			UInt32 index = 0;
 			// Each tag's low three bits choose the bytes skipped. Type 4 reads an Int32 size
 			// first.
-			while(index < optionalMask){
+			while(index < optionalCount){
 				var fieldType = (UInt16)(0);
 				if( StreamHelper.Load(stream, out fieldType, bRequareByteOrder) == false) return false;
 				var Type = (UInt16)(fieldType & 7);

@@ -95,17 +95,17 @@ namespace Telsavex.Quatano.Shiva.MS.Info{
 				// The low three bits of the header give the payload size. Codes 0 to 3 mean 1, 2,
 				// 4 or 8 bytes, and 4 means a 4-byte length followed by that many bytes. Header
 				// 0x0013 has low bits 3, so 8 bytes are skipped. Other codes skip no payload.
-				ushort opt_size = (ushort)(wk_header & 0x0007);
+				ushort wireType = (ushort)(wk_header & 0x0007);
 
-				if ( 0 == opt_size) {
+				if ( 0 == wireType) {
 					StreamHelper.Skip(stream, 1);
-				} else if ( 1 == opt_size) {
+				} else if ( 1 == wireType) {
 					StreamHelper.Skip(stream, 2);
-				} else if ( 2 == opt_size) {
+				} else if ( 2 == wireType) {
 					StreamHelper.Skip(stream, 4);
-				} else if ( 3 == opt_size) {
+				} else if ( 3 == wireType) {
 					StreamHelper.Skip(stream, 8);
-				} else if ( 4 == opt_size) {
+				} else if ( 4 == wireType) {
 					int opt_length;
 					if(!StreamHelper.Load(stream, out opt_length, bRequareByteOrder)) return false;
 					StreamHelper.Skip(stream, opt_length);
@@ -218,17 +218,17 @@ namespace Telsavex.Quatano.Shiva.MS.Info{
 			{
 				ushort wk_header;
 				if(!StreamHelper.Load(stream, out wk_header, bRequareByteOrder)) return false;
-				ushort opt_size = (ushort)(wk_header & 0x0007);
+				ushort wireType = (ushort)(wk_header & 0x0007);
 
-				if ( 0 == opt_size) {
+				if ( 0 == wireType) {
 					StreamHelper.Skip(stream, 1);
-				} else if ( 1 == opt_size) {
+				} else if ( 1 == wireType) {
 					StreamHelper.Skip(stream, 2);
-				} else if ( 2 == opt_size) {
+				} else if ( 2 == wireType) {
 					StreamHelper.Skip(stream, 4);
-				} else if ( 3 == opt_size) {
+				} else if ( 3 == wireType) {
 					StreamHelper.Skip(stream, 8);
-				} else if ( 4 == opt_size) {
+				} else if ( 4 == wireType) {
 					int opt_length;
 					if(!StreamHelper.Load(stream, out opt_length, bRequareByteOrder)) return false;
 					StreamHelper.Skip(stream, opt_length);

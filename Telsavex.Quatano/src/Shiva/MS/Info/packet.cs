@@ -94,7 +94,7 @@ public class GroupMemberInfo : IDarMsg
         StreamHelper.Save(stream, userJID);
 
 		// optional section
-		byte offset_optional_ = 0;
+		byte optionalCount = 0;
         
         // structures
         if (!presence.Save(stream))
@@ -108,7 +108,7 @@ public class GroupMemberInfo : IDarMsg
         }
 
         // optional section in bottom
-        StreamHelper.Save(stream, offset_optional_);
+        StreamHelper.Save(stream, optionalCount);
 
 		return true;
 	}
@@ -164,8 +164,8 @@ public class GroupMemberInfo : IDarMsg
         
 
 		// option section
-        byte offset_optional_ = 0;
-        if (!StreamHelper.Load(stream, out offset_optional_, bRequareByteOrder))
+        byte optionalCount = 0;
+        if (!StreamHelper.Load(stream, out optionalCount, bRequareByteOrder))
         {
             return false;
         }
@@ -173,7 +173,7 @@ public class GroupMemberInfo : IDarMsg
         // Reads the trailing optional section. The count byte allows at most 255 entries. Each
         // entry is a two-byte header followed by a value this class does not keep; the value is
         // skipped so later data stays aligned.
-        for (uint i = 0; i < offset_optional_; ++i)
+        for (uint i = 0; i < optionalCount; ++i)
         {
             ushort optional_header = 0;
             if (!StreamHelper.Load(stream, out optional_header, bRequareByteOrder))
@@ -371,10 +371,10 @@ public class GroupMemberInfoList : IDarMsg
         }
 
 		// optional section
-		byte offset_optional_ = 0;
+		byte optionalCount = 0;
 
         // optional section in bottom
-        StreamHelper.Save(stream, offset_optional_);
+        StreamHelper.Save(stream, optionalCount);
 
 		return true;
 	}
@@ -424,15 +424,15 @@ public class GroupMemberInfoList : IDarMsg
         }
 
 		// option section
-        byte offset_optional_ = 0;
-        if (!StreamHelper.Load(stream, out offset_optional_, bRequareByteOrder))
+        byte optionalCount = 0;
+        if (!StreamHelper.Load(stream, out optionalCount, bRequareByteOrder))
         {
             return false;
         }
 
         // Same trailer skipping as GroupMemberInfo.Load: header low three bits select 1, 2, 4 or 8
         // bytes, or a length-prefixed string; types 5 to 7 consume only the header.
-        for (uint i = 0; i < offset_optional_; ++i)
+        for (uint i = 0; i < optionalCount; ++i)
         {
             ushort optional_header = 0;
             if (!StreamHelper.Load(stream, out optional_header, bRequareByteOrder))
@@ -646,10 +646,10 @@ public class GroupMemberProfileInfo : IDarMsg
         
 
 		// optional section
-		byte offset_optional_ = 0;
+		byte optionalCount = 0;
         // Save always writes a zero count, so this class never emits optional entries, though Load
         // can skip them.
-        StreamHelper.Save(stream, offset_optional_);
+        StreamHelper.Save(stream, optionalCount);
 
 		return true;
 	}
@@ -709,15 +709,15 @@ public class GroupMemberProfileInfo : IDarMsg
         }
 
 		// option section
-        byte offset_optional_ = 0;
-        if (!StreamHelper.Load(stream, out offset_optional_, bRequareByteOrder))
+        byte optionalCount = 0;
+        if (!StreamHelper.Load(stream, out optionalCount, bRequareByteOrder))
         {
             return false;
         }
 
         // Same trailer skipping as GroupMemberInfo.Load. Anything a newer writer appends here is
         // discarded, not stored.
-        for (uint i = 0; i < offset_optional_; ++i)
+        for (uint i = 0; i < optionalCount; ++i)
         {
             ushort optional_header = 0;
             if (!StreamHelper.Load(stream, out optional_header, bRequareByteOrder))
@@ -975,8 +975,8 @@ public class MobileDeviceInfo : IDarMsg
         
 
 		// optional section
-		byte offset_optional_ = 0;
-        StreamHelper.Save(stream, offset_optional_);
+		byte optionalCount = 0;
+        StreamHelper.Save(stream, optionalCount);
 
 		return true;
 	}
@@ -1071,15 +1071,15 @@ public class MobileDeviceInfo : IDarMsg
         }
 
 		// option section
-        byte offset_optional_ = 0;
-        if (!StreamHelper.Load(stream, out offset_optional_, bRequareByteOrder))
+        byte optionalCount = 0;
+        if (!StreamHelper.Load(stream, out optionalCount, bRequareByteOrder))
         {
             return false;
         }
 
         // Same trailer skipping as GroupMemberInfo.Load; each header is read with the caller's
         // byte-order flag.
-        for (uint i = 0; i < offset_optional_; ++i)
+        for (uint i = 0; i < optionalCount; ++i)
         {
             ushort optional_header = 0;
             if (!StreamHelper.Load(stream, out optional_header, bRequareByteOrder))
@@ -1315,8 +1315,8 @@ public class MoveRosterToGroupResult : IDarMsg
         
 
 		// optional section
-		byte offset_optional_ = 0;
-        StreamHelper.Save(stream, offset_optional_);
+		byte optionalCount = 0;
+        StreamHelper.Save(stream, optionalCount);
 
 		return true;
 	}
@@ -1359,15 +1359,15 @@ public class MoveRosterToGroupResult : IDarMsg
         }
 
 		// option section
-        byte offset_optional_ = 0;
-        if (!StreamHelper.Load(stream, out offset_optional_, bRequareByteOrder))
+        byte optionalCount = 0;
+        if (!StreamHelper.Load(stream, out optionalCount, bRequareByteOrder))
         {
             return false;
         }
 
         // Same trailer skipping as GroupMemberInfo.Load; a count byte of zero skips the loop
         // entirely.
-        for (uint i = 0; i < offset_optional_; ++i)
+        for (uint i = 0; i < optionalCount; ++i)
         {
             ushort optional_header = 0;
             if (!StreamHelper.Load(stream, out optional_header, bRequareByteOrder))
