@@ -291,7 +291,7 @@ namespace Telsavex.Quatano.PatiBase.Channel
 	/// </summary>
 	public bool Load(System.IO.BinaryReader stream, bool bRequareByteOrder)
 	{
-		byte tag;
+		byte optionalCount;
 		uint Opt_id;
 		ushort Opt_tag, Opt_type;
 		int Opt_len;
@@ -329,12 +329,12 @@ namespace Telsavex.Quatano.PatiBase.Channel
 		if (!StreamHelper.Load(stream, out FourCardWinCount, bRequareByteOrder)) { return false; }
 		if (!StreamHelper.Load(stream, out StraightFlushWinCount, bRequareByteOrder)) { return false; }
 		// The count is one byte, so at most 255 optional fields can follow.
-		tag = 0;
-		if (!StreamHelper.Load(stream, out tag, bRequareByteOrder)) { return false; }
+		optionalCount = 0;
+		if (!StreamHelper.Load(stream, out optionalCount, bRequareByteOrder)) { return false; }
 
 		// Each optional field is skipped, not stored. This lets a sender that appends fields
 		// unknown here still be read.
-		for (uint i = 0; i < tag; i++)
+		for (uint i = 0; i < optionalCount; i++)
 		{
 			Opt_tag = 0;
 			if (!StreamHelper.Load(stream, out Opt_tag, bRequareByteOrder)) { return false; }

@@ -356,7 +356,7 @@ namespace Telsavex.Quatano.PatiBase.Channel {
 		{
 			byte optionalcount_;
 			ushort optionalhead_;
-			ushort optionalid_;
+			ushort wireType;
 			int optionallength_;
 			
 			// Reading stops at the first field that fails, and the method returns false. Fields
@@ -406,14 +406,14 @@ namespace Telsavex.Quatano.PatiBase.Channel {
 				if(!StreamHelper.Load(stream, out optionalhead_, bRequareByteOrder)) return false;
 				
 				// Only the low three bits of the head pick the entry's width; this reader ignores
-				// the other 13 bits. For example, a head of 0x0013 gives id 3, so 8 bytes are
+				// the other 13 bits. For example, a head of 0x0013 gives wire type 3, so 8 bytes are
 				// skipped.
-				optionalid_ = (ushort)((optionalhead_ >> 0x0) & 0x0007);
-				if(0 == optionalid_) { StreamHelper.Skip(stream, 1); } // Byte
-				else if(1 == optionalid_) { StreamHelper.Skip(stream, 2); } // Short
-				else if(2 == optionalid_) { StreamHelper.Skip(stream, 4); } // Long
-				else if(3 == optionalid_) { StreamHelper.Skip(stream, 8); } // Quad
-				else if(4 == optionalid_) // Blob
+				wireType = (ushort)((optionalhead_ >> 0x0) & 0x0007);
+				if(0 == wireType) { StreamHelper.Skip(stream, 1); } // Byte
+				else if(1 == wireType) { StreamHelper.Skip(stream, 2); } // Short
+				else if(2 == wireType) { StreamHelper.Skip(stream, 4); } // Long
+				else if(3 == wireType) { StreamHelper.Skip(stream, 8); } // Quad
+				else if(4 == wireType) // Blob
 				{
 					// A blob is a 4-byte length followed by that many bytes. A blob of length 10
 					// uses 2 + 4 + 10 = 16 bytes in total, counting its head.

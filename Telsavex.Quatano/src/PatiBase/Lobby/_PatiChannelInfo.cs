@@ -249,16 +249,16 @@ namespace Telsavex.Quatano.PatiBase.Lobby
 			loadSucc = StreamHelper.Load(stream, out option,bRequareByteOrder); if(!loadSucc) return false;
 			// Example: header 0x0013 gives 19 & 7 = 3, so 8 bytes are skipped. Types 5 to 7 skip
 			// no payload.
-			UInt16 optionId = (UInt16)((option) & 7);
-			if (0==optionId) {
+			UInt16 wireType = (UInt16)((option) & 7);
+			if (0==wireType) {
 			StreamHelper.Skip(stream, 1);
-			}else if(1 == optionId) {
+			}else if(1 == wireType) {
 			StreamHelper.Skip(stream, 2);
-			}else if(2 == optionId) {
+			}else if(2 == wireType) {
 			StreamHelper.Skip(stream, 4);
-			}else if(3 == optionId) {
+			}else if(3 == wireType) {
 			StreamHelper.Skip(stream, 8);
-			}else if(4 == optionId) {
+			}else if(4 == wireType) {
 			// Type 4 is variable length: a 4-byte length, then that many bytes.
 			int blobOptionLength = new int();
 			loadSucc = StreamHelper.Load(stream, out blobOptionLength, bRequareByteOrder); if(!loadSucc) return false;

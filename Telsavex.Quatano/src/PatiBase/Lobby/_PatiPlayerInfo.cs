@@ -126,16 +126,16 @@ namespace Telsavex.Quatano.PatiBase.Lobby
 			loadSucc = StreamHelper.Load(stream, out option,bRequareByteOrder); if(!loadSucc) return false;
 			// The low 3 bits pick the payload size to skip. Values 0 to 3 mean 1, 2, 4 or 8 bytes;
 			// 4 means a 4-byte length followed by that many bytes.
-			UInt16 optionId = (UInt16)((option) & 7);
-			if (0==optionId) {
+			UInt16 wireType = (UInt16)((option) & 7);
+			if (0==wireType) {
 			StreamHelper.Skip(stream, 1);
-			}else if(1 == optionId) {
+			}else if(1 == wireType) {
 			StreamHelper.Skip(stream, 2);
-			}else if(2 == optionId) {
+			}else if(2 == wireType) {
 			StreamHelper.Skip(stream, 4);
-			}else if(3 == optionId) {
+			}else if(3 == wireType) {
 			StreamHelper.Skip(stream, 8);
-			}else if(4 == optionId) {
+			}else if(4 == wireType) {
 			int blobOptionLength = new int();
 			loadSucc = StreamHelper.Load(stream, out blobOptionLength, bRequareByteOrder); if(!loadSucc) return false;
 			StreamHelper.Skip(stream, blobOptionLength);
