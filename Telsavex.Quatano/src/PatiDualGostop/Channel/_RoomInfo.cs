@@ -321,14 +321,14 @@ public class _RoomInfo : IDarMsg
         }
         for(uint optional_i = 0; optional_i < optional_cnt; ++optional_i)
         {
-            ushort optional_length = 0;
-            if(!StreamHelper.Load(stream, out optional_length, bRequareByteOrder))
+            ushort optionalTag = 0;
+            if(!StreamHelper.Load(stream, out optionalTag, bRequareByteOrder))
             {
                 return false;
             }
             // The low three bits of the header give the entry type, and the rest is ignored here.
             // A header of 0x0012 gives type 2 and skips 4 bytes.
-            ushort data_type = (ushort)(optional_length & 0x0007);
+            ushort data_type = (ushort)(optionalTag & 0x0007);
             if(0 == data_type) // uint8
             {
                 StreamHelper.Skip(stream, 1);

@@ -146,14 +146,14 @@ public class GetPatiDualGostopArenaList_Ans : IDarMsg
         }
         for(uint optional_i = 0; optional_i < optional_cnt; ++optional_i)
         {
-            ushort optional_length = 0;
-            if(!StreamHelper.Load(stream, out optional_length, bRequareByteOrder))
+            ushort optionalTag = 0;
+            if(!StreamHelper.Load(stream, out optionalTag, bRequareByteOrder))
             {
                 return false;
             }
             // The low three bits select the entry type. A header of 0x000B has type 3 and skips 8
             // bytes.
-            ushort data_type = (ushort)(optional_length & 0x0007);
+            ushort data_type = (ushort)(optionalTag & 0x0007);
             if(0 == data_type) // uint8
             {
                 StreamHelper.Skip(stream, 1);

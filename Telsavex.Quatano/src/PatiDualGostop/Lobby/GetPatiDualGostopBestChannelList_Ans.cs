@@ -42,7 +42,7 @@ namespace Telsavex.Quatano.PatiDualGostop.Lobby
         }
         /// <summary>
         /// Byte size as Save writes it: 4 for eResult, a 4-byte length prefix plus encoded bytes
-        /// for the string, 4 for the count, each item's own length, and 1 for the terminator. With
+        /// for the string, 4 for the count, each item's own length, and 1 for the optional count. With
         /// an empty list and a string encoding to 5 bytes: 4+4+5+4+1 = 18. SaveWithoutOptional
         /// writes one byte less than this.
         /// </summary>
@@ -60,7 +60,7 @@ namespace Telsavex.Quatano.PatiDualGostop.Lobby
             {
                 nLen += this.lstChannelInfo[_i].GetLength();
             }
-            //Terminator
+            //Optional count
             nLen += 1;
             return nLen;
         }
@@ -84,15 +84,15 @@ namespace Telsavex.Quatano.PatiDualGostop.Lobby
                     return false;
                 }
             }
-            //Terminator
-            Byte nTerminator = 0;
+            //Optional count
+            Byte optionalCount = 0;
             // A zero count means no trailing fields follow. Load reads this byte as the number of
             // fields to skip.
-            StreamHelper.Save(stream, (byte)nTerminator);
+            StreamHelper.Save(stream, (byte)optionalCount);
             return true;
         }
         /// <summary>
-        /// Writes no terminator byte, so only LoadWithoutOptional reads its output. Load would take
+        /// Writes no optional count byte, so only LoadWithoutOptional reads its output. Load would take
         /// the next byte in the stream as the trailing-field count.
         /// </summary>
         public bool SaveWithoutOptional(System.IO.BinaryWriter stream)
@@ -153,13 +153,13 @@ namespace Telsavex.Quatano.PatiDualGostop.Lobby
             }
             // Counts the trailing fields this reader does not parse. Each one is skipped by its
             // declared size.
-            Byte nTerminator;
-            nRet = StreamHelper.Load(stream, out nTerminator, bRequareByteOrder);
+            Byte optionalCount;
+            nRet = StreamHelper.Load(stream, out optionalCount, bRequareByteOrder);
             if (!nRet)
             {
                 return false;
             }
-            for (UInt32 _ui = 0; _ui < nTerminator; _ui++)
+            for (UInt32 _ui = 0; _ui < optionalCount; _ui++)
             {
                 UInt16 nTailFlag;
                 nRet = StreamHelper.Load(stream, out nTailFlag, bRequareByteOrder);
@@ -201,7 +201,7 @@ namespace Telsavex.Quatano.PatiDualGostop.Lobby
             return true;
         }
         /// <summary>
-        /// Reads no terminator, so any trailing fields stay unread in the stream. It still appends
+        /// Reads no optional count, so any trailing fields stay unread in the stream. It still appends
         /// to the list.
         /// </summary>
         public bool LoadWithoutOptional(System.IO.BinaryReader stream, bool bRequareByteOrder)

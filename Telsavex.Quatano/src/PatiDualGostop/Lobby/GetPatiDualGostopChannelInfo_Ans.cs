@@ -41,7 +41,7 @@ namespace Telsavex.Quatano.PatiDualGostop.Lobby
         }
         /// <summary>
         /// Matches Save's output: 4 for eResult, a 4-byte prefix plus encoded bytes for the string,
-        /// 4 for the count, the items, and 1 terminator. An empty list and a 3-byte string give
+        /// 4 for the count, the items, and 1 for the optional count. An empty list and a 3-byte string give
         /// 4+4+3+4+1 = 16. SaveWithoutOptional's output is one byte shorter.
         /// </summary>
         public int GetLength()
@@ -58,7 +58,7 @@ namespace Telsavex.Quatano.PatiDualGostop.Lobby
             {
                 nLen += this.lstChannelInfo[_i].GetLength();
             }
-            //Terminator
+            //Optional count
             nLen += 1;
             return nLen;
         }
@@ -82,14 +82,14 @@ namespace Telsavex.Quatano.PatiDualGostop.Lobby
                     return false;
                 }
             }
-            //Terminator
-            Byte nTerminator = 0;
+            //Optional count
+            Byte optionalCount = 0;
             // Zero tells Load that no trailing fields follow.
-            StreamHelper.Save(stream, (byte)nTerminator);
+            StreamHelper.Save(stream, (byte)optionalCount);
             return true;
         }
         /// <summary>
-        /// Omits the terminator, so pair it with LoadWithoutOptional. Load would read the next
+        /// Omits the optional count, so pair it with LoadWithoutOptional. Load would read the next
         /// stream byte as a trailing-field count.
         /// </summary>
         public bool SaveWithoutOptional(System.IO.BinaryWriter stream)
@@ -149,13 +149,13 @@ namespace Telsavex.Quatano.PatiDualGostop.Lobby
                 this.lstChannelInfo.Add(_lstChannelInfo);
             }
             // Counts the trailing fields that are skipped instead of parsed.
-            Byte nTerminator;
-            nRet = StreamHelper.Load(stream, out nTerminator, bRequareByteOrder);
+            Byte optionalCount;
+            nRet = StreamHelper.Load(stream, out optionalCount, bRequareByteOrder);
             if (!nRet)
             {
                 return false;
             }
-            for (UInt32 _ui = 0; _ui < nTerminator; _ui++)
+            for (UInt32 _ui = 0; _ui < optionalCount; _ui++)
             {
                 UInt16 nTailFlag;
                 nRet = StreamHelper.Load(stream, out nTailFlag, bRequareByteOrder);
@@ -197,7 +197,7 @@ namespace Telsavex.Quatano.PatiDualGostop.Lobby
             return true;
         }
         /// <summary>
-        /// Expects no terminator byte, so trailing fields remain in the stream. It also appends to
+        /// Expects no optional count byte, so trailing fields remain in the stream. It also appends to
         /// the list.
         /// </summary>
         public bool LoadWithoutOptional(System.IO.BinaryReader stream, bool bRequareByteOrder)

@@ -41,7 +41,7 @@ namespace Telsavex.Quatano.PatiDualGostop.Lobby
         }
         /// <summary>
         /// Size Save produces: 4 for eResult, a 4-byte length prefix and encoded bytes for the
-        /// string, 4 for the count, each item, and 1 terminator. Empty list and a 2-byte string:
+        /// string, 4 for the count, each item, and 1 for the optional count. Empty list and a 2-byte string:
         /// 4+4+2+4+1 = 15. SaveWithoutOptional writes one byte fewer.
         /// </summary>
         public int GetLength()
@@ -58,7 +58,7 @@ namespace Telsavex.Quatano.PatiDualGostop.Lobby
             {
                 nLen += this.lstChannelInfo[_i].GetLength();
             }
-            //Terminator
+            //Optional count
             nLen += 1;
             return nLen;
         }
@@ -82,14 +82,14 @@ namespace Telsavex.Quatano.PatiDualGostop.Lobby
                     return false;
                 }
             }
-            //Terminator
-            Byte nTerminator = 0;
+            //Optional count
+            Byte optionalCount = 0;
             // No trailing fields are written, so the count is zero.
-            StreamHelper.Save(stream, (byte)nTerminator);
+            StreamHelper.Save(stream, (byte)optionalCount);
             return true;
         }
         /// <summary>
-        /// Writes no terminator, so only LoadWithoutOptional matches it. Load would consume the
+        /// Writes no optional count, so only LoadWithoutOptional matches it. Load would consume the
         /// following byte as a count.
         /// </summary>
         public bool SaveWithoutOptional(System.IO.BinaryWriter stream)
@@ -149,13 +149,13 @@ namespace Telsavex.Quatano.PatiDualGostop.Lobby
                 this.lstChannelInfo.Add(_lstChannelInfo);
             }
             // Counts the trailing fields, each skipped by its type's size.
-            Byte nTerminator;
-            nRet = StreamHelper.Load(stream, out nTerminator, bRequareByteOrder);
+            Byte optionalCount;
+            nRet = StreamHelper.Load(stream, out optionalCount, bRequareByteOrder);
             if (!nRet)
             {
                 return false;
             }
-            for (UInt32 _ui = 0; _ui < nTerminator; _ui++)
+            for (UInt32 _ui = 0; _ui < optionalCount; _ui++)
             {
                 UInt16 nTailFlag;
                 nRet = StreamHelper.Load(stream, out nTailFlag, bRequareByteOrder);
@@ -197,7 +197,7 @@ namespace Telsavex.Quatano.PatiDualGostop.Lobby
             return true;
         }
         /// <summary>
-        /// Reads no terminator, so trailing fields are left unread. It still appends to the list.
+        /// Reads no optional count, so trailing fields are left unread. It still appends to the list.
         /// </summary>
         public bool LoadWithoutOptional(System.IO.BinaryReader stream, bool bRequareByteOrder)
         {

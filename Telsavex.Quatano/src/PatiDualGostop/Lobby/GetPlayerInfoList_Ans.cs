@@ -41,7 +41,7 @@ namespace Telsavex.Quatano.PatiDualGostop.Lobby
         }
         /// <summary>
         /// Save's byte count: 4 for eResult, a 4-byte prefix plus encoded bytes for the string, 4
-        /// for the count, each item, and 1 terminator. Empty list and a 6-byte string: 4+4+6+4+1 =
+        /// for the count, each item, and 1 for the optional count. Empty list and a 6-byte string: 4+4+6+4+1 =
         /// 19. SaveWithoutOptional's output is one byte shorter.
         /// </summary>
         public int GetLength()
@@ -58,7 +58,7 @@ namespace Telsavex.Quatano.PatiDualGostop.Lobby
             {
                 nLen += this.lstPlayerInfo[_i].GetLength();
             }
-            //Terminator
+            //Optional count
             nLen += 1;
             return nLen;
         }
@@ -82,14 +82,14 @@ namespace Telsavex.Quatano.PatiDualGostop.Lobby
                     return false;
                 }
             }
-            //Terminator
-            Byte nTerminator = 0;
+            //Optional count
+            Byte optionalCount = 0;
             // Zero signals that no trailing fields follow for Load to skip.
-            StreamHelper.Save(stream, (byte)nTerminator);
+            StreamHelper.Save(stream, (byte)optionalCount);
             return true;
         }
         /// <summary>
-        /// Writes no terminator, so read its output with LoadWithoutOptional. Load would misread
+        /// Writes no optional count, so read its output with LoadWithoutOptional. Load would misread
         /// the next byte as a field count.
         /// </summary>
         public bool SaveWithoutOptional(System.IO.BinaryWriter stream)
@@ -149,13 +149,13 @@ namespace Telsavex.Quatano.PatiDualGostop.Lobby
                 this.lstPlayerInfo.Add(_lstPlayerInfo);
             }
             // Counts the trailing fields that are skipped without being parsed.
-            Byte nTerminator;
-            nRet = StreamHelper.Load(stream, out nTerminator, bRequareByteOrder);
+            Byte optionalCount;
+            nRet = StreamHelper.Load(stream, out optionalCount, bRequareByteOrder);
             if (!nRet)
             {
                 return false;
             }
-            for (UInt32 _ui = 0; _ui < nTerminator; _ui++)
+            for (UInt32 _ui = 0; _ui < optionalCount; _ui++)
             {
                 UInt16 nTailFlag;
                 nRet = StreamHelper.Load(stream, out nTailFlag, bRequareByteOrder);
@@ -197,7 +197,7 @@ namespace Telsavex.Quatano.PatiDualGostop.Lobby
             return true;
         }
         /// <summary>
-        /// Reads no terminator, so trailing fields stay in the stream. It also appends to the list.
+        /// Reads no optional count, so trailing fields stay in the stream. It also appends to the list.
         /// </summary>
         public bool LoadWithoutOptional(System.IO.BinaryReader stream, bool bRequareByteOrder)
         {

@@ -154,7 +154,7 @@ public class _PlayerInfo : IDarMsg {
 		// Optional Elements
 		byte nOptionalValues;
 		uint nOptionalValueIndex;
-		ushort nOptionalDataType, nOptionalIndex;
+		ushort nOptionalDataType, optionalTag;
 		int nDataLength;
 
 		// Elements
@@ -184,11 +184,11 @@ public class _PlayerInfo : IDarMsg {
 		// the loop.
 		for( nOptionalValueIndex = 0; nOptionalValueIndex < nOptionalValues; nOptionalValueIndex++ )
 		{
-			if( !StreamHelper.Load(stream, out nOptionalIndex, bRequareByteOrder ) )
+			if( !StreamHelper.Load(stream, out optionalTag, bRequareByteOrder ) )
 				return false;
-			// The low three bits give the payload size. The remaining bits of the index are not
+			// The low three bits give the payload size. The remaining bits of the tag are not
 			// used here.
-			nOptionalDataType = (ushort)( nOptionalIndex & 7 );
+			nOptionalDataType = (ushort)( optionalTag & 7 );
 
 			if( nOptionalDataType == 0 )	// 8 bit
 			{
@@ -509,7 +509,7 @@ public class _RoomInfo : IDarMsg {
 		// Optional Elements
 		byte nOptionalValues;
 		uint nOptionalValueIndex;
-		ushort nOptionalDataType, nOptionalIndex;
+		ushort nOptionalDataType, optionalTag;
 		int nDataLength;
 
 		// Elements
@@ -566,9 +566,9 @@ public class _RoomInfo : IDarMsg {
 
 		for( nOptionalValueIndex = 0; nOptionalValueIndex < nOptionalValues; nOptionalValueIndex++ )
 		{
-			if( !StreamHelper.Load(stream, out nOptionalIndex, bRequareByteOrder ) )
+			if( !StreamHelper.Load(stream, out optionalTag, bRequareByteOrder ) )
 				return false;
-			nOptionalDataType = (ushort)( nOptionalIndex & 7 );
+			nOptionalDataType = (ushort)( optionalTag & 7 );
 
 			if( nOptionalDataType == 0 )	// 8 bit
 			{

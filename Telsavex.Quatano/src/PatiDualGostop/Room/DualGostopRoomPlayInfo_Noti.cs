@@ -285,11 +285,11 @@ namespace Telsavex.Quatano.PatiDualGostop.Room
         // many bytes. The values are read past and discarded.
         for(uint i=0; i<oCount; i++ )
         {
-          ushort offset;
-          bLoad = StreamHelper.Load(stream, out offset, bRequareByteOrder);
+          ushort optionalTag;
+          bLoad = StreamHelper.Load(stream, out optionalTag, bRequareByteOrder);
           if( !bLoad ) return false;
 
-          ushort type = (ushort)(offset & 0x0007); // 000000 00 00000111
+          ushort type = (ushort)(optionalTag & 0x0007); // 000000 00 00000111
 
           if(0==type) // bool
             StreamHelper.Skip(stream, sizeof(Byte));

@@ -297,11 +297,11 @@ namespace Telsavex.Quatano.PatiDualGostop.Room
         // 1 two, 2 four, 3 eight, and 4 an int length followed by that many bytes.
         for(uint i=0; i<oCount; i++ )
         {
-          ushort offset;
-          bLoad = StreamHelper.Load(stream, out offset, bRequareByteOrder);
+          ushort optionalTag;
+          bLoad = StreamHelper.Load(stream, out optionalTag, bRequareByteOrder);
           if( !bLoad ) return false;
 
-          ushort type = (ushort)(offset & 0x0007); // 000000 00 00000111
+          ushort type = (ushort)(optionalTag & 0x0007); // 000000 00 00000111
 
           if(0==type) // bool
             StreamHelper.Skip(stream, sizeof(Byte));

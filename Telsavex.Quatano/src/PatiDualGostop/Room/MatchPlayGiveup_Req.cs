@@ -112,32 +112,32 @@ namespace Telsavex.Quatano.PatiDualGostop.Room
 					if(!result)
 						return false;
 
-					UInt16 commandType = (UInt16)(header & 7);
-					if(0 == commandType)
+					UInt16 wireType = (UInt16)(header & 7);
+					if(0 == wireType)
 					{
 						// 1Byte Optional Data
 						// ID 제거에 이미 처리됨
 						StreamHelper.Skip(stream, 1);
 					}
-					else if(1 == commandType)
+					else if(1 == wireType)
 					{
 						// 2Byte Optional Data
 						// ID 제거에 이미 처리됨
 						StreamHelper.Skip(stream, 2);
 					}
-					else if(2 == commandType)
+					else if(2 == wireType)
 					{
 						// 4Byte Optional Data
 						// ID 제거에 이미 처리됨
 						StreamHelper.Skip(stream, 4);
 					}
-					else if(3 == commandType)
+					else if(3 == wireType)
 					{
 						// 8 byte Optional Data
 						// ID 제거에 이미 처리됨
 						StreamHelper.Skip(stream, 8);
 					}
-					else if(4 == commandType)
+					else if(4 == wireType)
 					{
 						// Length-prefixed entry. The int is read with the same byte order flag,
 						// then that many bytes are skipped.

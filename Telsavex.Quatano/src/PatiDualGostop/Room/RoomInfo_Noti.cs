@@ -292,8 +292,8 @@ namespace Telsavex.Quatano.PatiDualGostop.Room {
 			_ret = clDualGostopRoomInfo.Save(stream);
 			if (false ==_ret) return false;
 			// 최상위 Optional 필드를 보장하기 위한 추가
-			byte btMaskBit = 0x00;
-			StreamHelper.Save(stream, btMaskBit);
+			byte optionalCount = 0x00;
+			StreamHelper.Save(stream, optionalCount);
 
 			return true;
 		}
@@ -538,16 +538,16 @@ namespace Telsavex.Quatano.PatiDualGostop.Room {
 			_ret = clDualGostopRoomInfo.Load(stream, bRequareByteOrder);
 			if (false == _ret) return false;
 			// 최상위 Optional 필드를 보장하기 위한 추가
-			byte btMaskBit = 0x00;
+			byte optionalCount = 0x00;
 			UInt32 unIndex2 = 0;
-			_ret = StreamHelper.Load(stream, out btMaskBit, bRequareByteOrder);
+			_ret = StreamHelper.Load(stream, out optionalCount, bRequareByteOrder);
 			if (false == _ret) return false;
 
-			// btMaskBit is read as a count of tagged optional entries, not as a bit mask. Each
+			// optionalCount is the number of tagged optional entries that follow. Each
 			// entry is a UInt16 tag followed by a body whose width the tag selects. Save always
 			// writes 0, so a stream from Save runs no iterations here. A stream carrying entries
 			// still has them consumed up to the end of this message.
-			for (unIndex2 = 0; unIndex2 < btMaskBit; ++unIndex2)
+			for (unIndex2 = 0; unIndex2 < optionalCount; ++unIndex2)
 			{
 				UInt16 Type = 0;
 				_ret = StreamHelper.Load(stream, out Type, bRequareByteOrder);
@@ -581,10 +581,10 @@ namespace Telsavex.Quatano.PatiDualGostop.Room {
 				{
 					// Type 4 is a length-prefixed body: a 4-byte int byte count, then that many
 					// bytes.
-					int nOption = 0;
-					_ret = StreamHelper.Load(stream, out nOption, bRequareByteOrder);
+					int skipLength = 0;
+					_ret = StreamHelper.Load(stream, out skipLength, bRequareByteOrder);
 					if (false == _ret) return false;
-					StreamHelper.Skip(stream, nOption);
+					StreamHelper.Skip(stream, skipLength);
 					continue;
 				}
 

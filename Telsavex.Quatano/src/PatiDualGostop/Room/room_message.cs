@@ -120,12 +120,12 @@ public class WantedPlayerMatch_Noti : IDarMsg
 			UInt32 optional_loop = 0;
 			while(optional_loop < optional_count)
 			{
-				UInt16 index;
-				if(false == StreamHelper.Load(stream, out index, bRequareByteOrder))
+				UInt16 optionalTag;
+				if(false == StreamHelper.Load(stream, out optionalTag, bRequareByteOrder))
 				{ return false; }
 				// Only the type bits matter here, because this message reads none of the optional
 				// values and only steps over them.
-				UInt16 type = (UInt16)(index & 0x07);
+				UInt16 type = (UInt16)(optionalTag & 0x07);
 				if(StreamHelper.eIDarMsgFieldType.eType_bool == type)
 				{ StreamHelper.Skip(stream, 1); }
 				else if(StreamHelper.eIDarMsgFieldType.eType_byte == type)
@@ -239,8 +239,8 @@ public class _DualGostopRoomInfo : IDarMsg
 			// 43706 is 5463 << 3 | 2. The upper bits, 5463, are the tag that Load matches in its
 			// switch, and the low three bits, 2, are the type code. Changing either one breaks the
 			// match with Load.
-			UInt16 index = 43706;
-			StreamHelper.Save(stream, index);
+			UInt16 optionalTag = 43706;
+			StreamHelper.Save(stream, optionalTag);
 			StreamHelper.Save(stream, nChannelCode);
 		} // optional save int
 		return true;
@@ -267,12 +267,12 @@ public class _DualGostopRoomInfo : IDarMsg
 			UInt32 optional_loop = 0;
 			while(optional_loop < optional_count)
 			{
-				UInt16 index;
-				if(false == StreamHelper.Load(stream, out index, bRequareByteOrder))
+				UInt16 optionalTag;
+				if(false == StreamHelper.Load(stream, out optionalTag, bRequareByteOrder))
 				{ return false; }
 				// The field tag is in the upper 13 bits and the size type is in the low 3 bits.
-				UInt16 index_shift = (UInt16)(index >>3);
-				UInt16 type = (UInt16)(index & 0x07);
+				UInt16 index_shift = (UInt16)(optionalTag >>3);
+				UInt16 type = (UInt16)(optionalTag & 0x07);
 				switch(index_shift)
 				{
 				// The value is read as a 4-byte int whatever the type bits say, so the sender must
@@ -535,10 +535,10 @@ public class _DualGostopRoomPlayerInfo : IDarMsg
 			UInt32 optional_loop = 0;
 			while(optional_loop < optional_count)
 			{
-				UInt16 index;
-				if(false == StreamHelper.Load(stream, out index, bRequareByteOrder))
+				UInt16 optionalTag;
+				if(false == StreamHelper.Load(stream, out optionalTag, bRequareByteOrder))
 				{ return false; }
-				UInt16 type = (UInt16)(index & 0x07);
+				UInt16 type = (UInt16)(optionalTag & 0x07);
 				if(StreamHelper.eIDarMsgFieldType.eType_bool == type)
 				{ StreamHelper.Skip(stream, 1); }
 				else if(StreamHelper.eIDarMsgFieldType.eType_byte == type)
@@ -763,10 +763,10 @@ public class _GamePlayerInfo : IDarMsg
 			UInt32 optional_loop = 0;
 			while(optional_loop < optional_count)
 			{
-				UInt16 index;
-				if(false == StreamHelper.Load(stream, out index, bRequareByteOrder))
+				UInt16 optionalTag;
+				if(false == StreamHelper.Load(stream, out optionalTag, bRequareByteOrder))
 				{ return false; }
-				UInt16 type = (UInt16)(index & 0x07);
+				UInt16 type = (UInt16)(optionalTag & 0x07);
 				if(StreamHelper.eIDarMsgFieldType.eType_bool == type)
 				{ StreamHelper.Skip(stream, 1); }
 				else if(StreamHelper.eIDarMsgFieldType.eType_byte == type)

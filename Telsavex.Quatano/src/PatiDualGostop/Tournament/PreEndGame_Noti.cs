@@ -94,8 +94,8 @@ namespace Telsavex.Quatano.PatiDualGostop.Tournament
                 if (false == __Save__)
                     return false;
             }
-            byte _end_sn_ = 0;
-            StreamHelper.Save(stream, _end_sn_);
+            byte optionalCount = 0;
+            StreamHelper.Save(stream, optionalCount);
             return true;
         }
 
@@ -146,46 +146,46 @@ namespace Telsavex.Quatano.PatiDualGostop.Tournament
             }
             // The byte written last by Save is the number of optional fields that follow. Save
             // always writes 0.
-            byte _end_sn_ = 0;
-            __Load__ = StreamHelper.Load(stream, out _end_sn_, bRequareByteOrder);
+            byte optionalCount = 0;
+            __Load__ = StreamHelper.Load(stream, out optionalCount, bRequareByteOrder);
             if (false == __Load__) return false;
             // Only tags 0 to 4 are matched: 0, 1, 2 and 3 skip 1, 2, 4 and 8 bytes, and 4 reads an
             // int length and then skips that many bytes. This lets the message read optional
             // fields it doesn't know about.
-            for (uint _sn_ = 0; _sn_ < _end_sn_; _sn_++)
+            for (uint i = 0; i < optionalCount; i++)
             {
-                ushort _sn_data_ = 0;
-                __Load__ = StreamHelper.Load(stream, out _sn_data_, bRequareByteOrder);
+                ushort optionalTag = 0;
+                __Load__ = StreamHelper.Load(stream, out optionalTag, bRequareByteOrder);
                 if (false == __Load__) return false;
                 // The low three bits of each field's ushort header give the wire size of its
                 // value.
-                ushort __sn__ = (ushort)(_sn_data_ & 0x7);
-                if (0 == __sn__)
+                ushort wireType = (ushort)(optionalTag & 0x7);
+                if (0 == wireType)
                 {
                     StreamHelper.Skip(stream, 1);
                     continue;
                 }
-                if (1 == __sn__)
+                if (1 == wireType)
                 {
                     StreamHelper.Skip(stream, 2);
                     continue;
                 }
-                if (2 == __sn__)
+                if (2 == wireType)
                 {
                     StreamHelper.Skip(stream, 4);
                     continue;
                 }
-                if (3 == __sn__)
+                if (3 == wireType)
                 {
                     StreamHelper.Skip(stream, 8);
                     continue;
                 }
-                if (4 == __sn__)
+                if (4 == wireType)
                 {
-                    int __sn_size__ = 0;
-                    __Load__ = StreamHelper.Load(stream, out __sn_size__, bRequareByteOrder);
+                    int skipLength = 0;
+                    __Load__ = StreamHelper.Load(stream, out skipLength, bRequareByteOrder);
                     if (false == __Load__) return false;
-                    StreamHelper.Skip(stream, __sn_size__);
+                    StreamHelper.Skip(stream, skipLength);
                     continue;
                 }
             }

@@ -609,16 +609,16 @@ namespace Telsavex.Quatano.PatiDualGostop.Tournament
             // without breaking older readers. The byte read above gives how many such fields
             // follow. Each field starts with a UInt16 whose low three bits pick the size to skip:
             // 0 skips 1 byte, 1 skips 2, 2 skips 4, 3 skips 8, and 4 reads an int length and skips
-            // that many bytes. For example, outtype 0x0012 has low bits 2 and skips 4 bytes. Any
+            // that many bytes. For example, optionalTag 0x0012 has low bits 2 and skips 4 bytes. Any
             // other low-bit value (5 to 7) skips nothing, so the reads that follow it fall out of
             // step.
             for (uint i=0; i<end; i++)
             {
-                UInt16 outtype;
-                if (false == StreamHelper.Load(stream, out outtype, bRequareByteOrder))
+                UInt16 optionalTag;
+                if (false == StreamHelper.Load(stream, out optionalTag, bRequareByteOrder))
                     return false;
                 // Only the low three bits decide the size class. The upper bits are ignored here.
-                UInt16 type = (UInt16)(outtype & 0x7);
+                UInt16 type = (UInt16)(optionalTag & 0x7);
                 if (0 == type)
                 {
                     StreamHelper.Skip(stream, 1);

@@ -98,12 +98,12 @@ public class _LoseInfo : IDarMsg
       UInt16 infoOptional;
       bResult = StreamHelper.Load(stream, out infoOptional, bRequareByteOrder);
       if (bResult == false) { return false; }
-      UInt16 sizeOfOptionalField = (UInt16)(infoOptional & (UInt16)0x0007);
-      if (sizeOfOptionalField == 0) { StreamHelper.Skip(stream, 1); }
-      else if (sizeOfOptionalField == 1) { StreamHelper.Skip(stream, 2); }
-      else if (sizeOfOptionalField == 2) { StreamHelper.Skip(stream, 4); }
-      else if (sizeOfOptionalField == 3) { StreamHelper.Skip(stream, 8); }
-      else if (sizeOfOptionalField == 4)
+      UInt16 wireType = (UInt16)(infoOptional & (UInt16)0x0007);
+      if (wireType == 0) { StreamHelper.Skip(stream, 1); }
+      else if (wireType == 1) { StreamHelper.Skip(stream, 2); }
+      else if (wireType == 2) { StreamHelper.Skip(stream, 4); }
+      else if (wireType == 3) { StreamHelper.Skip(stream, 8); }
+      else if (wireType == 4)
       {
         Int32 nLengthOfField = 0;
         bResult = StreamHelper.Load(stream, out nLengthOfField, bRequareByteOrder);

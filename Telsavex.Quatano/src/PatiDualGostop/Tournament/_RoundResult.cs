@@ -98,8 +98,8 @@ public class _RoundResult : IDarMsg
 		
 		/// member
 		/***used in channel***/
-		byte module_index = 0;
-		StreamHelper.Save(stream, module_index);
+		byte optionalCount = 0;
+		StreamHelper.Save(stream, optionalCount);
 		return true;
 		/***used in channel***/
 	}
@@ -153,12 +153,12 @@ public class _RoundResult : IDarMsg
 		/// member
 		/***used in channel***/
 		{
-			byte module_index = 0;
-			ret = StreamHelper.Load(stream, out module_index, bRequareByteOrder);
+			byte optionalCount = 0;
+			ret = StreamHelper.Load(stream, out optionalCount, bRequareByteOrder);
 			if (!ret)
 				return false;
 			// Discards optional trailing fields so a message carrying extra fields still loads.
-			for (uint j = 0; j < module_index; j++)
+			for (uint j = 0; j < optionalCount; j++)
 			{
 				ushort header_container = 0;
 				ret = StreamHelper.Load(stream, out header_container, bRequareByteOrder);
@@ -168,18 +168,18 @@ public class _RoundResult : IDarMsg
 				// Low 3 bits select the width: 0→1, 1→2, 2→4, 3→8 bytes, 4→an int length then that
 				// many bytes; 5–7 skip nothing more. Header 0x0012 gives 2, so 4 bytes are
 				// skipped.
-				ushort index_field_id = (ushort)(header_container & 7);
+				ushort wireType = (ushort)(header_container & 7);
 				//skip length
 				
-				if (0 == index_field_id)
+				if (0 == wireType)
 					StreamHelper.Skip(stream, 1);
-				else if (1 == index_field_id)
+				else if (1 == wireType)
 					StreamHelper.Skip(stream, 2);
-				else if (2 == index_field_id)
+				else if (2 == wireType)
 					StreamHelper.Skip(stream, 4);
-				else if (3 == index_field_id)
+				else if (3 == wireType)
 					StreamHelper.Skip(stream, 8);
-				else if (4 == index_field_id)
+				else if (4 == wireType)
 				{
 					int len = 0;
 					ret = StreamHelper.Load(stream, out len, bRequareByteOrder);
