@@ -92,8 +92,8 @@ public class ChangePlayerLocation_Noti : IDarMsg
 		
 		/// member
 		/***used in channel***/
-		byte module_index = 0;
-		StreamHelper.Save(stream, module_index);
+		byte optionalCount = 0;
+		StreamHelper.Save(stream, optionalCount);
 		return true;
 		/***used in channel***/
 	}
@@ -131,31 +131,31 @@ public class ChangePlayerLocation_Noti : IDarMsg
 		/// member
 		/***used in channel***/
 		{
-			byte module_index = 0;
-			ret = StreamHelper.Load(stream, out module_index, bRequareByteOrder);
+			byte optionalCount = 0;
+			ret = StreamHelper.Load(stream, out optionalCount, bRequareByteOrder);
 			if (!ret)
 				return false;
 			// Discards optional trailing fields by the width in each header's low 3 bits, so a
 			// sender with extra fields is still readable.
-			for (uint j = 0; j < module_index; j++)
+			for (uint j = 0; j < optionalCount; j++)
 			{
 				ushort header_container = 0;
 				ret = StreamHelper.Load(stream, out header_container, bRequareByteOrder);
 				if (!ret)
 					return false;
 
-				ushort index_field_id = (ushort)(header_container & 7);
+				ushort wireType = (ushort)(header_container & 7);
 				//skip length
 				
-				if (0 == index_field_id)
+				if (0 == wireType)
 					StreamHelper.Skip(stream, 1);
-				else if (1 == index_field_id)
+				else if (1 == wireType)
 					StreamHelper.Skip(stream, 2);
-				else if (2 == index_field_id)
+				else if (2 == wireType)
 					StreamHelper.Skip(stream, 4);
-				else if (3 == index_field_id)
+				else if (3 == wireType)
 					StreamHelper.Skip(stream, 8);
-				else if (4 == index_field_id)
+				else if (4 == wireType)
 				{
 					int len = 0;
 					ret = StreamHelper.Load(stream, out len, bRequareByteOrder);

@@ -115,24 +115,24 @@ namespace Telsavex.Quatano.Service.Channel
 				// mean 1, 2, 4 or 8 bytes, 4 means an int length prefix followed by that many
 				// bytes. Other values skip nothing, so later fields would be read from the wrong
 				// position.
-				ushort fieldLen = (ushort)(header & 7);
-				if (0 == fieldLen)
+				ushort wireType = (ushort)(header & 7);
+				if (0 == wireType)
 				{
 					StreamHelper.Skip(stream, 1);
 				}
-				else if (1 == fieldLen)
+				else if (1 == wireType)
 				{
 					StreamHelper.Skip(stream, 2);
 				}
-				else if (2 == fieldLen)
+				else if (2 == wireType)
 				{
 					StreamHelper.Skip(stream, 4);
 				}
-				else if (3 == fieldLen)
+				else if (3 == wireType)
 				{
 					StreamHelper.Skip(stream, 8);
 				}
-				else if (4 == fieldLen)
+				else if (4 == wireType)
 				{
 					int bufLen = 0;
 					if (!StreamHelper.Load(stream, out bufLen, bRequareByteOrder))

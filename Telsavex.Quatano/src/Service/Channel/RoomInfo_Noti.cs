@@ -79,8 +79,8 @@ namespace Telsavex.Quatano.Service.Channel
 			StreamHelper.Save(stream, nMaxViewerCount);
 			StreamHelper.Save(stream, nPlayState);
 			StreamHelper.Save(stream, nCurPlayerSeatId);
-			byte bEndMark = 0;
-			StreamHelper.Save(stream, bEndMark);
+			byte optionalCount = 0;
+			StreamHelper.Save(stream, optionalCount);
 			return true;
 		}
 
@@ -107,13 +107,13 @@ namespace Telsavex.Quatano.Service.Channel
 			if(!StreamHelper.Load(stream, out nMaxViewerCount, bRequareByteOrder)) return false ;
 			if(!StreamHelper.Load(stream, out nPlayState, bRequareByteOrder)) return false ;
 			if(!StreamHelper.Load(stream, out nCurPlayerSeatId, bRequareByteOrder)) return false ;
-			byte bEndMark = 0;
-			if(!StreamHelper.Load(stream, out bEndMark, bRequareByteOrder)) return false ;
-			for( uint i=0;i<bEndMark;++i )
+			byte optionalCount = 0;
+			if(!StreamHelper.Load(stream, out optionalCount, bRequareByteOrder)) return false ;
+			for( uint i=0;i<optionalCount;++i )
 			{
-				ushort spos = 0;
-				if(!StreamHelper.Load(stream, out spos, bRequareByteOrder)) return false ;
-				ushort ptype = (ushort)(spos & (ushort)0x7);
+				ushort optionalTag = 0;
+				if(!StreamHelper.Load(stream, out optionalTag, bRequareByteOrder)) return false ;
+				ushort ptype = (ushort)(optionalTag & (ushort)0x7);
 				if( StreamHelper.eIDarMsgFieldType.eType_bool == ptype ){
 					StreamHelper.Skip(stream, StreamHelper.byte_size_);
 				}
@@ -207,8 +207,8 @@ namespace Telsavex.Quatano.Service.Channel
 		public bool Save(BinaryWriter stream)
 		{
 			if(!clRoomInfo.Save(stream)) return false ;
-			byte bEndMark = 0;
-			StreamHelper.Save(stream, bEndMark);
+			byte optionalCount = 0;
+			StreamHelper.Save(stream, optionalCount);
 			return true;
 		}
 
@@ -221,13 +221,13 @@ namespace Telsavex.Quatano.Service.Channel
 		public bool Load(BinaryReader stream, bool bRequareByteOrder)
 		{
 			if(!clRoomInfo.Load(stream, bRequareByteOrder)) return false ;
-			byte bEndMark = 0;
-			if(!StreamHelper.Load(stream, out bEndMark, bRequareByteOrder)) return false ;
-			for( uint i=0;i<bEndMark;++i )
+			byte optionalCount = 0;
+			if(!StreamHelper.Load(stream, out optionalCount, bRequareByteOrder)) return false ;
+			for( uint i=0;i<optionalCount;++i )
 			{
-				ushort spos = 0;
-				if(!StreamHelper.Load(stream, out spos, bRequareByteOrder)) return false ;
-				ushort ptype = (ushort)(spos & (ushort)0x7);
+				ushort optionalTag = 0;
+				if(!StreamHelper.Load(stream, out optionalTag, bRequareByteOrder)) return false ;
+				ushort ptype = (ushort)(optionalTag & (ushort)0x7);
 				if( StreamHelper.eIDarMsgFieldType.eType_bool == ptype ){
 					StreamHelper.Skip(stream, StreamHelper.byte_size_);
 				}

@@ -49,8 +49,8 @@ namespace Telsavex.Quatano.Service.Headers
 		{
 			StreamHelper.Save(stream, strPlayerId);
 			StreamHelper.Save(stream, strGameId);
-			byte bEndMark = 0;
-			StreamHelper.Save(stream, bEndMark);
+			byte optionalCount = 0;
+			StreamHelper.Save(stream, optionalCount);
 			return true;
 		}
 
@@ -65,13 +65,13 @@ namespace Telsavex.Quatano.Service.Headers
 		{
 			if(!StreamHelper.Load(stream, out strPlayerId, bRequareByteOrder)) return false ;
 			if(!StreamHelper.Load(stream, out strGameId, bRequareByteOrder)) return false ;
-			byte bEndMark = 0;
-			if(!StreamHelper.Load(stream, out bEndMark, bRequareByteOrder)) return false ;
-			for( uint i=0;i<bEndMark;++i )
+			byte optionalCount = 0;
+			if(!StreamHelper.Load(stream, out optionalCount, bRequareByteOrder)) return false ;
+			for( uint i=0;i<optionalCount;++i )
 			{
-				ushort spos = 0;
-				if(!StreamHelper.Load(stream, out spos, bRequareByteOrder)) return false ;
-				ushort ptype = (ushort)(spos & (ushort)0x7);
+				ushort optionalTag = 0;
+				if(!StreamHelper.Load(stream, out optionalTag, bRequareByteOrder)) return false ;
+				ushort ptype = (ushort)(optionalTag & (ushort)0x7);
 				if( StreamHelper.eIDarMsgFieldType.eType_bool == ptype ){
 					StreamHelper.Skip(stream, StreamHelper.byte_size_);
 				}

@@ -69,8 +69,8 @@ namespace Telsavex.Quatano.Service.Lobby
 			StreamHelper.Save(stream, nRoomId);
 			// No optional fields are written, so this count is always 0. SaveWithoutOptional omits
 			// this byte, so its output is one byte shorter than GetLength.
-			byte nOptCtrlBit = 0;
-			StreamHelper.Save(stream, nOptCtrlBit);
+			byte optionalCount = 0;
+			StreamHelper.Save(stream, optionalCount);
 			return true;
 		}
 		public bool SaveWithoutOptional(BinaryWriter stream){
@@ -96,13 +96,13 @@ namespace Telsavex.Quatano.Service.Lobby
 			if (!ret) return false;
 			ret = StreamHelper.Load(stream, out nRoomId, bRequareByteOrder);
 			if (!ret) return false;
-			byte nOptCtrlBit = 0;
-			ret = StreamHelper.Load(stream, out nOptCtrlBit, bRequareByteOrder);
+			byte optionalCount = 0;
+			ret = StreamHelper.Load(stream, out optionalCount, bRequareByteOrder);
 			if (!ret) return false;
 			// Unknown optional fields are skipped using the low three bits of their id. Ids 0, 1,
 			// 2 and 3 skip 1, 2, 4 and 8 bytes. Id 4 reads an int length and skips that many
 			// bytes. Ids 5 to 7 consume only the id itself.
-			for (uint i = 0; i < (uint)nOptCtrlBit; ++i) {
+			for (uint i = 0; i < (uint)optionalCount; ++i) {
 				ushort optid = 0;
 				ret = StreamHelper.Load(stream, out optid, bRequareByteOrder);
 				if(!ret)return false;

@@ -74,8 +74,8 @@ namespace Telsavex.Quatano.Service.Lobby
 						return false;
 				}
 			}
-			byte nOptCtrlBit = 0;
-			StreamHelper.Save(stream, nOptCtrlBit);
+			byte optionalCount = 0;
+			StreamHelper.Save(stream, optionalCount);
 			return true;
 		}
 		public bool SaveWithoutOptional(BinaryWriter stream){
@@ -113,12 +113,12 @@ namespace Telsavex.Quatano.Service.Lobby
 					lstRoomInfo.Add(tmp);
 				}
 			}
-			byte nOptCtrlBit = 0;
-			ret = StreamHelper.Load(stream, out nOptCtrlBit, bRequareByteOrder);
+			byte optionalCount = 0;
+			ret = StreamHelper.Load(stream, out optionalCount, bRequareByteOrder);
 			if (!ret) return false;
 			// Optional fields are skipped by the low three bits of their id, the same way as in
 			// the request messages.
-			for (uint i = 0; i < (uint)nOptCtrlBit; ++i) {
+			for (uint i = 0; i < (uint)optionalCount; ++i) {
 				ushort optid = 0;
 				ret = StreamHelper.Load(stream, out optid, bRequareByteOrder);
 				if(!ret)return false;

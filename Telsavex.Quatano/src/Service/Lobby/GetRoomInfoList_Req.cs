@@ -68,8 +68,8 @@ namespace Telsavex.Quatano.Service.Lobby
 			StreamHelper.Save(stream, nStartRoomId);
 			// Always written as 0. SaveWithoutOptional leaves this byte out, so readers must use
 			// the matching Load variant or they drift by one byte.
-			byte nOptCtrlBit = 0;
-			StreamHelper.Save(stream, nOptCtrlBit);
+			byte optionalCount = 0;
+			StreamHelper.Save(stream, optionalCount);
 			return true;
 		}
 		public bool SaveWithoutOptional(BinaryWriter stream){
@@ -95,13 +95,13 @@ namespace Telsavex.Quatano.Service.Lobby
 			if (!ret) return false;
 			ret = StreamHelper.Load(stream, out nStartRoomId, bRequareByteOrder);
 			if (!ret) return false;
-			byte nOptCtrlBit = 0;
-			ret = StreamHelper.Load(stream, out nOptCtrlBit, bRequareByteOrder);
+			byte optionalCount = 0;
+			ret = StreamHelper.Load(stream, out optionalCount, bRequareByteOrder);
 			if (!ret) return false;
 			// Skips each optional field by the low three bits of its id. Ids 0 to 3 skip 1, 2, 4
 			// or 8 bytes, id 4 skips an int-prefixed length, and ids 5 to 7 skip nothing after the
 			// id.
-			for (uint i = 0; i < (uint)nOptCtrlBit; ++i) {
+			for (uint i = 0; i < (uint)optionalCount; ++i) {
 				ushort optid = 0;
 				ret = StreamHelper.Load(stream, out optid, bRequareByteOrder);
 				if(!ret)return false;

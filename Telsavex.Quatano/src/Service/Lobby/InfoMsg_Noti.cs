@@ -52,8 +52,8 @@ namespace Telsavex.Quatano.Service.Lobby
 			StreamHelper.Save(stream, strMsg);
 			// Always 0 here. SaveWithoutOptional drops this byte, so pair it only with
 			// LoadWithoutOptional.
-			byte nOptCtrlBit = 0;
-			StreamHelper.Save(stream, nOptCtrlBit);
+			byte optionalCount = 0;
+			StreamHelper.Save(stream, optionalCount);
 			return true;
 		}
 		public bool SaveWithoutOptional(BinaryWriter stream){
@@ -69,12 +69,12 @@ namespace Telsavex.Quatano.Service.Lobby
 			if (!ret) return false;
 			ret = StreamHelper.Load(stream, out strMsg, bRequareByteOrder);
 			if (!ret) return false;
-			byte nOptCtrlBit = 0;
-			ret = StreamHelper.Load(stream, out nOptCtrlBit, bRequareByteOrder);
+			byte optionalCount = 0;
+			ret = StreamHelper.Load(stream, out optionalCount, bRequareByteOrder);
 			if (!ret) return false;
 			// Optional fields are skipped by the low three bits of their id. Ids 0 to 3 skip 1, 2,
 			// 4 or 8 bytes, id 4 skips an int-prefixed length, and ids 5 to 7 skip nothing more.
-			for (uint i = 0; i < (uint)nOptCtrlBit; ++i) {
+			for (uint i = 0; i < (uint)optionalCount; ++i) {
 				ushort optid = 0;
 				ret = StreamHelper.Load(stream, out optid, bRequareByteOrder);
 				if(!ret)return false;

@@ -71,8 +71,8 @@ namespace Telsavex.Quatano.Service.Room {
             
             // No optional fields are written, so the count is always zero and Load's skip loop
             // does not run on this output.
-            byte anOptionalID = (byte)(0 );
-            StreamHelper.Save(stream, anOptionalID);
+            byte optionalCount = (byte)(0 );
+            StreamHelper.Save(stream, optionalCount);
             return true;
         }
         /// <summary>
@@ -114,24 +114,24 @@ namespace Telsavex.Quatano.Service.Room {
                 // The low three bits of the tag give the size class of the optional value, and the
                 // other bits are not read here. For example, a tag of 0x0013 has size class 3, so
                 // 8 bytes are skipped.
-                ushort optionalSize = (ushort)(optionalTag & 0x07);
+                ushort wireType = (ushort)(optionalTag & 0x07);
 
                 // Size classes 0 to 3 stand for fixed widths of 1, 2, 4 and 8 bytes. Class 4 is
                 // followed by a 4-byte length and then that many bytes. Skipping by size lets this
                 // reader get past optional fields it has no member for.
-                if (0 == optionalSize) {
+                if (0 == wireType) {
                 StreamHelper.Skip(stream, (int)1);
-                } else if (1 == optionalSize) {
+                } else if (1 == wireType) {
                 StreamHelper.Skip(stream, (int)2);
-                } else if (2 == optionalSize) {
+                } else if (2 == wireType) {
                 StreamHelper.Skip(stream, (int)4);
-                } else if (3 == optionalSize) {
+                } else if (3 == wireType) {
                 StreamHelper.Skip(stream, (int)8);
-                } else if (4 == optionalSize) {
-                    int optionalSize_;
-                    ret = StreamHelper.Load(stream, out optionalSize_, bRequareByteOrder);
+                } else if (4 == wireType) {
+                    int skipLength;
+                    ret = StreamHelper.Load(stream, out skipLength, bRequareByteOrder);
                     if (ret == false) return false;
-                    StreamHelper.Skip(stream, optionalSize_);
+                    StreamHelper.Skip(stream, skipLength);
                 }
             }
             return true;
@@ -247,8 +247,8 @@ namespace Telsavex.Quatano.Service.Room {
                 if (ret == false) return false;
             }
 
-            byte anOptionalID = (byte)(0 );
-            StreamHelper.Save(stream, anOptionalID);
+            byte optionalCount = (byte)(0 );
+            StreamHelper.Save(stream, optionalCount);
             return true;
         }
         public bool SaveWithoutOptional(BinaryWriter stream) {
@@ -309,21 +309,21 @@ namespace Telsavex.Quatano.Service.Room {
                 ushort optionalTag;
                 ret = StreamHelper.Load(stream, out optionalTag, bRequareByteOrder);
                 if (ret == false) return false;
-                ushort optionalSize = (ushort)(optionalTag & 0x07);
+                ushort wireType = (ushort)(optionalTag & 0x07);
 
-                if (0 == optionalSize) {
+                if (0 == wireType) {
                 StreamHelper.Skip(stream, (int)1);
-                } else if (1 == optionalSize) {
+                } else if (1 == wireType) {
                 StreamHelper.Skip(stream, (int)2);
-                } else if (2 == optionalSize) {
+                } else if (2 == wireType) {
                 StreamHelper.Skip(stream, (int)4);
-                } else if (3 == optionalSize) {
+                } else if (3 == wireType) {
                 StreamHelper.Skip(stream, (int)8);
-                } else if (4 == optionalSize) {
-                    int optionalSize_;
-                    ret = StreamHelper.Load(stream, out optionalSize_, bRequareByteOrder);
+                } else if (4 == wireType) {
+                    int skipLength;
+                    ret = StreamHelper.Load(stream, out skipLength, bRequareByteOrder);
                     if (ret == false) return false;
-                    StreamHelper.Skip(stream, optionalSize_);
+                    StreamHelper.Skip(stream, skipLength);
                 }
             }
             return true;
@@ -450,8 +450,8 @@ namespace Telsavex.Quatano.Service.Room {
             StreamHelper.Save(stream, nSeatId);
             StreamHelper.Save(stream, llBuyinMoney);
             
-            byte anOptionalID = (byte)(0 );
-            StreamHelper.Save(stream, anOptionalID);
+            byte optionalCount = (byte)(0 );
+            StreamHelper.Save(stream, optionalCount);
             return true;
         }
         public bool SaveWithoutOptional(BinaryWriter stream) {
@@ -488,21 +488,21 @@ namespace Telsavex.Quatano.Service.Room {
                 ushort optionalTag;
                 ret = StreamHelper.Load(stream, out optionalTag, bRequareByteOrder);
                 if (ret == false) return false;
-                ushort optionalSize = (ushort)(optionalTag & 0x07);
+                ushort wireType = (ushort)(optionalTag & 0x07);
 
-                if (0 == optionalSize) {
+                if (0 == wireType) {
                 StreamHelper.Skip(stream, (int)1);
-                } else if (1 == optionalSize) {
+                } else if (1 == wireType) {
                 StreamHelper.Skip(stream, (int)2);
-                } else if (2 == optionalSize) {
+                } else if (2 == wireType) {
                 StreamHelper.Skip(stream, (int)4);
-                } else if (3 == optionalSize) {
+                } else if (3 == wireType) {
                 StreamHelper.Skip(stream, (int)8);
-                } else if (4 == optionalSize) {
-                    int optionalSize_;
-                    ret = StreamHelper.Load(stream, out optionalSize_, bRequareByteOrder);
+                } else if (4 == wireType) {
+                    int skipLength;
+                    ret = StreamHelper.Load(stream, out skipLength, bRequareByteOrder);
                     if (ret == false) return false;
-                    StreamHelper.Skip(stream, optionalSize_);
+                    StreamHelper.Skip(stream, skipLength);
                 }
             }
             return true;
@@ -602,8 +602,8 @@ namespace Telsavex.Quatano.Service.Room {
             StreamHelper.Save(stream, nSeatId);
             StreamHelper.Save(stream, llBuyinMoney);
             
-            byte anOptionalID = (byte)(0 );
-            StreamHelper.Save(stream, anOptionalID);
+            byte optionalCount = (byte)(0 );
+            StreamHelper.Save(stream, optionalCount);
             return true;
         }
         public bool SaveWithoutOptional(BinaryWriter stream) {
@@ -640,21 +640,21 @@ namespace Telsavex.Quatano.Service.Room {
                 ushort optionalTag;
                 ret = StreamHelper.Load(stream, out optionalTag, bRequareByteOrder);
                 if (ret == false) return false;
-                ushort optionalSize = (ushort)(optionalTag & 0x07);
+                ushort wireType = (ushort)(optionalTag & 0x07);
 
-                if (0 == optionalSize) {
+                if (0 == wireType) {
                 StreamHelper.Skip(stream, (int)1);
-                } else if (1 == optionalSize) {
+                } else if (1 == wireType) {
                 StreamHelper.Skip(stream, (int)2);
-                } else if (2 == optionalSize) {
+                } else if (2 == wireType) {
                 StreamHelper.Skip(stream, (int)4);
-                } else if (3 == optionalSize) {
+                } else if (3 == wireType) {
                 StreamHelper.Skip(stream, (int)8);
-                } else if (4 == optionalSize) {
-                    int optionalSize_;
-                    ret = StreamHelper.Load(stream, out optionalSize_, bRequareByteOrder);
+                } else if (4 == wireType) {
+                    int skipLength;
+                    ret = StreamHelper.Load(stream, out skipLength, bRequareByteOrder);
                     if (ret == false) return false;
-                    StreamHelper.Skip(stream, optionalSize_);
+                    StreamHelper.Skip(stream, skipLength);
                 }
             }
             return true;

@@ -104,20 +104,20 @@ namespace Telsavex.Quatano.Service.Room
 				
 				// The low three bits of the tag give the payload size. 0 to 3 mean 1, 2, 4 or 8
 				// bytes; 4 means an int length follows, then that many bytes.
-				ushort type_and_info = (ushort)(tai & 0x07);
-				if (0 == type_and_info) {
+				ushort wireType = (ushort)(tai & 0x07);
+				if (0 == wireType) {
 					StreamHelper.Skip(stream, 1);
 				}
-				else if (1 == type_and_info) {
+				else if (1 == wireType) {
 					StreamHelper.Skip(stream, 2);
 				}
-				else if (2 == type_and_info) {
+				else if (2 == wireType) {
 					StreamHelper.Skip(stream, 4);
 				}
-				else if (3 == type_and_info) {
+				else if (3 == wireType) {
 					StreamHelper.Skip(stream, 8);
 				}
-				else if (4 == type_and_info) {
+				else if (4 == wireType) {
 					int len_ = 0;
 					if (!StreamHelper.Load(stream, out len_, bRequareByteOrder))
 						return false;
@@ -299,20 +299,20 @@ namespace Telsavex.Quatano.Service.Room
 				if (!StreamHelper.Load(stream, out tai, bRequareByteOrder))
 					return false;
 				
-				ushort type_and_info = (ushort)(tai & 0x07);
-				if (0 == type_and_info) {
+				ushort wireType = (ushort)(tai & 0x07);
+				if (0 == wireType) {
 					StreamHelper.Skip(stream, 1);
 				}
-				else if (1 == type_and_info) {
+				else if (1 == wireType) {
 					StreamHelper.Skip(stream, 2);
 				}
-				else if (2 == type_and_info) {
+				else if (2 == wireType) {
 					StreamHelper.Skip(stream, 4);
 				}
-				else if (3 == type_and_info) {
+				else if (3 == wireType) {
 					StreamHelper.Skip(stream, 8);
 				}
-				else if (4 == type_and_info) {
+				else if (4 == wireType) {
 					int len_ = 0;
 					if (!StreamHelper.Load(stream, out len_, bRequareByteOrder))
 						return false;
