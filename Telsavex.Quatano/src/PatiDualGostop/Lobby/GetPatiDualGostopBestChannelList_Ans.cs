@@ -88,7 +88,7 @@ namespace Telsavex.Quatano.PatiDualGostop.Lobby
             Byte optionalCount = 0;
             // A zero count means no trailing fields follow. Load reads this byte as the number of
             // fields to skip.
-            StreamHelper.Save(stream, (byte)optionalCount);
+            StreamHelper.Save(stream, optionalCount);
             return true;
         }
         /// <summary>

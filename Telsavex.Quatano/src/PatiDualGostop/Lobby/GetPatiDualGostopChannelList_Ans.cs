@@ -85,7 +85,7 @@ namespace Telsavex.Quatano.PatiDualGostop.Lobby
             //Optional count
             Byte optionalCount = 0;
             // No trailing fields are written, so the count is zero.
-            StreamHelper.Save(stream, (byte)optionalCount);
+            StreamHelper.Save(stream, optionalCount);
             return true;
         }
         /// <summary>

@@ -85,7 +85,7 @@ namespace Telsavex.Quatano.PatiDualGostop.Lobby
             //Optional count
             Byte optionalCount = 0;
             // Zero signals that no trailing fields follow for Load to skip.
-            StreamHelper.Save(stream, (byte)optionalCount);
+            StreamHelper.Save(stream, optionalCount);
             return true;
         }
         /// <summary>
