@@ -120,9 +120,9 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 				{
 					return false;
 				}
-				// The low three bits of the 16-bit word pick how much payload follows: tag 0 skips
+				// The low three bits of the 16-bit word pick how much payload follows: wire type 0 skips
 				// 1 byte, 1 skips 2, 2 skips 4, 3 skips 8, and 4 reads a 32-bit length and skips
-				// that many bytes. Tags 5 to 7 read nothing further. This lets an older reader
+				// that many bytes. Wire types 5 to 7 read nothing further. This lets an older reader
 				// step over fields added later without knowing them.
 				ushort wireType = (ushort)(optionalTag & 0x0007);
 				if(0 == wireType)
@@ -143,7 +143,7 @@ namespace Telsavex.Quatano.CALVOBEX.CasinoStar
 				}
 				else if(4 == wireType)
 				{
-					// For tag 4 the payload length is its own int field, read with the same
+					// For wire type 4 the payload length is its own int field, read with the same
 					// byte-order rule as the rest of the message, and the skip happens only after
 					// it loads.
 					int optionalBytes = 0;
